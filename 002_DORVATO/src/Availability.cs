@@ -1,0 +1,18 @@
+using Jigfdt.FDT100.xsd;
+using DORVATO.Enums;
+
+namespace DORVATO
+{
+    /// <summary>
+    /// Implicit values from 0, so default is None; reordering renumbers members.
+    /// </summary>
+    internal enum Availability
+    {
+        None,
+        All,
+        OverviewConfigure,
+        Overview,
+        OverviewSimulation,
+        Configure
+    }
+}
