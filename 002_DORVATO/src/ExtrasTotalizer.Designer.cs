@@ -11,12 +11,12 @@ namespace DORVATO
 
         private System.ComponentModel.IContainer components;
         private System.Windows.Forms.GroupBox grpTotalizerProtect;
-        private ABB.DTM500.Library.DTGLabelTextUnit txtEntryPassword;
-        private ABB.DTM500.Library.DTGLabelTextUnit txtStatus;
+        private DRAVEVIO.DTM500.Library.DTGLabelTextUnit txtEntryPassword;
+        private DRAVEVIO.DTM500.Library.DTGLabelTextUnit txtStatus;
         private System.Windows.Forms.Button btnExecutePassword;
         private System.Windows.Forms.GroupBox grpChangePassword;
         private System.Windows.Forms.Button btnExecuteNewPwd;
-        private ABB.DTM500.Library.DTGLabelTextUnit txtNewPassword;
+        private DRAVEVIO.DTM500.Library.DTGLabelTextUnit txtNewPassword;
         private System.Windows.Forms.GroupBox grpResetTotalizer;
         private System.Windows.Forms.Button btnResetTot2;
         private System.Windows.Forms.Button btnBatchReset;
@@ -62,11 +62,11 @@ namespace DORVATO
             this.components = new System.ComponentModel.Container();
             this.grpTotalizerProtect = new System.Windows.Forms.GroupBox();
             this.btnExecutePassword = new System.Windows.Forms.Button();
-            this.txtEntryPassword = new ABB.DTM500.Library.DTGLabelTextUnit();
-            this.txtStatus = new ABB.DTM500.Library.DTGLabelTextUnit();
+            this.txtEntryPassword = new DRAVEVIO.DTM500.Library.DTGLabelTextUnit();
+            this.txtStatus = new DRAVEVIO.DTM500.Library.DTGLabelTextUnit();
             this.grpChangePassword = new System.Windows.Forms.GroupBox();
             this.btnExecuteNewPwd = new System.Windows.Forms.Button();
-            this.txtNewPassword = new ABB.DTM500.Library.DTGLabelTextUnit();
+            this.txtNewPassword = new DRAVEVIO.DTM500.Library.DTGLabelTextUnit();
             this.grpResetTotalizer = new System.Windows.Forms.GroupBox();
             this.btnResetTot2 = new System.Windows.Forms.Button();
             this.btnBatchReset = new System.Windows.Forms.Button();
@@ -138,7 +138,7 @@ namespace DORVATO
             this.txtEntryPassword.RegisterStatusText = false;
             this.txtEntryPassword.RegisterStatusUnit = false;
             this.txtEntryPassword.ScrollBars = System.Windows.Forms.ScrollBars.None;
-            this.txtEntryPassword.SetIcon = ABB.DTM500.Library.ParameterIcon.NoIcon;
+            this.txtEntryPassword.SetIcon = DRAVEVIO.DTM500.Library.ParameterIcon.NoIcon;
             this.txtEntryPassword.SetPrecision = 0;
             this.txtEntryPassword.ShowIcon = true;
             this.txtEntryPassword.Size = new System.Drawing.Size(317, 20);
@@ -192,7 +192,7 @@ namespace DORVATO
             this.txtStatus.RegisterStatusText = false;
             this.txtStatus.RegisterStatusUnit = false;
             this.txtStatus.ScrollBars = System.Windows.Forms.ScrollBars.None;
-            this.txtStatus.SetIcon = ABB.DTM500.Library.ParameterIcon.NoIcon;
+            this.txtStatus.SetIcon = DRAVEVIO.DTM500.Library.ParameterIcon.NoIcon;
             this.txtStatus.SetPrecision = 0;
             this.txtStatus.ShowIcon = true;
             this.txtStatus.Size = new System.Drawing.Size(317, 20);
@@ -268,7 +268,7 @@ namespace DORVATO
             this.txtNewPassword.RegisterStatusText = false;
             this.txtNewPassword.RegisterStatusUnit = false;
             this.txtNewPassword.ScrollBars = System.Windows.Forms.ScrollBars.None;
-            this.txtNewPassword.SetIcon = ABB.DTM500.Library.ParameterIcon.NoIcon;
+            this.txtNewPassword.SetIcon = DRAVEVIO.DTM500.Library.ParameterIcon.NoIcon;
             this.txtNewPassword.SetPrecision = 0;
             this.txtNewPassword.ShowIcon = true;
             this.txtNewPassword.Size = new System.Drawing.Size(317, 20);

@@ -5,7 +5,7 @@ using System.Windows.Forms;
 using System.Runtime.InteropServices;
 using Jigfdt.Fdt100;
 using System.ComponentModel;
-using ABB.DTM500.Library;
+using DRAVEVIO.DTM500.Library;
 
 namespace DORVATO
 {

@@ -4,7 +4,7 @@ using System.Drawing;
 using System.Windows.Forms;
 using System.ComponentModel;
 using TELBEZO;
-using ABB.DTM500.Library;
+using DRAVEVIO.DTM500.Library;
 using Telerik.WinControls;
 #endregion
 
@@ -570,7 +570,7 @@ namespace DORVATO
             }
             catch (NullReferenceException exntex)
             {
-                ABB.DTM500.Library.DebugTrace.LogError(StrComponentName, "Exception Occured in btnExecute_1_Click :" + exntex.Message);
+                DRAVEVIO.DTM500.Library.DebugTrace.LogError(StrComponentName, "Exception Occured in btnExecute_1_Click :" + exntex.Message);
             }
         }
         #endregion
@@ -590,14 +590,14 @@ namespace DORVATO
                 {
                     // Device or communication errors abort the sequence. CommunicationActive is
                     // not cleared on this path.
-                    case ABB.DTM500.Library.Sequence.SeqError:
-                    case ABB.DTM500.Library.Sequence.SeqCommError:
-                        _objSetPVBias.DOAction(ABB.DTM500.Library.Sequence.SeqAbort);
+                    case DRAVEVIO.DTM500.Library.Sequence.SeqError:
+                    case DRAVEVIO.DTM500.Library.Sequence.SeqCommError:
+                        _objSetPVBias.DOAction(DRAVEVIO.DTM500.Library.Sequence.SeqAbort);
                         break;
                     // SeqOk only acts when SeqActive or SeqWaitingForResponse was seen first. A
                     // SeqOk reported for a sequence that never ran in this session is ignored, and
                     // the read is not started.
-                    case ABB.DTM500.Library.Sequence.SeqOk:
+                    case DRAVEVIO.DTM500.Library.Sequence.SeqOk:
                         //Un-Register the instance if the sequence is Completed
                         //successfully.
                         if (_blnSetPVBias)
@@ -627,17 +627,17 @@ namespace DORVATO
                             }
                         }
                         break;
-                    case ABB.DTM500.Library.Sequence.SeqActive:
-                    case ABB.DTM500.Library.Sequence.SeqWaitingForResponse:
+                    case DRAVEVIO.DTM500.Library.Sequence.SeqActive:
+                    case DRAVEVIO.DTM500.Library.Sequence.SeqWaitingForResponse:
                         _blnSetPVBias = true;
                         break;
                     // Any other state except NotStarted is treated as a failure and the sequence
                     // is aborted. NotStarted is left alone because there is nothing to abort.
                     default:
-                        if (e.SeqState != ABB.DTM500.Library.Sequence.NotStarted
+                        if (e.SeqState != DRAVEVIO.DTM500.Library.Sequence.NotStarted
                             && _objSetPVBias != null)
                         {
-                            _objSetPVBias.DOAction(ABB.DTM500.Library.Sequence.SeqAbort);
+                            _objSetPVBias.DOAction(DRAVEVIO.DTM500.Library.Sequence.SeqAbort);
                         }
                         break;
                 }
@@ -646,10 +646,10 @@ namespace DORVATO
             {
                 // Any exception in the handler also ends in an abort, so a sequence is not left
                 // running after an unexpected state.
-                if (e.SeqState != ABB.DTM500.Library.Sequence.NotStarted
+                if (e.SeqState != DRAVEVIO.DTM500.Library.Sequence.NotStarted
                     && _objSetPVBias != null)
                 {
-                    _objSetPVBias.DOAction(ABB.DTM500.Library.Sequence.SeqAbort);
+                    _objSetPVBias.DOAction(DRAVEVIO.DTM500.Library.Sequence.SeqAbort);
                 }
             }
         }
@@ -668,14 +668,14 @@ namespace DORVATO
             {
                 switch (e.SeqState)
                 {
-                    case ABB.DTM500.Library.Sequence.SeqError:
-                    case ABB.DTM500.Library.Sequence.SeqCommError:
-                        _objReadBiasValue.DOAction(ABB.DTM500.Library.Sequence.SeqAbort);
+                    case DRAVEVIO.DTM500.Library.Sequence.SeqError:
+                    case DRAVEVIO.DTM500.Library.Sequence.SeqCommError:
+                        _objReadBiasValue.DOAction(DRAVEVIO.DTM500.Library.Sequence.SeqAbort);
                         break;
                     // Same two-pass pattern as the range read: the first SeqOk after an active
                     // state applies the bias value through Adjust, and a later SeqOk unregisters
                     // the sequence.
-                    case ABB.DTM500.Library.Sequence.SeqOk:
+                    case DRAVEVIO.DTM500.Library.Sequence.SeqOk:
                         //Un-Register the instance if the sequence is Completed
                         //successfully.
                         if (_blnReadBiasValue && !_blnAdjustActive)
@@ -693,25 +693,25 @@ namespace DORVATO
                             _objSequenceManager.UnRegisterSequence(_objReadBiasValue.Identifier);
                         }
                         break;
-                    case ABB.DTM500.Library.Sequence.SeqActive:
-                    case ABB.DTM500.Library.Sequence.SeqWaitingForResponse:
+                    case DRAVEVIO.DTM500.Library.Sequence.SeqActive:
+                    case DRAVEVIO.DTM500.Library.Sequence.SeqWaitingForResponse:
                         _blnReadBiasValue = true;
                         break;
                     default:
-                        if (e.SeqState != ABB.DTM500.Library.Sequence.NotStarted
+                        if (e.SeqState != DRAVEVIO.DTM500.Library.Sequence.NotStarted
                             && _objReadBiasValue != null)
                         {
-                            _objReadBiasValue.DOAction(ABB.DTM500.Library.Sequence.SeqAbort);
+                            _objReadBiasValue.DOAction(DRAVEVIO.DTM500.Library.Sequence.SeqAbort);
                         }
                         break;
                 }
             }
             catch (Exception)
             {
-                if (e.SeqState != ABB.DTM500.Library.Sequence.NotStarted
+                if (e.SeqState != DRAVEVIO.DTM500.Library.Sequence.NotStarted
                     && _objReadBiasValue != null)
                 {
-                    _objReadBiasValue.DOAction(ABB.DTM500.Library.Sequence.SeqAbort);
+                    _objReadBiasValue.DOAction(DRAVEVIO.DTM500.Library.Sequence.SeqAbort);
                 }
             }
         }
@@ -749,7 +749,7 @@ namespace DORVATO
             }
             catch (NullReferenceException exntex)
             {
-                ABB.DTM500.Library.DebugTrace.LogError(StrComponentName, "Exception Occured in btnExecute_2_Click :" + exntex.Message);
+                DRAVEVIO.DTM500.Library.DebugTrace.LogError(StrComponentName, "Exception Occured in btnExecute_2_Click :" + exntex.Message);
             }
         }
         #endregion
@@ -767,11 +767,11 @@ namespace DORVATO
             {
                 switch (e.SeqState)
                 {
-                    case ABB.DTM500.Library.Sequence.SeqError:
-                    case ABB.DTM500.Library.Sequence.SeqCommError:
-                        _objParallelShift.DOAction(ABB.DTM500.Library.Sequence.SeqAbort);
+                    case DRAVEVIO.DTM500.Library.Sequence.SeqError:
+                    case DRAVEVIO.DTM500.Library.Sequence.SeqCommError:
+                        _objParallelShift.DOAction(DRAVEVIO.DTM500.Library.Sequence.SeqAbort);
                         break;
-                    case ABB.DTM500.Library.Sequence.SeqOk:
+                    case DRAVEVIO.DTM500.Library.Sequence.SeqOk:
                         //Un-Register the instance if the sequence is Completed
                         //successfully.
                         if (_blnParallelShift)
@@ -800,25 +800,25 @@ namespace DORVATO
                             }
                         }
                         break;
-                    case ABB.DTM500.Library.Sequence.SeqActive:
-                    case ABB.DTM500.Library.Sequence.SeqWaitingForResponse:
+                    case DRAVEVIO.DTM500.Library.Sequence.SeqActive:
+                    case DRAVEVIO.DTM500.Library.Sequence.SeqWaitingForResponse:
                         _blnParallelShift = true;
                         break;
                     default:
-                        if (e.SeqState != ABB.DTM500.Library.Sequence.NotStarted
+                        if (e.SeqState != DRAVEVIO.DTM500.Library.Sequence.NotStarted
                             && _objParallelShift != null)
                         {
-                            _objParallelShift.DOAction(ABB.DTM500.Library.Sequence.SeqAbort);
+                            _objParallelShift.DOAction(DRAVEVIO.DTM500.Library.Sequence.SeqAbort);
                         }
                         break;
                 }
             }
             catch (Exception)
             {
-                if (e.SeqState != ABB.DTM500.Library.Sequence.NotStarted
+                if (e.SeqState != DRAVEVIO.DTM500.Library.Sequence.NotStarted
                     && _objParallelShift != null)
                 {
-                    _objParallelShift.DOAction(ABB.DTM500.Library.Sequence.SeqAbort);
+                    _objParallelShift.DOAction(DRAVEVIO.DTM500.Library.Sequence.SeqAbort);
                 }
             }
         }
@@ -897,7 +897,7 @@ namespace DORVATO
             }
             catch (NullReferenceException exntex)
             {
-                ABB.DTM500.Library.DebugTrace.LogError(StrComponentName, "Exception Occured in btnSetLowerRangeValue_Click :" + exntex.Message);
+                DRAVEVIO.DTM500.Library.DebugTrace.LogError(StrComponentName, "Exception Occured in btnSetLowerRangeValue_Click :" + exntex.Message);
             }
         }
         #endregion
@@ -915,11 +915,11 @@ namespace DORVATO
             {
                 switch (e.SeqState)
                 {
-                    case ABB.DTM500.Library.Sequence.SeqError:
-                    case ABB.DTM500.Library.Sequence.SeqCommError:
-                        _objSetLowerRangeValue.DOAction(ABB.DTM500.Library.Sequence.SeqAbort);
+                    case DRAVEVIO.DTM500.Library.Sequence.SeqError:
+                    case DRAVEVIO.DTM500.Library.Sequence.SeqCommError:
+                        _objSetLowerRangeValue.DOAction(DRAVEVIO.DTM500.Library.Sequence.SeqAbort);
                         break;
-                    case ABB.DTM500.Library.Sequence.SeqOk:
+                    case DRAVEVIO.DTM500.Library.Sequence.SeqOk:
                         //Start the read sequence if the sequence is Completed
                         //successfully.
                         if (_blnSetLrv)
@@ -945,25 +945,25 @@ namespace DORVATO
                             }
                         }
                         break;
-                    case ABB.DTM500.Library.Sequence.SeqActive:
-                    case ABB.DTM500.Library.Sequence.SeqWaitingForResponse:
+                    case DRAVEVIO.DTM500.Library.Sequence.SeqActive:
+                    case DRAVEVIO.DTM500.Library.Sequence.SeqWaitingForResponse:
                         _blnSetLrv = true;
                         break;
                     default:
-                        if (e.SeqState != ABB.DTM500.Library.Sequence.NotStarted
+                        if (e.SeqState != DRAVEVIO.DTM500.Library.Sequence.NotStarted
                             && _objSetLowerRangeValue != null)
                         {
-                            _objSetLowerRangeValue.DOAction(ABB.DTM500.Library.Sequence.SeqAbort);
+                            _objSetLowerRangeValue.DOAction(DRAVEVIO.DTM500.Library.Sequence.SeqAbort);
                         }
                         break;
                 }
             }
             catch (Exception)
             {
-                if (e.SeqState != ABB.DTM500.Library.Sequence.NotStarted
+                if (e.SeqState != DRAVEVIO.DTM500.Library.Sequence.NotStarted
                             && _objSetLowerRangeValue != null)
                 {
-                    _objSetLowerRangeValue.DOAction(ABB.DTM500.Library.Sequence.SeqAbort);
+                    _objSetLowerRangeValue.DOAction(DRAVEVIO.DTM500.Library.Sequence.SeqAbort);
                 }
             }
         }
@@ -982,17 +982,17 @@ namespace DORVATO
             {
                 switch (e.SeqState)
                 {
-                    case ABB.DTM500.Library.Sequence.SeqError:
-                    case ABB.DTM500.Library.Sequence.SeqCommError:
+                    case DRAVEVIO.DTM500.Library.Sequence.SeqError:
+                    case DRAVEVIO.DTM500.Library.Sequence.SeqCommError:
                         // SeqOk can arrive twice for this sequence. The first, after the read has
                         // been seen running, applies the read values through Adjust. A later one,
                         // with _blnAdjustComplete set, unregisters the sequence.
-                        _objReadLRVURV.DOAction(ABB.DTM500.Library.Sequence.SeqAbort);
+                        _objReadLRVURV.DOAction(DRAVEVIO.DTM500.Library.Sequence.SeqAbort);
                         break;
                     // _blnAdjustComplete is shared with ReadBiasValueSequenceStateChanged. Only
                     // one adjust chain should run at a time, or one handler may clear the flag the
                     // other is waiting on.
-                    case ABB.DTM500.Library.Sequence.SeqOk:
+                    case DRAVEVIO.DTM500.Library.Sequence.SeqOk:
                         //Un-Register the instance if the sequence is Completed
                         //successfully.
                         if (_blnReadLRVURV && !_blnAdjustActive)
@@ -1014,25 +1014,25 @@ namespace DORVATO
                             _objSequenceManager.UnRegisterSequence(_objReadLRVURV.Identifier);
                         }
                         break;
-                    case ABB.DTM500.Library.Sequence.SeqActive:
-                    case ABB.DTM500.Library.Sequence.SeqWaitingForResponse:
+                    case DRAVEVIO.DTM500.Library.Sequence.SeqActive:
+                    case DRAVEVIO.DTM500.Library.Sequence.SeqWaitingForResponse:
                         _blnReadLRVURV = true;
                         break;
                     default:
-                        if (e.SeqState != ABB.DTM500.Library.Sequence.NotStarted
+                        if (e.SeqState != DRAVEVIO.DTM500.Library.Sequence.NotStarted
                             && _objReadLRVURV != null)
                         {
-                            _objReadLRVURV.DOAction(ABB.DTM500.Library.Sequence.SeqAbort);
+                            _objReadLRVURV.DOAction(DRAVEVIO.DTM500.Library.Sequence.SeqAbort);
                         }
                         break;
                 }
             }
             catch (Exception)
             {
-                if (e.SeqState != ABB.DTM500.Library.Sequence.NotStarted
+                if (e.SeqState != DRAVEVIO.DTM500.Library.Sequence.NotStarted
                     && _objReadLRVURV != null)
                 {
-                    _objReadLRVURV.DOAction(ABB.DTM500.Library.Sequence.SeqAbort);
+                    _objReadLRVURV.DOAction(DRAVEVIO.DTM500.Library.Sequence.SeqAbort);
                 }
             }
         }
@@ -1068,7 +1068,7 @@ namespace DORVATO
             }
             catch (NullReferenceException exntex)
             {
-                ABB.DTM500.Library.DebugTrace.LogError(StrComponentName, "Exception Occured in btnSetUpperRangeValue_Click :" + exntex.Message);
+                DRAVEVIO.DTM500.Library.DebugTrace.LogError(StrComponentName, "Exception Occured in btnSetUpperRangeValue_Click :" + exntex.Message);
             }
         }
         #endregion
@@ -1086,11 +1086,11 @@ namespace DORVATO
             {
                 switch (e.SeqState)
                 {
-                    case ABB.DTM500.Library.Sequence.SeqError:
-                    case ABB.DTM500.Library.Sequence.SeqCommError:
-                        _objSetUpperRangeValue.DOAction(ABB.DTM500.Library.Sequence.SeqAbort);
+                    case DRAVEVIO.DTM500.Library.Sequence.SeqError:
+                    case DRAVEVIO.DTM500.Library.Sequence.SeqCommError:
+                        _objSetUpperRangeValue.DOAction(DRAVEVIO.DTM500.Library.Sequence.SeqAbort);
                         break;
-                    case ABB.DTM500.Library.Sequence.SeqOk:
+                    case DRAVEVIO.DTM500.Library.Sequence.SeqOk:
                         //Un-Register the instance if the sequence is Completed
                         //successfully.
                         if (_blnSetUrv)
@@ -1119,25 +1119,25 @@ namespace DORVATO
                             }
                         }
                         break;
-                    case ABB.DTM500.Library.Sequence.SeqActive:
-                    case ABB.DTM500.Library.Sequence.SeqWaitingForResponse:
+                    case DRAVEVIO.DTM500.Library.Sequence.SeqActive:
+                    case DRAVEVIO.DTM500.Library.Sequence.SeqWaitingForResponse:
                         _blnSetUrv = true;
                         break;
                     default:
-                        if (e.SeqState != ABB.DTM500.Library.Sequence.NotStarted
+                        if (e.SeqState != DRAVEVIO.DTM500.Library.Sequence.NotStarted
                             && _objSetUpperRangeValue != null)
                         {
-                            _objSetUpperRangeValue.DOAction(ABB.DTM500.Library.Sequence.SeqAbort);
+                            _objSetUpperRangeValue.DOAction(DRAVEVIO.DTM500.Library.Sequence.SeqAbort);
                         }
                         break;
                 }
             }
             catch (Exception)
             {
-                if (e.SeqState != ABB.DTM500.Library.Sequence.NotStarted
+                if (e.SeqState != DRAVEVIO.DTM500.Library.Sequence.NotStarted
                     && _objSetUpperRangeValue != null)
                 {
-                    _objSetUpperRangeValue.DOAction(ABB.DTM500.Library.Sequence.SeqAbort);
+                    _objSetUpperRangeValue.DOAction(DRAVEVIO.DTM500.Library.Sequence.SeqAbort);
                 }
             }
         }
@@ -1540,7 +1540,7 @@ namespace DORVATO
                 // no connect notifications.
                 if (_objSvItems.Register(DataTypeId.Enumeration, "&&private&&Connect", false, DTGSVItemType.Standard) == null)
                 {
-                    ABB.DTM500.Library.DebugTrace.LogError(ProcessVariable.StrComponentName, "Failed to Register private applet item connect");
+                    DRAVEVIO.DTM500.Library.DebugTrace.LogError(ProcessVariable.StrComponentName, "Failed to Register private applet item connect");
                 }
                 if (radioValueInput.Checked)
                 {
@@ -1742,7 +1742,7 @@ namespace DORVATO
             this.txtOutput_Percent.RegisterStatusUnit = false;
             this.txtOutput_Percent.RightToLeft = System.Windows.Forms.RightToLeft.No;
             this.txtOutput_Percent.ScrollBars = System.Windows.Forms.ScrollBars.None;
-            this.txtOutput_Percent.SetIcon = ABB.DTM500.Library.ParameterIcon.AcyclicImage;
+            this.txtOutput_Percent.SetIcon = DRAVEVIO.DTM500.Library.ParameterIcon.AcyclicImage;
             this.txtOutput_Percent.SetPrecision = 4;
             this.txtOutput_Percent.ShowIcon = true;
             this.txtOutput_Percent.Size = new System.Drawing.Size(272, 20);
@@ -1798,7 +1798,7 @@ namespace DORVATO
             this.txtPV.RegisterStatusUnit = false;
             this.txtPV.RightToLeft = System.Windows.Forms.RightToLeft.No;
             this.txtPV.ScrollBars = System.Windows.Forms.ScrollBars.None;
-            this.txtPV.SetIcon = ABB.DTM500.Library.ParameterIcon.AcyclicImage;
+            this.txtPV.SetIcon = DRAVEVIO.DTM500.Library.ParameterIcon.AcyclicImage;
             this.txtPV.SetPrecision = 4;
             this.txtPV.ShowIcon = true;
             this.txtPV.Size = new System.Drawing.Size(306, 20);
@@ -1881,7 +1881,7 @@ namespace DORVATO
             this.txtUpperRangeRO.RegisterStatusText = false;
             this.txtUpperRangeRO.RegisterStatusUnit = false;
             this.txtUpperRangeRO.ScrollBars = System.Windows.Forms.ScrollBars.None;
-            this.txtUpperRangeRO.SetIcon = ABB.DTM500.Library.ParameterIcon.AcyclicImage;
+            this.txtUpperRangeRO.SetIcon = DRAVEVIO.DTM500.Library.ParameterIcon.AcyclicImage;
             this.txtUpperRangeRO.SetPrecision = 4;
             this.txtUpperRangeRO.ShowIcon = true;
             this.txtUpperRangeRO.Size = new System.Drawing.Size(353, 20);
@@ -1938,7 +1938,7 @@ namespace DORVATO
             this.cboUnitRO.SelectedIndex = -1;
             this.cboUnitRO.SelectedItem = null;
             this.cboUnitRO.SelectedValue = null;
-            this.cboUnitRO.SetIcon = ABB.DTM500.Library.ComboParameterIcon.AcyclicImage;
+            this.cboUnitRO.SetIcon = DRAVEVIO.DTM500.Library.ComboParameterIcon.AcyclicImage;
             this.cboUnitRO.ShowIcon = true;
             this.cboUnitRO.Size = new System.Drawing.Size(325, 21);
             this.cboUnitRO.Sorted = false;
@@ -1989,7 +1989,7 @@ namespace DORVATO
             this.txtLowerRangeRO.RegisterStatusText = false;
             this.txtLowerRangeRO.RegisterStatusUnit = false;
             this.txtLowerRangeRO.ScrollBars = System.Windows.Forms.ScrollBars.None;
-            this.txtLowerRangeRO.SetIcon = ABB.DTM500.Library.ParameterIcon.AcyclicImage;
+            this.txtLowerRangeRO.SetIcon = DRAVEVIO.DTM500.Library.ParameterIcon.AcyclicImage;
             this.txtLowerRangeRO.SetPrecision = 4;
             this.txtLowerRangeRO.ShowIcon = true;
             this.txtLowerRangeRO.Size = new System.Drawing.Size(353, 20);
@@ -2044,7 +2044,7 @@ namespace DORVATO
             this.txtLowerRangeValue.RegisterStatusText = false;
             this.txtLowerRangeValue.RegisterStatusUnit = false;
             this.txtLowerRangeValue.ScrollBars = System.Windows.Forms.ScrollBars.None;
-            this.txtLowerRangeValue.SetIcon = ABB.DTM500.Library.ParameterIcon.AcyclicImage;
+            this.txtLowerRangeValue.SetIcon = DRAVEVIO.DTM500.Library.ParameterIcon.AcyclicImage;
             this.txtLowerRangeValue.SetPrecision = 4;
             this.txtLowerRangeValue.ShowIcon = true;
             this.txtLowerRangeValue.Size = new System.Drawing.Size(353, 20);
@@ -2110,7 +2110,7 @@ namespace DORVATO
             this.cboUnit.SelectedIndex = -1;
             this.cboUnit.SelectedItem = null;
             this.cboUnit.SelectedValue = null;
-            this.cboUnit.SetIcon = ABB.DTM500.Library.ComboParameterIcon.AcyclicImage;
+            this.cboUnit.SetIcon = DRAVEVIO.DTM500.Library.ComboParameterIcon.AcyclicImage;
             this.cboUnit.ShowIcon = true;
             this.cboUnit.Size = new System.Drawing.Size(326, 21);
             this.cboUnit.Sorted = false;
@@ -2170,7 +2170,7 @@ namespace DORVATO
             this.txtUpperRangeValue.RegisterStatusText = false;
             this.txtUpperRangeValue.RegisterStatusUnit = false;
             this.txtUpperRangeValue.ScrollBars = System.Windows.Forms.ScrollBars.None;
-            this.txtUpperRangeValue.SetIcon = ABB.DTM500.Library.ParameterIcon.AcyclicImage;
+            this.txtUpperRangeValue.SetIcon = DRAVEVIO.DTM500.Library.ParameterIcon.AcyclicImage;
             this.txtUpperRangeValue.SetPrecision = 4;
             this.txtUpperRangeValue.ShowIcon = true;
             this.txtUpperRangeValue.Size = new System.Drawing.Size(353, 20);
@@ -2284,7 +2284,7 @@ namespace DORVATO
             this.txtNewPV.RegisterStatusText = false;
             this.txtNewPV.RegisterStatusUnit = false;
             this.txtNewPV.ScrollBars = System.Windows.Forms.ScrollBars.None;
-            this.txtNewPV.SetIcon = ABB.DTM500.Library.ParameterIcon.AcyclicImage;
+            this.txtNewPV.SetIcon = DRAVEVIO.DTM500.Library.ParameterIcon.AcyclicImage;
             this.txtNewPV.SetPrecision = 4;
             this.txtNewPV.ShowIcon = true;
             this.txtNewPV.Size = new System.Drawing.Size(353, 20);
@@ -2339,7 +2339,7 @@ namespace DORVATO
             this.txtBiasValue.RegisterStatusText = false;
             this.txtBiasValue.RegisterStatusUnit = false;
             this.txtBiasValue.ScrollBars = System.Windows.Forms.ScrollBars.None;
-            this.txtBiasValue.SetIcon = ABB.DTM500.Library.ParameterIcon.AcyclicImage;
+            this.txtBiasValue.SetIcon = DRAVEVIO.DTM500.Library.ParameterIcon.AcyclicImage;
             this.txtBiasValue.SetPrecision = 4;
             this.txtBiasValue.ShowIcon = true;
             this.txtBiasValue.Size = new System.Drawing.Size(353, 20);
@@ -2474,7 +2474,7 @@ namespace DORVATO
             this.txtDesiredValue.RegisterStatusText = false;
             this.txtDesiredValue.RegisterStatusUnit = false;
             this.txtDesiredValue.ScrollBars = System.Windows.Forms.ScrollBars.None;
-            this.txtDesiredValue.SetIcon = ABB.DTM500.Library.ParameterIcon.AcyclicImage;
+            this.txtDesiredValue.SetIcon = DRAVEVIO.DTM500.Library.ParameterIcon.AcyclicImage;
             this.txtDesiredValue.SetPrecision = 0;
             this.txtDesiredValue.ShowIcon = true;
             this.txtDesiredValue.Size = new System.Drawing.Size(367, 20);

@@ -2,12 +2,12 @@ using System;
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
-using ABB.DTM500.Library;
+using DRAVEVIO.DTM500.Library;
 using TELBEZO;
 
 namespace DORVATO
 {
-	internal sealed class StaticPressureOutput : System.Windows.Forms.UserControl, ABB.DTM500.Library.IView
+	internal sealed class StaticPressureOutput : System.Windows.Forms.UserControl, DRAVEVIO.DTM500.Library.IView
 	{
 		
 		private DTGSVItem withEventsField__objStaticPressureCommunicationScaleOutUnit;
@@ -51,7 +51,7 @@ namespace DORVATO
 		}
 		private DTGSVItems _objAppItems;
 		private IAlwaysView _objAlwaysView;
-		private ABB.DTM500.Library.IAppletItemManager _objAppletItemManager;
+		private DRAVEVIO.DTM500.Library.IAppletItemManager _objAppletItemManager;
 
 		internal StaticPressureOutput()
 		{
@@ -61,7 +61,7 @@ namespace DORVATO
 			InitializeComponent();
 		}
 
-		private void StaticPressureCommunicationScaleOutFreeUnitTextValueChanged(object sender, ABB.DTM500.Library.ValueChangedEventArgs e)
+		private void StaticPressureCommunicationScaleOutFreeUnitTextValueChanged(object sender, DRAVEVIO.DTM500.Library.ValueChangedEventArgs e)
 		{
 			// ValueChanged can arrive off the UI thread. BeginInvoke queues ApplyRules on the UI
 			// thread and returns without waiting.
@@ -74,7 +74,7 @@ namespace DORVATO
 			ApplyRules();
 		}
 
-		private void StaticPressureCommunicationScaleOutUnitValueChanged(object sender, ABB.DTM500.Library.ValueChangedEventArgs e)
+		private void StaticPressureCommunicationScaleOutUnitValueChanged(object sender, DRAVEVIO.DTM500.Library.ValueChangedEventArgs e)
 		{
 			if (this.InvokeRequired)
 			{
@@ -138,7 +138,7 @@ namespace DORVATO
 
 		internal void ExecuteHARTROModeRules()
 		{
-			ABB.DTM500.Library.ReadOnlyMode roMode = 0;
+			DRAVEVIO.DTM500.Library.ReadOnlyMode roMode = 0;
 			if (_objAlwaysView != null)
 			{
 				roMode = _objAlwaysView.GetHARTReadOnlyMode;
@@ -154,7 +154,7 @@ namespace DORVATO
 
 			// In easy burst mode the damping box is rebound to the primary value damping and the
 			// scaling group is hidden. The other branch restores both.
-			if (roMode == ABB.DTM500.Library.ReadOnlyMode.EasyBurstMode)
+			if (roMode == DRAVEVIO.DTM500.Library.ReadOnlyMode.EasyBurstMode)
 			{
                 this.txtDamping.ObjectNameText = "primaryValueDamping";
                 this.txtDamping.Register(_objAppletItemManager, ParamCommonObjects.ParameterizeObject);
@@ -170,14 +170,14 @@ namespace DORVATO
 
 		#region "Interface IView implementation"
 
-		ABB.DTM500.Library.ViewResult ABB.DTM500.Library.IView.Destroy()
+		DRAVEVIO.DTM500.Library.ViewResult DRAVEVIO.DTM500.Library.IView.Destroy()
 		{
-			return ABB.DTM500.Library.ViewResult.IVIEW_S_SUCCESS;
+			return DRAVEVIO.DTM500.Library.ViewResult.IVIEW_S_SUCCESS;
 		}
 
-		ABB.DTM500.Library.ViewResult ABB.DTM500.Library.IView.Hide()
+		DRAVEVIO.DTM500.Library.ViewResult DRAVEVIO.DTM500.Library.IView.Hide()
 		{
-			return ABB.DTM500.Library.ViewResult.IVIEW_S_SUCCESS;
+			return DRAVEVIO.DTM500.Library.ViewResult.IVIEW_S_SUCCESS;
 		}
 
         ViewResult IView.NotifyChanged(int lAppletItemHandle, bool bShadowValue, int lStateInfo, int lUserlong)
@@ -191,7 +191,7 @@ namespace DORVATO
 				if (lStateInfo == 0)
 				{
 					
-					return ABB.DTM500.Library.ViewResult.IVIEW_S_SUCCESS;
+					return DRAVEVIO.DTM500.Library.ViewResult.IVIEW_S_SUCCESS;
 
 				}
 
@@ -200,23 +200,23 @@ namespace DORVATO
 				DTGSVItem item = _objAppItems.GetItemByHandle(lAppletItemHandle);
 				object currentVal = _objAppItems.GetItemCurrentValue(item);
 
-				ABB.DTM500.Library.DTGSVItemType itemType = item.ItemType;
+				DRAVEVIO.DTM500.Library.DTGSVItemType itemType = item.ItemType;
 
 				switch (itemType)
 				{
-					case ABB.DTM500.Library.DTGSVItemType.APPLETITEM_PARAMETER:// its a parameter no further function 
+					case DRAVEVIO.DTM500.Library.DTGSVItemType.APPLETITEM_PARAMETER:// its a parameter no further function 
 
 						item.RaiseEvent(currentVal, lStateInfo, bShadowValue);
 						break;
 				}
 
-				return ABB.DTM500.Library.ViewResult.IVIEW_S_SUCCESS;
+				return DRAVEVIO.DTM500.Library.ViewResult.IVIEW_S_SUCCESS;
 			}
 			catch (Exception ex)
 			{
 				// Failures are only traced, and success is still reported to the host.
-				DTGDebuggerHelper.GetInstance.DTGTraceMessage("Parameterize - SP Output", ABB.DTM500.Library.Severity.Critical, ex.Message);
-				return ABB.DTM500.Library.ViewResult.IVIEW_S_SUCCESS;
+				DTGDebuggerHelper.GetInstance.DTGTraceMessage("Parameterize - SP Output", DRAVEVIO.DTM500.Library.Severity.Critical, ex.Message);
+				return DRAVEVIO.DTM500.Library.ViewResult.IVIEW_S_SUCCESS;
 			}
 		}
 
@@ -227,29 +227,29 @@ namespace DORVATO
 		/// item gets no handler: ApplyRules writes it and the two limit boxes read it as their
 		/// unit.
 		/// </summary>
-		ABB.DTM500.Library.ViewResult ABB.DTM500.Library.IView.SetAppletItemManagRef(int lViewHandle, ABB.DTM500.Library.IAppletItemManager clsAppletItemManager)
+		DRAVEVIO.DTM500.Library.ViewResult DRAVEVIO.DTM500.Library.IView.SetAppletItemManagRef(int lViewHandle, DRAVEVIO.DTM500.Library.IAppletItemManager clsAppletItemManager)
 		{
 			_objAppItems = new DTGSVItems(clsAppletItemManager, lViewHandle);
 			_objAppletItemManager = clsAppletItemManager;
 			_objAlwaysView = ParamCommonObjects.AlwaysView;
 
 			//StaticPressureCommunicationScaleOutUnit
-			_objStaticPressureCommunicationScaleOutUnit = _objAppItems.Register(ABB.DTM500.Library.DataTypeId.ENUM, "staticPressureCommunicationScaleOut_unit", false, ABB.DTM500.Library.DTGSVItemType.APPLETITEM_PARAMETER);
+			_objStaticPressureCommunicationScaleOutUnit = _objAppItems.Register(DRAVEVIO.DTM500.Library.DataTypeId.ENUM, "staticPressureCommunicationScaleOut_unit", false, DRAVEVIO.DTM500.Library.DTGSVItemType.APPLETITEM_PARAMETER);
 
 			//StaticPressureCommunicationScaleOutFreeUnitText
-			_objStaticPressureCommunicationScaleOutFreeUnitText = _objAppItems.Register(ABB.DTM500.Library.DataTypeId.Str, "staticPressureCommunicationScaleOutFreeUnitText", false, ABB.DTM500.Library.DTGSVItemType.APPLETITEM_PARAMETER);
+			_objStaticPressureCommunicationScaleOutFreeUnitText = _objAppItems.Register(DRAVEVIO.DTM500.Library.DataTypeId.Str, "staticPressureCommunicationScaleOutFreeUnitText", false, DRAVEVIO.DTM500.Library.DTGSVItemType.APPLETITEM_PARAMETER);
            
             //Repesentative unit txt box
-			_objAppItems.Register(ABB.DTM500.Library.DataTypeId.Str, "staticPressureCommunicationScaleOutFreeUnitText_Display", false, ABB.DTM500.Library.DTGSVItemType.APPLETITEM_PARAMETER);
+			_objAppItems.Register(DRAVEVIO.DTM500.Library.DataTypeId.Str, "staticPressureCommunicationScaleOutFreeUnitText_Display", false, DRAVEVIO.DTM500.Library.DTGSVItemType.APPLETITEM_PARAMETER);
 
-			return ABB.DTM500.Library.ViewResult.IVIEW_S_SUCCESS;
+			return DRAVEVIO.DTM500.Library.ViewResult.IVIEW_S_SUCCESS;
 		}
 		#endregion
 
-		ABB.DTM500.Library.ViewResult ABB.DTM500.Library.IView.Show()
+		DRAVEVIO.DTM500.Library.ViewResult DRAVEVIO.DTM500.Library.IView.Show()
 		{
 
-			return ABB.DTM500.Library.ViewResult.IVIEW_S_SUCCESS;
+			return DRAVEVIO.DTM500.Library.ViewResult.IVIEW_S_SUCCESS;
 		}
 
 		#endregion
@@ -294,12 +294,12 @@ namespace DORVATO
 		private void InitializeComponent()
 		{
             this.grpOutputParameter = new System.Windows.Forms.GroupBox();
-            this.cboUnit = new ABB.DTM500.Library.DTGLblCmbUnit();
-            this.txtAlarmHysteresis = new ABB.DTM500.Library.DTGLabelTextUnit();
-            this.txtLowerWarningLimit = new ABB.DTM500.Library.DTGLabelTextUnit();
-            this.txtCustomUnit = new ABB.DTM500.Library.DTGLabelTextUnit();
+            this.cboUnit = new DRAVEVIO.DTM500.Library.DTGLblCmbUnit();
+            this.txtAlarmHysteresis = new DRAVEVIO.DTM500.Library.DTGLabelTextUnit();
+            this.txtLowerWarningLimit = new DRAVEVIO.DTM500.Library.DTGLabelTextUnit();
+            this.txtCustomUnit = new DRAVEVIO.DTM500.Library.DTGLabelTextUnit();
             this.grpFilter = new System.Windows.Forms.GroupBox();
-            this.txtDamping = new ABB.DTM500.Library.DTGLabelTextUnit();
+            this.txtDamping = new DRAVEVIO.DTM500.Library.DTGLabelTextUnit();
             this.grpOutputParameter.SuspendLayout();
             this.grpFilter.SuspendLayout();
             this.SuspendLayout();
@@ -354,7 +354,7 @@ namespace DORVATO
             this.cboUnit.SelectedIndex = -1;
             this.cboUnit.SelectedItem = null;
             this.cboUnit.SelectedValue = null;
-            this.cboUnit.SetIcon = ABB.DTM500.Library.ComboParameterIcon.Reset;
+            this.cboUnit.SetIcon = DRAVEVIO.DTM500.Library.ComboParameterIcon.Reset;
             this.cboUnit.ShowIcon = true;
             this.cboUnit.Size = new System.Drawing.Size(562, 21);
             this.cboUnit.Sorted = false;
@@ -404,7 +404,7 @@ namespace DORVATO
             this.txtAlarmHysteresis.RegisterStatusText = false;
             this.txtAlarmHysteresis.RegisterStatusUnit = false;
             this.txtAlarmHysteresis.ScrollBars = System.Windows.Forms.ScrollBars.None;
-            this.txtAlarmHysteresis.SetIcon = ABB.DTM500.Library.ParameterIcon.Reset;
+            this.txtAlarmHysteresis.SetIcon = DRAVEVIO.DTM500.Library.ParameterIcon.Reset;
             this.txtAlarmHysteresis.SetPrecision = ((short)(4));
             this.txtAlarmHysteresis.ShowIcon = true;
             this.txtAlarmHysteresis.Size = new System.Drawing.Size(567, 20);
@@ -458,7 +458,7 @@ namespace DORVATO
             this.txtLowerWarningLimit.RegisterStatusText = false;
             this.txtLowerWarningLimit.RegisterStatusUnit = false;
             this.txtLowerWarningLimit.ScrollBars = System.Windows.Forms.ScrollBars.None;
-            this.txtLowerWarningLimit.SetIcon = ABB.DTM500.Library.ParameterIcon.Reset;
+            this.txtLowerWarningLimit.SetIcon = DRAVEVIO.DTM500.Library.ParameterIcon.Reset;
             this.txtLowerWarningLimit.SetPrecision = ((short)(4));
             this.txtLowerWarningLimit.ShowIcon = true;
             this.txtLowerWarningLimit.Size = new System.Drawing.Size(567, 20);
@@ -512,7 +512,7 @@ namespace DORVATO
             this.txtCustomUnit.RegisterStatusText = false;
             this.txtCustomUnit.RegisterStatusUnit = false;
             this.txtCustomUnit.ScrollBars = System.Windows.Forms.ScrollBars.None;
-            this.txtCustomUnit.SetIcon = ABB.DTM500.Library.ParameterIcon.Reset;
+            this.txtCustomUnit.SetIcon = DRAVEVIO.DTM500.Library.ParameterIcon.Reset;
             this.txtCustomUnit.SetPrecision = ((short)(0));
             this.txtCustomUnit.ShowIcon = true;
             this.txtCustomUnit.Size = new System.Drawing.Size(567, 20);
@@ -576,7 +576,7 @@ namespace DORVATO
             this.txtDamping.RegisterStatusText = false;
             this.txtDamping.RegisterStatusUnit = false;
             this.txtDamping.ScrollBars = System.Windows.Forms.ScrollBars.None;
-            this.txtDamping.SetIcon = ABB.DTM500.Library.ParameterIcon.Reset;
+            this.txtDamping.SetIcon = DRAVEVIO.DTM500.Library.ParameterIcon.Reset;
             this.txtDamping.SetPrecision = ((short)(2));
             this.txtDamping.ShowIcon = true;
             this.txtDamping.Size = new System.Drawing.Size(567, 20);

@@ -1,6 +1,6 @@
 using System;
 using System.Windows.Forms;
-using ABB.DTM500.Library;
+using DRAVEVIO.DTM500.Library;
 using System.Globalization;
 
 namespace DORVATO
@@ -10,7 +10,7 @@ namespace DORVATO
     /// custom table of 22 points (indices 00 to 21), and draws the square-root curves from the
     /// cut-off and linearization points.
     /// </summary>
-    internal sealed class TransferFunctionNew : UserControl, ABB.DTM500.Library.IView
+    internal sealed class TransferFunctionNew : UserControl, DRAVEVIO.DTM500.Library.IView
     {
         #region Private Fields
 

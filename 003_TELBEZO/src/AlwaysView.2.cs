@@ -2,7 +2,6 @@ using System;
 using System.Globalization;
 using DRAVEVIO.DTM500.Library;
 using System.Windows.Forms;
-using DtgMenuStateDotNet;
 
 namespace TELBEZO
 {
@@ -201,9 +200,9 @@ namespace TELBEZO
                             // follow the country code before OnCultureChanged runs.
                             _objCurrentFrameCulture = new CultureInfo(_intCountrycode);
 
-                            // The culture is still stored when f is null; only the
+                            // The culture is still stored when nobody listens; only the
                             // OnCultureChanged call is skipped.
-                            if (f == null)
+                            if (CultureChanged == null)
                                 break;
 
                             OnCultureChanged();
@@ -237,7 +236,7 @@ namespace TELBEZO
                             RegUnRegModuleType(false);
 
                         // Signal the change to read only device when someone is listening
-                        if (m != null)
+                        if (OnHARTReadOnlyModeChanged != null)
                             HARTReadOnlyModeChanged();
                         
                         break;

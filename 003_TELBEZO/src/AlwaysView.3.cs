@@ -3,7 +3,6 @@ using System.IO;
 using System.Windows.Forms;
 using System.Diagnostics;
 using DRAVEVIO.DTM500.Library;
-using VFormat_List;
 using System.Drawing.Design;
 
 namespace TELBEZO
@@ -459,16 +458,16 @@ namespace TELBEZO
                             // UploadCompleted is raised after the adjust pass and raised again in
                             // the ready branch, so subscribers can see it twice for a single
                             // upload.
-                            if (UploadCompleted != null)
-                                UploadCompleted(this, new CustomEventArgs());
+                            if (OnUploadCompleted != null)
+                                OnUploadCompleted(this, new CustomEventArgs());
                         }
                         else if (_blnAdjustComplete)
                         {
                             //It means we are in ready state now
                             DebugTrace.LogError(StrComponentName, "ready state for UPLOAD");
                             CallFDTItemListChanged();
-                            if (UploadCompleted != null)
-                                UploadCompleted(this, new CustomEventArgs());
+                            if (OnUploadCompleted != null)
+                                OnUploadCompleted(this, new CustomEventArgs());
 
 
                             // Device info is refreshed before the unit handlers run, and the
@@ -566,8 +565,8 @@ namespace TELBEZO
         /// <param name="e">Sequence type and other info realted to event</param>
         void recordMgr_OnAbortSequence(object sender, AbortSeqEventArgs e)
         {
-            if (null != AbortSequenceRequested)
-                AbortSequenceRequested(sender, e);
+            if (null != OnAbortSequence)
+                OnAbortSequence(sender, e);
         }
 
         /// <summary>

@@ -87,7 +87,7 @@ namespace TELBEZO
             List<string> sequenceDataCmdList = new List<string>();
             // For these module types the two command recipes are selected for removal from the
             // upload and download sequences.
-            if (currentModuleType == ModuleSensorType.GaugeDifferentialPressure || currentModuleType == ModuleSensorType.GaugePressure || currentModuleType == ModuleSensorType.AbsoluteDifferentialPressure || currentModuleType == ModuleSensorType.NoAppNotSupported)
+            if (currentModuleType == ModuleSensorType.GaugeDifferentialPressure || currentModuleType == ModuleSensorType.GaugePressure || currentModuleType == ModuleSensorType.AbsoluteDifferentialPressure || currentModuleType == ModuleSensorType.AbsolutPressure)
             {
                 //EBUA-185 if user switchs to F3/F4 then remove the old recipes from sequences.
                 sequenceDataCmdList = new List<string>();
@@ -648,41 +648,41 @@ namespace TELBEZO
 
         private void seqMgr_OnBurstSettingsUploadRead(object sender, CustomEventArgs e)
         {
-            if (p != null)
+            if (OnBurstSettingsUploadRead != null)
             {
-                p(this, new CustomEventArgs(e.GetSequenceName));
+                OnBurstSettingsUploadRead(this, new CustomEventArgs(e.GetSequenceName));
             }
         }
 
         private void seqMgr_OnBurstSettingsDownloadRead(object sender, CustomEventArgs e)
         {
-            if (q != null)
+            if (OnBurstSettingsDownloadRead != null)
             {
-                q(this, new CustomEventArgs(e.GetSequenceName));
+                OnBurstSettingsDownloadRead(this, new CustomEventArgs(e.GetSequenceName));
             }
         }
 
         private void seqMgr_OnNetworkSettingsUploadRead(object sender, CustomEventArgs e)
         {
-            if (n != null)
+            if (OnNetworkSettingsUploadRead != null)
             {
-                n(this, new CustomEventArgs(e.GetSequenceName));
+                OnNetworkSettingsUploadRead(this, new CustomEventArgs(e.GetSequenceName));
             }
         }
 
         private void seqMgr_OnNetworkSettingsDownloadRead(object sender, CustomEventArgs e) //not used
         {
-            if (o != null)
+            if (OnNetworkSettingsDownloadRead != null)
             {
-                o(this, new CustomEventArgs(e.GetSequenceName));
+                OnNetworkSettingsDownloadRead(this, new CustomEventArgs(e.GetSequenceName));
             }
         }
 
         private void seqMgr_OnFrameUploadDownladComplete(object sender, CustomEventArgs e)
         {
-            if (g != null)
+            if (OnUploadCompleted != null)
             {
-                g(this, new CustomEventArgs());
+                OnUploadCompleted(this, new CustomEventArgs());
             }
             // Device info is refreshed before the FDT callback, so the callback runs against
             // updated values.

@@ -3,8 +3,6 @@ using System.Collections.Generic;
 using System.Collections;
 using System.Windows.Forms;
 using DRAVEVIO.DTM500.Library;
-using DRAVEVIO.DTM500.Library.Dlg.Common;
-using CS_SAV_DTG = DTGSVItemManagerlib.SAV_DTG;
 
 
 namespace TELBEZO

@@ -11,7 +11,6 @@ namespace TELBEZO
     using System.Reflection; 
     using System.Resources;
     using DRAVEVIO.DTM500.Library;
-    using DRAVEVIO.DTM500.Library.ToolControl;
     using System.Threading;
     #endregion
 
@@ -785,9 +784,9 @@ namespace TELBEZO
         /// </summary>
         private void OnCultureChanged()
         {
-            if (OnCultureChangedEvent != null)
+            if (CultureChanged != null)
             {
-                OnCultureChangedEvent(this, new CustomEventArgs());
+                CultureChanged(this, new CustomEventArgs());
             }
         }
 
@@ -856,9 +855,9 @@ namespace TELBEZO
         /// <param name="seqName">It give which sequence completed</param>
         private void NeighborCount1ReadSequenceComplete(string seqName)
         {
-            if (OnNeighborCount1ReadSequenceComplete != null)
+            if (OnNeighborCount1Read != null)
             {
-                OnNeighborCount1ReadSequenceComplete(this, new CustomEventArgs(seqName));
+                OnNeighborCount1Read(this, new CustomEventArgs(seqName));
             }
         }
 
@@ -868,9 +867,9 @@ namespace TELBEZO
         /// <param name="seqName">It give which sequence completed</param>
         private void NeighborCount2ReadSequenceComplete(string seqName)
         {
-            if (OnNeighborCount2ReadSequenceComplete != null)
+            if (OnNeighborCount2Read != null)
             {
-                OnNeighborCount2ReadSequenceComplete(this, new CustomEventArgs(seqName));
+                OnNeighborCount2Read(this, new CustomEventArgs(seqName));
             }
         }
 
@@ -880,9 +879,9 @@ namespace TELBEZO
         /// <param name="seqName">It give which sequence completed</param>
         private void NeighborCount3ReadSequenceComplete(string seqName)
         {
-            if (OnNeighborCount3ReadSequenceComplete != null)
+            if (OnNeighborCount3Read != null)
             {
-                OnNeighborCount3ReadSequenceComplete(this, new CustomEventArgs(seqName));
+                OnNeighborCount3Read(this, new CustomEventArgs(seqName));
             }
         }
 
@@ -892,9 +891,9 @@ namespace TELBEZO
         /// <param name="seqName"> It gives which sequence is complete</param>
         private void NeighborCount4ReadSequenceComplete(string seqName)
         {
-            if (OnNeighborCount4ReadSequenceComplete != null)
+            if (OnNeighborCount4Read != null)
             {
-                OnNeighborCount4ReadSequenceComplete(this, new CustomEventArgs(seqName));
+                OnNeighborCount4Read(this, new CustomEventArgs(seqName));
             }
         }
 
@@ -904,9 +903,9 @@ namespace TELBEZO
         ///  <param name="seqName"> It gives which sequence is complete</param>
         private void NeighborCount5ReadSequenceComplete(string seqName)
         {
-            if (OnNeighborCount5ReadSequenceComplete != null)
+            if (OnNeighborCount5Read != null)
             {
-                OnNeighborCount5ReadSequenceComplete(this, new CustomEventArgs(seqName));
+                OnNeighborCount5Read(this, new CustomEventArgs(seqName));
             }
         }
 

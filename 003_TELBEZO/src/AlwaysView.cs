@@ -9,12 +9,8 @@ using System.Linq;
 
 using TELBEZO.Src;
 
-using ABB.DTM500.Library;
+using DRAVEVIO.DTM500.Library;
 
-using TELBEZO.Src.Diagnostics;
-using TELBEZO.Src.Maintenance.Calibration;
-using TELBEZO.Src.Maintenance.Simulation;
-using TELBEZO.Src.Operate;
 
 namespace TELBEZO
 {

@@ -1,6 +1,5 @@
 using System;
 using DRAVEVIO.DTM500.Library;
-using Helper = DRAVEVIO.DTM500.Library.HelperNameSpace;
 using DTM500Library = DRAVEVIO.DTM500.Library;
 
 namespace TELBEZO

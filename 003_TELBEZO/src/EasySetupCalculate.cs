@@ -1,6 +1,6 @@
 using System;
 using System.Globalization;
-using ABB.DTM500.Library;
+using DRAVEVIO.DTM500.Library;
 
 namespace TELBEZO
 {
@@ -780,7 +780,7 @@ namespace TELBEZO
                 // At exactly 25 the tabulated density is returned instead of the polynomial value.
                 // Elsewhere the density comes from a quadratic in temperature, rounded to 4
                 // decimals.
-                case FillingFluid.AbbFill:
+                case FillingFluid.DravevioFill:
                     if (operationTemp == 25)
                     {
                         return 1.0395;

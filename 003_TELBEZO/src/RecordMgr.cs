@@ -387,7 +387,7 @@ namespace TELBEZO
                         } 
                         // On the gauge and absolute pressure module types these two records do not
                         // apply and are marked succeeded without evaluation.
-                        if (Helper.AlwaysView.ModuleType == ModuleSensorType.GaugeDifferentialPressure || Helper.AlwaysView.ModuleType == ModuleSensorType.GaugePressure ||Helper.AlwaysView.ModuleType == ModuleSensorType.AbsoluteDifferentialPressure || Helper.AlwaysView.ModuleType == ModuleSensorType.AbsolutePressure) 
+                        if (Helper.AlwaysView.ModuleType == ModuleSensorType.GaugeDifferentialPressure || Helper.AlwaysView.ModuleType == ModuleSensorType.GaugePressure ||Helper.AlwaysView.ModuleType == ModuleSensorType.AbsoluteDifferentialPressure || Helper.AlwaysView.ModuleType == ModuleSensorType.AbsolutPressure) 
                         { 
                             if (currentRecord.Identifier == "HART_CMD_157R_CMD_158W" || currentRecord.Identifier == "HART_CMD_159R_CMD_160W") 
                              { 

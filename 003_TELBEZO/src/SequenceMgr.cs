@@ -307,32 +307,32 @@ namespace TELBEZO
               {
              switch (e.SeqState)
              {
-                case Sequence.SequenceState.SEQUENCE_READY:
+                case Sequence.SEQUENCE_READY:
                 {
                       // This is the queue branch. Each READY here corresponds to one queued step
                       // prepared by Preparesequence.
-                      if (Helper.AlwaysView.ToRunDRSeq)
+                      if (((AlwaysView)Helper.AlwaysView).ToRunDRSeq)
                             {
-                                Helper.AlwaysView.ToRunDRSeq = false;
+                                ((AlwaysView)Helper.AlwaysView).ToRunDRSeq = false;
                                 // While the queue still holds items, ConfigTimeout runs through
                                 // BeginInvoke. It runs on a thread-pool thread, so this event
                                 // handler returns without waiting for it.
-                                if (Helper.AlwaysView.ObjQueue.Count != 0)
+                                if (((AlwaysView)Helper.AlwaysView).ObjQueue.Count != 0)
                                 {
-                                    AlwaysView.DelTimeoutFunc ob = Helper.AlwaysView.ConfigTimeout;
+                                    AlwaysView.DelTimeoutFunc ob = ((AlwaysView)Helper.AlwaysView).ConfigTimeout;
                                     ob.BeginInvoke(null, null);
                                 }
                                 // The delayed response is completed only once the queue is empty
                                 // and no abort was clicked. Until then, the host stays waiting on
                                 // Objdelyresp.
-                                if (Helper.AlwaysView.BlnAbortClick||Helper.AlwaysView.ObjQueue.Count != 0)
+                                if (((AlwaysView)Helper.AlwaysView).BlnAbortClick||((AlwaysView)Helper.AlwaysView).ObjQueue.Count != 0)
                                     break;
-                                Helper.AlwaysView.ToRunDRSeq = false;
+                                ((AlwaysView)Helper.AlwaysView).ToRunDRSeq = false;
 
                                 // BToshow must be set before SetComplete, because completing the
                                 // response may let the host proceed straight away.
-                                Helper.AlwaysView.BToshow = true;
-                                Helper.AlwaysView.Objdelyresp.SetComplete();
+                                ((AlwaysView)Helper.AlwaysView).BToshow = true;
+                                ((AlwaysView)Helper.AlwaysView).Objdelyresp.SetComplete();
                             }
                             else
                             {
@@ -388,13 +388,13 @@ namespace TELBEZO
                             // A delayed response was requested while this write ran. If queued
                             // work remains, ToRunDRSeq is set so that the next READY is handled by
                             // the queue branch above instead of this normal completion path.
-                            if (Helper.AlwaysView.Blndelyresponse == true)
+                            if (((AlwaysView)Helper.AlwaysView).Blndelyresponse == true)
                             {
-                                Helper.AlwaysView.Blndelyresponse = false;
-                                if (Helper.AlwaysView.ObjQueue.Count != 0)
+                                ((AlwaysView)Helper.AlwaysView).Blndelyresponse = false;
+                                if (((AlwaysView)Helper.AlwaysView).ObjQueue.Count != 0)
                                 {
-                                    Helper.AlwaysView.ToRunDRSeq = true;
-                                    Helper.AlwaysView.Preparesequence();
+                                    ((AlwaysView)Helper.AlwaysView).ToRunDRSeq = true;
+                                    ((AlwaysView)Helper.AlwaysView).Preparesequence();
                                 }
 
                             }
@@ -404,8 +404,8 @@ namespace TELBEZO
                     }
                 // WAIT_ACTION counts as active for writes, so a write that pauses for user action
                 // can still be finalised by its later READY. The read handler only counts STARTED.
-                case Sequence.SequenceState.SEQUENCE_STARTED:
-                case Sequence.SequenceState.SEQUENCE_WAIT_ACTION:
+                case Sequence.SEQUENCE_STARTED:
+                case Sequence.SEQUENCE_WAIT_ACTION:
                     {
                         _blnWriteActive = true;
                         break;
@@ -413,7 +413,7 @@ namespace TELBEZO
                 // Every remaining state, such as stopped or failed, lands here.
                 default:
                 {
-                            if (e.SeqState != Sequence.SequenceState.SEQUENCE_READY)
+                            if (e.SeqState != Sequence.SEQUENCE_READY)
                             {
                                 // The sequence to cancel is again the one named in
                                 // Helper.CurrentSequenceName, which can differ from sender.
@@ -421,7 +421,7 @@ namespace TELBEZO
                                 if (_currWriteSequence != null)
                                 {
                                     // If DOAction is not called with SEQUENCE_CANCEL then the sequence stays in progress and does not let subsequent sequences to execute.
-                                    _currWriteSequence.DOAction(Sequence.SequenceAction.SEQUENCE_CANCEL);
+                                    _currWriteSequence.DOAction(Sequence.SEQUENCE_CANCEL);
                                 }
                             }
                     break;
@@ -433,13 +433,13 @@ namespace TELBEZO
                  // Exceptions are swallowed. A failure on a non-READY state still cancels the
                  // sequence so the host queue is not blocked. A failure while handling READY is
                  // dropped without cancelling.
-                 if (e.SeqState != Sequence.SequenceState.SEQUENCE_READY)
+                 if (e.SeqState != Sequence.SEQUENCE_READY)
                  {
                      _currWriteSequence = objSeqMgr.GetSequenceByIdentifier(Helper.CurrentSequenceName);
                      if (_currWriteSequence != null)
                      {
                          // If DOAction is not called with SEQUENCE_CANCEL then the sequence stays in progress and does not let subsequent sequences to execute.
-                         _currWriteSequence.DOAction(Sequence.SequenceAction.SEQUENCE_CANCEL);
+                         _currWriteSequence.DOAction(Sequence.SEQUENCE_CANCEL);
                      }
                  }
              }
@@ -456,7 +456,7 @@ namespace TELBEZO
             {
                 switch (e.SeqState)
                 {
-                    case Sequence.SequenceState.SEQUENCE_READY:
+                    case Sequence.SEQUENCE_READY:
                         {
                             // First READY of a read. _blnAdjustActive keeps a READY that is raised
                             // while Adjust is still running out of this branch.
@@ -572,7 +572,7 @@ namespace TELBEZO
                         }
                     // Only STARTED marks a read as active. A READY with no preceding STARTED, and
                     // no pending adjust, falls through both branches and does nothing.
-                    case Sequence.SequenceState.SEQUENCE_STARTED:
+                    case Sequence.SEQUENCE_STARTED:
                         {
                             _blnReadActive = true;
                             break;
@@ -582,12 +582,12 @@ namespace TELBEZO
                     // sequence as still in progress.
                     default:
                         {
-                            if (e.SeqState != Sequence.SequenceState.SEQUENCE_READY)
+                            if (e.SeqState != Sequence.SEQUENCE_READY)
                             {
                                 _currReadSequence = objSeqMgr.GetSequenceByIdentifier(Helper.CurrentSequenceName);
                                 if (_currReadSequence != null)
                                 {
-                                    _currReadSequence.DOAction(Sequence.SequenceAction.SEQUENCE_CANCEL);
+                                    _currReadSequence.DOAction(Sequence.SEQUENCE_CANCEL);
                                 }
                             }
 
@@ -599,12 +599,12 @@ namespace TELBEZO
             {
                 // Exceptions are swallowed in the same way as in the write handler. Only a
                 // non-READY state triggers a cancel.
-                if (e.SeqState != Sequence.SequenceState.SEQUENCE_READY)
+                if (e.SeqState != Sequence.SEQUENCE_READY)
                 {
                     _currReadSequence = objSeqMgr.GetSequenceByIdentifier(Helper.CurrentSequenceName);
                     if (_currReadSequence != null)
                     {
-                        _currReadSequence.DOAction(Sequence.SequenceAction.SEQUENCE_CANCEL);
+                        _currReadSequence.DOAction(Sequence.SEQUENCE_CANCEL);
                     }
                 }
             }
@@ -638,17 +638,17 @@ namespace TELBEZO
                 switch (e.SeqState)
                 {
                     // A stopped upload is cancelled explicitly so the host releases it.
-                    case Sequence.SequenceState.SEQUENCE_STOPPED:
+                    case Sequence.SEQUENCE_STOPPED:
                         {
-                            _objParameterizeUpload.DOAction(Sequence.SequenceAction.SEQUENCE_CANCEL);
+                            _objParameterizeUpload.DOAction(Sequence.SEQUENCE_CANCEL);
                             break;
                         }
-                    case Sequence.SequenceState.SEQUENCE_STARTED:
+                    case Sequence.SEQUENCE_STARTED:
                         {
                             _blnReadActive = true;
                             break;
                         }
-                    case Sequence.SequenceState.SEQUENCE_READY:
+                    case Sequence.SEQUENCE_READY:
                         {
                             // The same two-step READY handling as the read handler: the first
                             // READY adjusts and the second one notifies.
@@ -693,10 +693,10 @@ namespace TELBEZO
                     // covers a call made before Register.
                     default:
                         {
-                            if (e.SeqState != Sequence.SequenceState.SEQUENCE_READY)
+                            if (e.SeqState != Sequence.SEQUENCE_READY)
                             {
                                 if (_objParameterizeUpload != null)
-                                    _objParameterizeUpload.DOAction(Sequence.SequenceAction.SEQUENCE_CANCEL);
+                                    _objParameterizeUpload.DOAction(Sequence.SEQUENCE_CANCEL);
                             }
                             break;
                         }
@@ -706,10 +706,10 @@ namespace TELBEZO
             {
                 // Exceptions are swallowed. The upload is still cancelled unless the failure
                 // happened while handling READY.
-                if (e.SeqState != Sequence.SequenceState.SEQUENCE_READY)
+                if (e.SeqState != Sequence.SEQUENCE_READY)
                 {
                     if (_objParameterizeUpload != null)
-                        _objParameterizeUpload.DOAction(Sequence.SequenceAction.SEQUENCE_CANCEL);
+                        _objParameterizeUpload.DOAction(Sequence.SEQUENCE_CANCEL);
                 }
             }
         }      

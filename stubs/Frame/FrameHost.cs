@@ -1,0 +1,99 @@
+// Stand-in for the FDT frame application: creates the DTM object, the item store and the
+// simulated device, starts the DTM's AlwaysView as a frame does and offers its jobs.
+using System;
+using System.Collections.Generic;
+using System.IO;
+using DRAVEVIO.DTM500.Library;
+using TELBEZO;
+
+namespace Frame
+{
+    /// <summary>The DTM object as the frame holds it: the callback the DTM's always-running view talks to.</summary>
+    public sealed class DtmObject : IFDTManagerCallback, IExposed
+    {
+        readonly FrameHost _host;
+
+        public DtmObject(FrameHost host) { _host = host; }
+
+        /// <summary>Queues a sequence; the frame runs it later.</summary>
+        public bool NormalSequenceRequest(string requestId, string sequenceName)
+        {
+            _host.Log("Sequence requested: " + sequenceName);
+            _host.Store.Post(() => _host.Store.StartSequence(sequenceName, false));
+            return true;
+        }
+
+        public void OnItemListChanged(ItemListtype itemListType) { _host.Log("Item list changed: " + itemListType); }
+
+        public void ReleaseStartAlwaysViewRef() { _host.Log("Always view released"); }
+    }
+
+    public sealed class FrameHost
+    {
+        public const string DtmName = "DRAVEVIO DTM WI266-HART";
+
+        public readonly List<string> Messages = new List<string>();
+        public event Action<string> Logged;
+
+        public DeviceDescription Description { get; private set; }
+        public SimulatedDevice Device { get; private set; }
+        public AppletItemManager Store { get; private set; }
+        public DtmObject Dtm { get; private set; }
+        public AlwaysView AlwaysView { get; private set; }
+
+        public void Log(string message)
+        {
+            Messages.Add(message);
+            if (Logged != null)
+                Logged(message);
+        }
+
+        /// <summary>Creates the DTM object, the store and the device, then starts AlwaysView: Initialize, SetAppletItemManagRef, Show.</summary>
+        public bool Start()
+        {
+            string data = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "data");
+            Description = DeviceDescription.Load(Path.Combine(data, "DeviceDescription.xml"));
+            Device = new SimulatedDevice(Description);
+            Store = new AppletItemManager(Description, Device, "data\\" + DtmName + ".chm");
+            Dtm = new DtmObject(this);
+            AlwaysView = new AlwaysView();
+            if (!((IDTMStartAlwaysCallback)AlwaysView).Initialize(Dtm))
+                return false;
+            if (Store.fncRegisterView(AlwaysView) != GeneralCodes.SUCCESS)
+                return false;
+            ((IView)AlwaysView).Show();
+            Store.Put("&&private&&CountryCode", 1033);
+            Store.Put("&&private&&UserLevel", (int)SV4USER.CONFIGURATION);
+            Store.Put("HART_READ_ONLY_MODE", 0);
+            Log("DTM started");
+            return true;
+        }
+
+        /// <summary>Goes online: the connect items change as a frame's channel reports them.</summary>
+        public void Connect()
+        {
+            Store.Put("&&private&&Connect", (int)ConnectState.CONNECTED);
+            Store.Put("&&Menu_State&&Connect", 2);
+            Log("Connected");
+        }
+
+        public void Disconnect()
+        {
+            Store.Put("&&private&&Connect", (int)ConnectState.NOT_CONNECTED);
+            Store.Put("&&Menu_State&&Connect", 0);
+            Log("Disconnected");
+        }
+
+        public void Upload() { Request(OnlineParameterizeRequest.Upload); }
+
+        public void Download() { Request(OnlineParameterizeRequest.Download); }
+
+        public void Abort() { Request(OnlineParameterizeRequest.Abort); }
+
+        void Request(OnlineParameterizeRequest request)
+        {
+            Log(request + " requested");
+            ((IUploadDownloadHandlingByDriver)AlwaysView).Do(request, ok => Log(request + " completed: " + ok), null);
+        }
+    }
+}

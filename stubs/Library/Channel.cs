@@ -1,0 +1,228 @@
+// Stand-in for the framework's communication channel: runs a sequence's records against the
+// simulated device, one exchange per message-loop turn. Sequence states reach the views as
+// notifications of the item named after the sequence, record states as notifications of the item
+// named after the record; the record then waits for the view's DoAction.
+using System;
+using System.Collections.Generic;
+using System.Linq;
+
+namespace DRAVEVIO.DTM500.Library
+{
+    public sealed partial class AppletItemManager
+    {
+        sealed class Run
+        {
+            public string Name;
+            public bool Force;
+            public bool Write;
+            public List<string> Records;
+            public int Index;
+            public string Waiting;
+        }
+
+        sealed class RecordStatus
+        {
+            public RecordState State;
+            public int[] Response = new int[3];
+        }
+
+        readonly Queue<Run> _runs = new Queue<Run>();
+        readonly Dictionary<string, RecordStatus> _records = new Dictionary<string, RecordStatus>();
+        readonly HashSet<string> _adjustable = new HashSet<string>();
+        Run _current;
+
+        /// <summary>The sequence now running, or null.</summary>
+        public string RunningSequence { get { return _current == null ? null : _current.Name; } }
+
+        /// <summary>Queues a sequence; Force writes every record, Start only those with changed values.</summary>
+        public GeneralCodes StartSequence(string name, bool force)
+        {
+            List<string> records;
+            if (!Description.Sequences.TryGetValue(name, out records))
+                return GeneralCodes.NAME_NOT_FOUND;
+            if (!Connected)
+                return GeneralCodes.FAIL;
+            _runs.Enqueue(new Run
+            {
+                Name = name,
+                Force = force,
+                Records = records.Where(r => Description.Records.ContainsKey(r)).ToList(),
+                Write = records.Any(r => Description.Records.ContainsKey(r) && Description.Records[r].Write),
+            });
+            if (_current == null && _runs.Count == 1)
+                Post(Begin);
+            return GeneralCodes.SUCCESS;
+        }
+
+        void Begin()
+        {
+            if (_current != null || _runs.Count == 0)
+                return;
+            _current = _runs.Dequeue();
+            _adjustable.Remove(_current.Name);
+            SetState(_current.Name, _current.Write ? Sequence.SEQWRITE : Sequence.SEQREAD);
+            Post(Next);
+        }
+
+        void Next()
+        {
+            Run run = _current;
+            if (run == null || run.Waiting != null)
+                return;
+            if (!Connected)
+            {
+                Finish(Sequence.SEQ_ERR);
+                return;
+            }
+            if (run.Index >= run.Records.Count)
+            {
+                Finish(Sequence.SEQIDLE);
+                return;
+            }
+            RecordDescription record = Description.Records[run.Records[run.Index]];
+            if (record.Write && !run.Force && record.Items.All(n => Unchanged(Find(n, true))))
+            {
+                run.Index++;
+                Post(Next);
+                return;
+            }
+            var data = new Dictionary<string, object>();
+            if (record.Write)
+                foreach (string n in record.Items)
+                    data[n] = Copy(Find(n, true).Value);
+            int[] response = Device.Exchange(record, data);
+            bool ok = response[1] == 0 || response[1] == 8;
+            if (ok)
+                foreach (string n in record.Items)
+                {
+                    AppletItem item = Find(n, true);
+                    if (record.Write)
+                        item.Shadow = Copy(item.Value);
+                    else if (data.ContainsKey(n))
+                        Put(item, data[n], -1, true);
+                }
+            RecordStatus status = Status(record.Name);
+            status.Response = response;
+            status.State = ok ? RecordState.SUCCEEDED : RecordState.ERROR;
+            AppletItem state = Find(record.Name, true);
+            state.Value = (int)status.State;
+            if (state.Views.Count == 0)
+            {
+                RecordAction(record.Name, ok ? RecordState.SUCCEEDED : RecordState.FAILED);
+                return;
+            }
+            run.Waiting = record.Name;
+            Notify(state, -1);
+        }
+
+        static bool Unchanged(AppletItem item)
+        {
+            var array = item.Value as int[];
+            return array != null ? item.Shadow is int[] && array.SequenceEqual((int[])item.Shadow) : Equals(item.Value, item.Shadow);
+        }
+
+        RecordStatus Status(string record)
+        {
+            RecordStatus s;
+            if (!_records.TryGetValue(record, out s))
+                _records[record] = s = new RecordStatus();
+            return s;
+        }
+
+        internal RecordState RecordStateOf(string record) { return Status(record).State; }
+
+        internal int[] ResponseOf(string record) { return (int[])Status(record).Response.Clone(); }
+
+        /// <summary>What the view decided for the record now waiting: go on, resend or fail the sequence.</summary>
+        internal void RecordAction(string record, RecordState action)
+        {
+            Run run = _current;
+            if (run == null || run.Index >= run.Records.Count || run.Records[run.Index] != record)
+                return;
+            run.Waiting = null;
+            Status(record).State = action;
+            switch (action)
+            {
+                case RecordState.SUCCEEDED:
+                    run.Index++;
+                    Post(Next);
+                    break;
+                case RecordState.RUNNING:
+                    Post(Next);
+                    break;
+                default:
+                    Post(() => { if (_current == run) Finish(Sequence.SEQ_ERR); });
+                    break;
+            }
+        }
+
+        /// <summary>An action on a sequence: abort or fail it if it is running or queued.</summary>
+        internal GeneralCodes SequenceAction(string name, Sequence action)
+        {
+            if (action != Sequence.SEQABORT && action != Sequence.FAIL)
+                return GeneralCodes.FAIL;
+            bool queued = _runs.Any(r => r.Name == name);
+            if (queued)
+            {
+                var rest = _runs.Where(r => r.Name != name).ToList();
+                _runs.Clear();
+                rest.ForEach(_runs.Enqueue);
+            }
+            if (_current != null && _current.Name == name)
+                Finish(action);
+            return GeneralCodes.SUCCESS;
+        }
+
+        /// <summary>After a read sequence was ready, adjusting it reports ready once more.</summary>
+        internal void Adjust(string name)
+        {
+            if (_adjustable.Remove(name))
+                Post(() => SetState(name, Sequence.SEQIDLE));
+        }
+
+        void Finish(Sequence state)
+        {
+            Run run = _current;
+            _current = null;
+            if (state == Sequence.SEQIDLE && !run.Write)
+                _adjustable.Add(run.Name);
+            SetState(run.Name, state);
+            if (_runs.Count > 0)
+                Post(Begin);
+        }
+
+        void SetState(string sequence, Sequence state)
+        {
+            AppletItem item = Find(sequence, true);
+            item.Value = (int)state;
+            item.Shadow = item.Value;
+            Notify(item, -1);
+        }
+
+        #region ISequence
+        public void GetAllRecordsOfSequence(string sequenceName, out List<string> records)
+        {
+            List<string> list;
+            records = Description.Sequences.TryGetValue(sequenceName, out list) ? new List<string>(list) : new List<string>();
+        }
+
+        public void RemoveRecordsOfSequence(string sequenceName, List<string> records)
+        {
+            List<string> list;
+            if (records != null && Description.Sequences.TryGetValue(sequenceName, out list))
+                list.RemoveAll(records.Contains);
+        }
+
+        public void AddRecordsToSequence(string sequenceName, List<string> records, SequenceType sequenceType)
+        {
+            List<string> list;
+            if (!Description.Sequences.TryGetValue(sequenceName, out list))
+            {
+                Description.Sequences[sequenceName] = list = new List<string>();
+                Find(sequenceName, true).Kind = DTGSVItemType.SV_ENUM;
+            }
+            list.AddRange(records);
+        }
+        #endregion
+    }
+}

@@ -1,0 +1,110 @@
+// Stand-in for the enumerations of the DTM framework library (DRAVEVIO.DTM500.Library), which is not
+// available. Each meaning has one member; the other spellings the DTM's files use are aliases of it.
+namespace DRAVEVIO.DTM500.Library
+{
+    public enum ViewResult
+    {
+        SUCCESS = 0, VIEWSUCCESS = SUCCESS,
+        FAIL = 1, VIEWFAILURE = FAIL,
+    }
+
+    public enum GeneralCodes
+    {
+        SUCCESS = 0, OK = SUCCESS, Success = SUCCESS,
+        FAIL = 1,
+        NAME_NOT_FOUND = 2,
+    }
+
+    /// <summary>Data types of the items; every spelling of one type is an alias.</summary>
+    public enum DataTypeId
+    {
+        Auto = 0,
+        Integer = 1, Int8 = Integer, DT_INTEGER = Integer, DataInt = Integer, Index_byte = Integer, Toggle = Integer, Boolean = Integer,
+        Unsigned = 2, unsignedinteger = Unsigned, DataUnsignedShort = Unsigned, Time = Unsigned,
+        Float = 3, Floating = Float, float32 = Float, DataFloat = Float,
+        Double = 4, DataDouble = Double,
+        Enumeration = 5, Enumerated = Enumeration, enumerated = Enumeration, DataTypeEnum = Enumeration,
+        String = 6, Ascii = String, ascii = String, packedAscii = String, DataString = String,
+        Array = 7, DataTypeArray = Array, UDTFAString32 = Array,
+        Date = 8, date = Date, UDTDate = Date, DataTypeDate = Date,
+    }
+
+    /// <summary>Kind of an item as the framework reports it, and the registration kinds.</summary>
+    public enum DTGSVItemType
+    {
+        SV_OBJECT = 0, DTG_SV_NUMBER = SV_OBJECT, DtgWritable = SV_OBJECT, Other = SV_OBJECT, SOURCE = SV_OBJECT, Reference = SV_OBJECT, SVITEM_DEVICE = SV_OBJECT,
+        Local = 1, DTG_SVITEM_ODMINTERNAL = Local,
+        SV_ENUM = 2,
+        SV_VARIABLE = 3,
+    }
+
+    /// <summary>Sequence states and actions. Both state vocabularies of the DTM meet here.</summary>
+    public enum Sequence
+    {
+        SEQIDLE = 0, SEQUENCE_READY = SEQIDLE,
+        SEQREAD = 1, SEQUENCE_STARTED = SEQREAD,
+        SEQWRITE = 2, SEQUENCE_WAIT_ACTION = SEQWRITE,
+        SEQ_ERR = 3,
+        SEQABORT = 4, Abort = SEQABORT, SEQUENCE_CANCEL = SEQABORT, Cancel = SEQABORT,
+        SEQUENCE_STOPPED = 5, FAIL = SEQUENCE_STOPPED,
+    }
+
+    public enum RecordState
+    {
+        SUCCEEDED = 0,
+        FAILED = 1,
+        RUNNING = 2,
+        ERROR = 3,
+        TIMEDOUT = 4,
+    }
+
+    public enum Severity
+    {
+        ERROR = 0, Error = ERROR, HIGH_PRIORITY = ERROR,
+        MINOR = 1, LOW_PRIORITY = MINOR,
+        Info = 2, Information = Info,
+        Debug = 3, DetailedInfo = Debug,
+    }
+
+    public enum SeverityLevel { Error = 0, Warning = 1, Information = 2 }
+
+    /// <summary>FDT user roles.</summary>
+    public enum SV4USER { OBSERVER = 0, OPERATOR = 1, MAINTENANCE = 2, CONFIGURATION = 3, ADMINISTRATOR = 4, AUTHORIZED = 5 }
+
+    public enum ReadOnlyMode
+    {
+        HARTReadOnlyModeOff = 0, NORMAL = HARTReadOnlyModeOff,
+        HARTReadOnlyModeOn = 1, HART_RD_ONLY = HARTReadOnlyModeOn, On = HARTReadOnlyModeOn,
+    }
+
+    /// <summary>Value of the &amp;&amp;private&amp;&amp;Connect item.</summary>
+    public enum ConnectState { NOT_CONNECTED = 0, CONNECTED = 1, Online = CONNECTED }
+
+    /// <summary>Bits of a &amp;&amp;Menu_State&amp;&amp; item: 1 enabled, 2 modal.</summary>
+    public enum MenuState { READ_ONLY = 1, MODAL = 2 }
+
+    public enum MenuType { NotifyHistory, Performing, Source, Print }
+
+    public enum SequenceType { SaSequence }
+
+    public enum ItemListtype { WRITEONLYITEMTYPE, NONWRITEONLYITEMTYPE, AllParams, ParameterList }
+
+    public enum DataState { Valid, Changed, Invalid }
+
+    public enum SingleDataAccessType { Read, Write, SimulationRead, SimulationWrite, APDReadMain, APDReadMainWithSave, APDReadOneParam, APDReadOneParamWithSave }
+
+    public enum DatasetComparisonStatusFlag { DatasetEquals, DatasetMismatched, DatasetMatch }
+
+    public enum DeviceStatusFlag { Success, Fail }
+
+    public enum OnlineParameterizeRequest { Upload, Download, Abort }
+
+    public enum ResponsibleForUploadDownload { FRAME, DRIVER }
+
+    /// <summary>Bits of a HART communication error (first status byte with bit 7 set).</summary>
+    public enum CommunicationStatusInfo
+    {
+        Undefined = 0x01, BufferOverflow = 0x02, Reserved = 0x04, CheckSumErr = 0x08,
+        FramingErr = 0x10, OverrunErr = 0x20, Parity = 0x40, ErrorNotIdentified = 0,
+    }
+}

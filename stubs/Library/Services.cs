@@ -1,0 +1,120 @@
+// Stand-in for the framework's services: message boxes (Dlg), resource texts and images
+// (ResourceServer, texts from the DTM's data/ResourceString.xml, images as blank placeholders),
+// tracing and the user action log.
+using System;
+using System.Collections.Generic;
+using System.Diagnostics;
+using System.Drawing;
+using System.Globalization;
+using System.IO;
+using System.Windows.Forms;
+using System.Xml;
+
+namespace DRAVEVIO.DTM500.Library
+{
+    public class Dlg : IDlg
+    {
+        static Dlg _instance;
+
+        public static IDlg GetInstance { get { return _instance ?? (_instance = new Dlg()); } }
+
+        /// <summary>Answers that a test gives instead of a user, taken in order; none left shows a real message box.</summary>
+        public static readonly Queue<DialogResult> Answers = new Queue<DialogResult>();
+
+        /// <summary>The texts of the message boxes shown so far.</summary>
+        public static readonly List<string> Shown = new List<string>();
+
+        public IAppletItemManager AppletItemMngRef { get; set; }
+
+        /// <summary>The folder the DTM is installed in (that of the running program).</summary>
+        public string GetInstallationRoot { get { return AppDomain.CurrentDomain.BaseDirectory.TrimEnd(Path.DirectorySeparatorChar) + Path.DirectorySeparatorChar; } }
+
+        public void CleanUp() { AppletItemMngRef = null; }
+
+        public DialogResult DTGMessageBox(string text, MessageBoxButtons buttons, MessageBoxIcon icon, MessageBoxDefaultButton defaultButton, int helpId, string caption, string detail, int timeout)
+        {
+            Shown.Add(text);
+            if (Answers.Count > 0)
+                return Answers.Dequeue();
+            return MessageBox.Show(text, caption, buttons, icon, defaultButton);
+        }
+
+        public DialogResult DTGMessageBox(string text, MessageBoxButtons buttons, MessageBoxIcon icon, MessageBoxDefaultButton defaultButton, int helpId, string caption, string detail, int timeout, bool flag, string extra)
+        {
+            return DTGMessageBox(text, buttons, icon, defaultButton, helpId, caption, detail, timeout);
+        }
+    }
+
+    /// <summary>Texts of the DTM's data/ResourceString.xml in the current culture (an attribute per culture); an unknown key gives the key.</summary>
+    public class ResourceServer : IResourceServer
+    {
+        static Dictionary<string, XmlElement> _strings;
+        string _culture = "en-US";
+
+        static Dictionary<string, XmlElement> Strings
+        {
+            get
+            {
+                if (_strings == null)
+                {
+                    _strings = new Dictionary<string, XmlElement>();
+                    string path = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "data", "ResourceString.xml");
+                    if (File.Exists(path))
+                    {
+                        var doc = new XmlDocument();
+                        doc.Load(path);
+                        foreach (XmlElement e in doc.SelectNodes("//String"))
+                            _strings[e.GetAttribute("id")] = e;
+                    }
+                }
+                return _strings;
+            }
+        }
+
+        public void SetCulture(string cultureName) { _culture = cultureName; }
+
+        public void SetCulture(int lcid) { _culture = new CultureInfo(lcid).Name; }
+
+        public string GetString(string resourceName)
+        {
+            XmlElement e;
+            if (resourceName == null || !Strings.TryGetValue(resourceName, out e))
+                return resourceName;
+            if (e.HasAttribute(_culture))
+                return e.GetAttribute(_culture);
+            return e.HasAttribute("en-US") ? e.GetAttribute("en-US") : resourceName;
+        }
+
+        public string GetStringFromFile(string resourceId, string dtmName) { return GetString(resourceId); }
+
+        /// <summary>A blank placeholder icon.</summary>
+        public Icon GetIconFromFile(string resourceId, string dtmName) { return Icon.FromHandle(new Bitmap(16, 16).GetHicon()); }
+
+        /// <summary>A blank placeholder image.</summary>
+        public Image GetImageFromFile(string resourceId, string dtmName) { return new Bitmap(16, 16); }
+    }
+
+    public static class DebugTrace
+    {
+        public static void LogError(string component, string message) { Trace.WriteLine(component + ": " + message); }
+
+        public static void LogError(string component, Severity severity, string message) { Trace.WriteLine(component + " [" + severity + "]: " + message); }
+    }
+
+    public class DTGDebuggerHelper
+    {
+        static readonly DTGDebuggerHelper _instance = new DTGDebuggerHelper();
+
+        public static DTGDebuggerHelper GetInstance { get { return _instance; } }
+
+        public void DTGTraceMessage(string component, Severity severity, string message) { DebugTrace.LogError(component, severity, message); }
+    }
+
+    /// <summary>The user action log of the frame.</summary>
+    public static class DTGUserActionLogUtils
+    {
+        public static readonly List<string> Entries = new List<string>();
+
+        public static void Log(IExposed exposed, string message) { Entries.Add(message); }
+    }
+}

@@ -1,0 +1,72 @@
+// Stand-in for the HART device: holds the parameter values (from the device description's
+// defaults), answers read records with them and stores written ones. It can be told to answer a
+// record with a given response code (busy, delayed response, errors).
+using System;
+using System.Collections.Generic;
+
+namespace DRAVEVIO.DTM500.Library
+{
+    public sealed class SimulatedDevice
+    {
+        readonly Dictionary<string, object> _values = new Dictionary<string, object>();
+        readonly Dictionary<string, Queue<int>> _answers = new Dictionary<string, Queue<int>>();
+
+        public SimulatedDevice(DeviceDescription description)
+        {
+            foreach (RecordDescription record in description.Records.Values)
+                foreach (string name in record.Items)
+                {
+                    ItemDescription item;
+                    if (!_values.ContainsKey(name) && description.Items.TryGetValue(name, out item))
+                        _values[name] = DeviceDescription.Parse(item.Type, item.Default);
+                }
+        }
+
+        /// <summary>The value the device holds for a parameter (null if it has none).</summary>
+        public object this[string name]
+        {
+            get { object v; return _values.TryGetValue(name, out v) ? v : null; }
+            set { _values[name] = value; }
+        }
+
+        public bool Holds(string name) { return _values.ContainsKey(name); }
+
+        /// <summary>Answers the next <paramref name="times"/> exchanges of a record with this response code.</summary>
+        public void AnswerWith(string record, int responseCode, int times = 1)
+        {
+            Queue<int> q;
+            if (!_answers.TryGetValue(record, out q))
+                _answers[record] = q = new Queue<int>();
+            for (int i = 0; i < times; i++)
+                q.Enqueue(responseCode);
+        }
+
+        /// <summary>
+        /// One exchange of a record: a write stores the given values, a read returns the device's.
+        /// The data is transferred only when the response code is 0 (success) or 8 (warning).
+        /// Returns { command, response code, device status }.
+        /// </summary>
+        public int[] Exchange(RecordDescription record, IDictionary<string, object> data)
+        {
+            int code = 0;
+            Queue<int> q;
+            if (_answers.TryGetValue(record.Name, out q) && q.Count > 0)
+                code = q.Dequeue();
+            if (code == 0 || code == 8)
+            {
+                foreach (string name in record.Items)
+                {
+                    if (record.Write)
+                    {
+                        object v;
+                        if (data.TryGetValue(name, out v))
+                            _values[name] = v;
+                    }
+                    else if (_values.ContainsKey(name))
+                        data[name] = _values[name];
+                }
+            }
+            return new[] { record.Command, code, 0 };
+        }
+    }
+}
