@@ -287,8 +287,7 @@ namespace TELBEZO
             }
 
             // A prompt is shown only when a message was built and the proposed state is FAILED;
-            // cases that clear the message or pick SUCCEEDED or RUNNING fall to the final else and
-            // end as SUCCEEDED.
+            // the other cases fall to the final else.
             if (!string.IsNullOrEmpty(strResp) && eNextState == RecordState.FAILED)
             {
                 var buttons = MessageBoxButtons.AbortRetryIgnore;
@@ -360,7 +359,9 @@ namespace TELBEZO
             }
             else
             {
-                currentRecord.DoAction(RecordState.SUCCEEDED);
+                // A busy reply that is retried comes back with its message and RUNNING: send the
+                // record again.
+                currentRecord.DoAction(eNextState == RecordState.RUNNING && !string.IsNullOrEmpty(strResp) ? RecordState.RUNNING : RecordState.SUCCEEDED);
             }
         }
 

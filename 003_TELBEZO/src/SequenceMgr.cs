@@ -470,11 +470,8 @@ namespace TELBEZO
                                 _blnAdjustActive = true;
 
                                 DebugTrace.LogError(strComponentName, "Sequence state ready for:" + Helper.CurrentSequenceName);
-                                // The lookup by name only happens while the field is null. Once it
-                                // holds a sequence, that sequence is reused for later READY events
-                                // until the default branch reassigns it.
-                                if (_currReadSequence == null)
-                                    _currReadSequence = objSeqMgr.GetSequenceByIdentifier(Helper.CurrentSequenceName);
+                                // The sequence that reported READY is the one to adjust.
+                                _currReadSequence = sender as DTGSequence;
                                 if (_currReadSequence != null)
                                 {
                                     _currReadSequence.Adjust();
@@ -488,8 +485,7 @@ namespace TELBEZO
                             else if (_blnAdjustComplete)
                             {
                                 _blnAdjustComplete = false;
-                                if (_currReadSequence == null)
-                                    _currReadSequence = objSeqMgr.GetSequenceByIdentifier(Helper.CurrentSequenceName);
+                                _currReadSequence = sender as DTGSequence;
                                 if (_currReadSequence != null)
                                 {
                                     // This case only applies when Parameterize_Upload was looked

@@ -210,20 +210,25 @@ namespace DRAVEVIO.DTM500.Library
         #endregion
 
         #region Message loop
-        /// <summary>Queues work to run later, from the message loop.</summary>
-        public void Post(Action action) { _pending.Enqueue(action); }
+        /// <summary>Queues work to run later, from the message loop (callable from any thread).</summary>
+        public void Post(Action action)
+        {
+            lock (_pending)
+                _pending.Enqueue(action);
+        }
 
         /// <summary>Runs the queued work (also what a test calls instead of a message loop); false if there was none.</summary>
         public bool RunPending()
         {
-            bool ran = false;
-            int count = _pending.Count;
-            while (count-- > 0 && _pending.Count > 0)
+            Action[] work;
+            lock (_pending)
             {
-                ran = true;
-                _pending.Dequeue()();
+                work = _pending.ToArray();
+                _pending.Clear();
             }
-            return ran;
+            foreach (Action action in work)
+                action();
+            return work.Length > 0;
         }
         #endregion
 

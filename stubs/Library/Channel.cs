@@ -106,13 +106,11 @@ namespace DRAVEVIO.DTM500.Library
             status.State = ok ? RecordState.SUCCEEDED : RecordState.ERROR;
             AppletItem state = Find(record.Name, true);
             state.Value = (int)status.State;
-            if (state.Views.Count == 0)
-            {
-                RecordAction(record.Name, ok ? RecordState.SUCCEEDED : RecordState.FAILED);
-                return;
-            }
             run.Waiting = record.Name;
-            Notify(state, -1);
+            if (state.Views.Count == 0)
+                RecordAction(record.Name, ok ? RecordState.SUCCEEDED : RecordState.FAILED);
+            else
+                Notify(state, -1);
         }
 
         static bool Unchanged(AppletItem item)
@@ -133,27 +131,37 @@ namespace DRAVEVIO.DTM500.Library
 
         internal int[] ResponseOf(string record) { return (int[])Status(record).Response.Clone(); }
 
-        /// <summary>What the view decided for the record now waiting: go on, resend or fail the sequence.</summary>
+        /// <summary>
+        /// What the view decided for the record now waiting: go on, resend or fail the sequence.
+        /// The last decision made before the channel's next turn counts.
+        /// </summary>
         internal void RecordAction(string record, RecordState action)
         {
             Run run = _current;
             if (run == null || run.Index >= run.Records.Count || run.Records[run.Index] != record)
                 return;
-            run.Waiting = null;
             Status(record).State = action;
-            switch (action)
+            if (run.Waiting != record)
+                return;
+            run.Waiting = null;
+            Post(() =>
             {
-                case RecordState.SUCCEEDED:
-                    run.Index++;
-                    Post(Next);
-                    break;
-                case RecordState.RUNNING:
-                    Post(Next);
-                    break;
-                default:
-                    Post(() => { if (_current == run) Finish(Sequence.SEQ_ERR); });
-                    break;
-            }
+                if (_current != run)
+                    return;
+                switch (Status(record).State)
+                {
+                    case RecordState.SUCCEEDED:
+                        run.Index++;
+                        Next();
+                        break;
+                    case RecordState.RUNNING:
+                        Next();
+                        break;
+                    default:
+                        Finish(Sequence.SEQ_ERR);
+                        break;
+                }
+            });
         }
 
         /// <summary>An action on a sequence: abort or fail it if it is running or queued.</summary>

@@ -1,0 +1,112 @@
+using System;
+using System.Linq;
+using System.Windows.Forms;
+using DRAVEVIO.DTM500.Library;
+using Frame;
+using Xunit;
+
+namespace Tests
+{
+    public class CommunicationTests
+    {
+        static FrameHost Online()
+        {
+            Dlg.Answers.Clear();
+            Dlg.Shown.Clear();
+            var host = new FrameHost();
+            Assert.True(host.Start());
+            host.Connect();
+            for (int i = 0; i < 100; i++)
+                host.Store.RunPending();
+            return host;
+        }
+
+        /// <summary>Runs the message loop's work until the condition holds (or nothing is left).</summary>
+        static void Pump(FrameHost host, Func<bool> done)
+        {
+            DateTime end = DateTime.Now.AddSeconds(20);
+            for (int i = 0; DateTime.Now < end && !done(); i++)
+            {
+                Application.DoEvents();
+                host.Store.RunPending();
+                System.Threading.Thread.Sleep(1);
+            }
+        }
+
+        static bool Logged(FrameHost host, string text) { return host.Messages.Contains(text); }
+
+        [Fact]
+        public void UploadBringsTheDeviceValuesIntoTheStore()
+        {
+            var host = Online();
+            host.Device["tag"] = "PT-202";
+            host.Device["pdpScaleIn_hiLim"] = 250.0;
+
+            host.Upload();
+            Pump(host, () => Logged(host, "Upload completed: True"));
+
+            Assert.Contains("Upload completed: True", host.Messages);
+            Assert.Equal("PT-202", host.Store.Get("tag", false));
+            Assert.Equal(250.0, host.Store.Get("pdpScaleIn_hiLim", true));
+        }
+
+        [Fact]
+        public void DownloadPutsAnEditedValueIntoTheDevice()
+        {
+            var host = Online();
+            host.Store.Put("pdpDamping", 2.5);
+
+            host.Download();
+            Pump(host, () => Logged(host, "Download completed: True"));
+
+            Assert.Contains("Download completed: True", host.Messages);
+            Assert.Equal(2.5, host.Device["pdpDamping"]);
+        }
+
+        [Fact]
+        public void ErrorResponseWithAbortEndsTheDownloadAndQueuesTheUpload()
+        {
+            var host = Online();
+            host.Store.Put("pdpDamping", 4.0);
+            host.Device.AnswerWith("HART_CMD_034_W", 3);
+            Dlg.Answers.Enqueue(DialogResult.Abort);
+
+            host.Download();
+            Pump(host, () => Logged(host, "Sequence requested: upload"));
+
+            Assert.Contains(Dlg.Shown, m => m.Contains("34") && m.Contains("too large"));
+            Assert.Contains("Sequence requested: upload", host.Messages);
+            Assert.NotEqual(4.0, host.Device["pdpDamping"]);
+        }
+
+        [Fact]
+        public void BusyAnswerIsRetried()
+        {
+            var host = Online();
+            host.Store.Put("UPDATE_PERIOD_OBJ", 960000);
+            host.Device.AnswerWith("WHART_CMD_103_W", 32);
+
+            host.Download();
+            Pump(host, () => Logged(host, "Download completed: True"));
+
+            Assert.Contains("Download completed: True", host.Messages);
+            Assert.Equal(960000, host.Device["UPDATE_PERIOD_OBJ"]);
+            Assert.Empty(Dlg.Shown);
+        }
+    
+
+        [Fact]
+        public void DelayedResponseIsRunAgainAsDynamicSequence()
+        {
+            var host = Online();
+            host.Store.Put("tag", "PT-303");
+            host.Device.AnswerWith("HART_CMD_018_W", 33);
+
+            host.AlwaysView.StartSequence("Identify_Download");
+            Pump(host, () => "PT-303".Equals(host.Device["tag"]));
+
+            Assert.Contains("Sequence requested: DynamicSequence", host.Messages);
+            Assert.Equal("PT-303", host.Device["tag"]);
+        }
+    }
+}
