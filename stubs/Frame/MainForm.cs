@@ -1,7 +1,9 @@
 // The frame stand-in's window: connect/disconnect, upload, download, abort, and what happened.
 using System;
 using System.Drawing;
+using System.Globalization;
 using System.Windows.Forms;
+using DRAVEVIO.DTM500.Library;
 
 namespace Frame
 {
@@ -10,22 +12,71 @@ namespace Frame
         readonly FrameHost _host;
         readonly ListBox _log = new ListBox { Dock = DockStyle.Fill, IntegralHeight = false };
         readonly FlowLayoutPanel _commands = new FlowLayoutPanel { Dock = DockStyle.Top, AutoSize = true };
+        readonly DataGridView _values = new DataGridView { Dock = DockStyle.Right, Width = 420, AllowUserToAddRows = false, RowHeadersVisible = false };
+        readonly TextBox _record = new TextBox { Width = 150, Text = "HART_CMD_034_W" };
+        readonly NumericUpDown _code = new NumericUpDown { Width = 50, Maximum = 255 };
 
         public MainForm(FrameHost host)
         {
             _host = host;
             Text = "FDT frame - " + FrameHost.DtmName;
-            ClientSize = new Size(720, 480);
+            ClientSize = new Size(1000, 560);
             Controls.Add(_log);
+            Controls.Add(_values);
             Controls.Add(_commands);
+            _values.Columns.Add("item", "Item");
+            _values.Columns.Add("dtm", "DTM value");
+            _values.Columns.Add("device", "Device value");
+            _values.Columns[0].ReadOnly = true;
+            foreach (ItemDescription item in _host.Description.Items.Values)
+                if (_host.Device.Holds(item.Name))
+                    _values.Rows.Add(item.Name);
+            _values.CellEndEdit += OnValueEdited;
             AddCommand("Connect", _host.Connect);
             AddCommand("Disconnect", _host.Disconnect);
             AddCommand("Upload", _host.Upload);
             AddCommand("Download", _host.Download);
             AddCommand("Abort", _host.Abort);
+            _commands.Controls.Add(new Label { Text = "Device answers record", AutoSize = true, Padding = new Padding(0, 6, 0, 0) });
+            _commands.Controls.Add(_record);
+            _commands.Controls.Add(new Label { Text = "with code", AutoSize = true, Padding = new Padding(0, 6, 0, 0) });
+            _commands.Controls.Add(_code);
+            AddCommand("Set", () => _host.Device.AnswerWith(_record.Text, (int)_code.Value));
+            RefreshValues();
             foreach (string m in _host.Messages)
                 _log.Items.Add(m);
-            _host.Logged += m => { _log.Items.Add(m); _log.TopIndex = _log.Items.Count - 1; };
+            _host.Logged += m => { _log.Items.Add(m); _log.TopIndex = _log.Items.Count - 1; RefreshValues(); };
+        }
+
+        /// <summary>Shows each device parameter's value in the DTM's item store and in the device.</summary>
+        void RefreshValues()
+        {
+            foreach (DataGridViewRow row in _values.Rows)
+            {
+                string name = (string)row.Cells[0].Value;
+                row.Cells[1].Value = Show(_host.Store.Get(name, false));
+                row.Cells[2].Value = Show(_host.Device[name]);
+            }
+        }
+
+        static string Show(object value)
+        {
+            var array = value as int[];
+            return array != null ? string.Join(",", array) : Convert.ToString(value, CultureInfo.InvariantCulture);
+        }
+
+        /// <summary>An edit of the DTM column is a user's edit of the item; one of the device column changes the device.</summary>
+        void OnValueEdited(object sender, DataGridViewCellEventArgs e)
+        {
+            DataGridViewRow row = _values.Rows[e.RowIndex];
+            string name = (string)row.Cells[0].Value;
+            string text = Convert.ToString(row.Cells[e.ColumnIndex].Value, CultureInfo.InvariantCulture);
+            object value = DeviceDescription.Parse(_host.Description.Items[name].Type, text);
+            if (e.ColumnIndex == 1)
+                _host.Store.Put(name, value);
+            else if (e.ColumnIndex == 2)
+                _host.Device[name] = value;
+            RefreshValues();
         }
 
         void AddCommand(string text, Action action)
