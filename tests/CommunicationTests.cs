@@ -108,5 +108,37 @@ namespace Tests
             Assert.Contains("Sequence requested: DynamicSequence", host.Messages);
             Assert.Equal("PT-303", host.Device["tag"]);
         }
+    
+
+        [Fact]
+        public void AbortStopsARunningDownload()
+        {
+            var host = Online();
+            host.Store.Put("pdpDamping", 7.0);
+
+            host.Download();
+            host.Store.RunPending();
+            Assert.Equal("download", host.Store.RunningSequence);
+            host.Abort();
+            Pump(host, () => host.Store.RunningSequence == null);
+
+            Assert.Contains("Abort completed: True", host.Messages);
+            Assert.NotEqual(7.0, host.Device["pdpDamping"]);
+        }
+    
+
+        [Fact]
+        public void ConnectionStateEnablesTheDeviceMenus()
+        {
+            var host = Online();
+            Assert.True(host.AlwaysView.IsConnected);
+            Assert.Equal(3, host.Store.Get("&&Menu_State&&SaveToDevice", false));
+
+            host.Disconnect();
+
+            Assert.False(host.AlwaysView.IsConnected);
+            Assert.Equal(0, host.Store.Get("&&Menu_State&&SaveToDevice", false));
+            Assert.Equal(3, host.Store.Get("&&Menu_State&&Parameterize", false));
+        }
     }
 }
