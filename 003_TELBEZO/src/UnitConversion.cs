@@ -12,16 +12,6 @@ namespace TELBEZO
     {
         #region string constants
 
-        private const string SP_SCALEIN_UNIT = "staticPressureScaleIn_unit";
-        private const string SP_SCALEIN_LOLIM = "staticPressureScaleIn_loLim";
-        private const string SP_SCALEIN_HILIM = "staticPressureScaleIn_hiLim";
-        private const string SP_SENSORLIMITS_LOLIM = "staticPressureSensorLimits_loLim";
-        private const string SP_SENSORLIMITS_HILIM = "staticPressureSensorLimits_hiLim";
-        private const string SP_LOWSENSORTRIMMING_VALUE = "staticPressureLowSensorTrimming_value";
-        private const string SP_HIGHSENSORTRIMMING_VALUE = "staticPressureHighSensorTrimming_value";
-        private const string DEVICEVARIABLEGENERICCODE_SP = "deviceVariableGenericCode_SP";
-        private const string DEVICEVARIABLEUNITSCODE_SP = "deviceVariableUnitsCode_SP";
-
         /// <summary>
         /// Generic code of the static pressure device variable (PDP 0, SP 1, ST 2).
         /// </summary>
@@ -102,10 +92,10 @@ namespace TELBEZO
         {
             try
             {
-                _objSpScaleInUnit = objSVItems.Register(DataTypeId.Index_byte, SP_SCALEIN_UNIT, false, DTGSVItemType.SOURCE);
+                _objSpScaleInUnit = objSVItems.Register(DataTypeId.Index_byte, Constants.SVD_SENSORSTATICPRESSUREUNIT, false, DTGSVItemType.SOURCE);
                 if (_objSpScaleInUnit == null)
                 {
-                    DebugTrace.LogError(strComponentName, "unable to register " + SP_SCALEIN_UNIT);
+                    DebugTrace.LogError(strComponentName, "unable to register " + Constants.SVD_SENSORSTATICPRESSUREUNIT);
                     return;
                 }
 
@@ -114,14 +104,14 @@ namespace TELBEZO
                 _intOldSpScaleInUnit = Convert.ToInt32(objSVItems.GetItemCurrentValue(_objSpScaleInUnit.ItemName), objCulture);
                 _objSpScaleInUnit.ValueChanged += new EventHandler<ValueChangedEventArgs>(this.SpScaleInUnitValueChanged);
 
-                RegisterItem(DataTypeId.Float, SP_SCALEIN_LOLIM);
-                RegisterItem(DataTypeId.Float, SP_SCALEIN_HILIM);
-                RegisterItem(DataTypeId.Float, SP_SENSORLIMITS_LOLIM);
-                RegisterItem(DataTypeId.Float, SP_SENSORLIMITS_HILIM);
-                RegisterItem(DataTypeId.Float, SP_LOWSENSORTRIMMING_VALUE);
-                RegisterItem(DataTypeId.Float, SP_HIGHSENSORTRIMMING_VALUE);
-                RegisterItem(DataTypeId.Index_byte, DEVICEVARIABLEGENERICCODE_SP);
-                RegisterItem(DataTypeId.Index_byte, DEVICEVARIABLEUNITSCODE_SP);
+                RegisterItem(DataTypeId.Float, Constants.SVD_LOSTATICPRESSURE);
+                RegisterItem(DataTypeId.Float, Constants.SVD_HISTATICPRESSURE);
+                RegisterItem(DataTypeId.Float, Constants.SVD_LOSTATICPRESSURESENSORLIMIT);
+                RegisterItem(DataTypeId.Float, Constants.SVD_HISTATICPRESSURESENSORLIMIT);
+                RegisterItem(DataTypeId.Float, Constants.SVD_STATICPRESSURELOWSENSORTRIMMING_VALUE);
+                RegisterItem(DataTypeId.Float, Constants.SVD_STATICPRESSUREHIGHSENSORTRIMMING_VALUE);
+                RegisterItem(DataTypeId.Index_byte, Constants.DEVICEVARIABLEGENERICCODE_SP);
+                RegisterItem(DataTypeId.Index_byte, Constants.DEVICEVARIABLEUNITSCODE_SP);
             }
             catch (NullReferenceException objNullReferenceException)
             {
@@ -181,21 +171,21 @@ namespace TELBEZO
             HARTUnitValue toUnit = (HARTUnitValue)newSpUnitValue;
 
             // Sensor limits and range values are rounded to 4 decimals, as for the pdp.
-            ConvertItem(SP_SENSORLIMITS_LOLIM, fromUnit, toUnit, true);
-            ConvertItem(SP_SENSORLIMITS_HILIM, fromUnit, toUnit, true);
-            ConvertItem(SP_SCALEIN_LOLIM, fromUnit, toUnit, true);
-            ConvertItem(SP_SCALEIN_HILIM, fromUnit, toUnit, true);
+            ConvertItem(Constants.SVD_LOSTATICPRESSURESENSORLIMIT, fromUnit, toUnit, true);
+            ConvertItem(Constants.SVD_HISTATICPRESSURESENSORLIMIT, fromUnit, toUnit, true);
+            ConvertItem(Constants.SVD_LOSTATICPRESSURE, fromUnit, toUnit, true);
+            ConvertItem(Constants.SVD_HISTATICPRESSURE, fromUnit, toUnit, true);
 
             // Balance (trimming) points are converted unrounded, only when asked for.
             if (blnConvertBalancePoints)
             {
-                ConvertItem(SP_LOWSENSORTRIMMING_VALUE, fromUnit, toUnit, false);
-                ConvertItem(SP_HIGHSENSORTRIMMING_VALUE, fromUnit, toUnit, false);
+                ConvertItem(Constants.SVD_STATICPRESSURELOWSENSORTRIMMING_VALUE, fromUnit, toUnit, false);
+                ConvertItem(Constants.SVD_STATICPRESSUREHIGHSENSORTRIMMING_VALUE, fromUnit, toUnit, false);
             }
 
             // The device-variable unit code is kept equal to the new scale-in unit.
-            objSVItems.PutItemValue(DEVICEVARIABLEGENERICCODE_SP, GENERICCODE_SP);
-            objSVItems.PutItemValue(DEVICEVARIABLEUNITSCODE_SP, newSpUnitValue);
+            objSVItems.PutItemValue(Constants.DEVICEVARIABLEGENERICCODE_SP, GENERICCODE_SP);
+            objSVItems.PutItemValue(Constants.DEVICEVARIABLEUNITSCODE_SP, newSpUnitValue);
 
             _intOldSpScaleInUnit = newSpUnitValue;
         }
