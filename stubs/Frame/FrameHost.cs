@@ -3,17 +3,30 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
+using System.Windows.Forms;
 using DRAVEVIO.DTM500.Library;
+using Jigfdt.Fdt100;
 using TELBEZO;
 
 namespace Frame
 {
     /// <summary>The DTM object as the frame holds it: the callback the DTM's always-running view talks to.</summary>
-    public sealed class DtmObject : IFDTManagerCallback, IExposed
+    public sealed class DtmObject : IDtm, IFDTManagerCallback, IExposed
     {
         readonly FrameHost _host;
 
         public DtmObject(FrameHost host) { _host = host; }
+
+        public IAppletItemManager FetchAppletItemmanager() { return _host.Store; }
+
+        public IDTMStartAlwaysCallback FetchStartAlwaysView() { return _host.AlwaysView; }
+
+        /// <summary>The frame accepts each view a function call opens.</summary>
+        public bool InvokeSVAppletRegisterView(ref IView view, string invokeId, string functionCall)
+        {
+            _host.Log("View registered: " + functionCall);
+            return view != null;
+        }
 
         /// <summary>Queues a sequence; the frame runs it later.</summary>
         public bool NormalSequenceRequest(string requestId, string sequenceName)
@@ -33,6 +46,11 @@ namespace Frame
         public const string DtmName = "DRAVEVIO DTM WI266-HART";
 
         public readonly List<string> Messages = new List<string>();
+
+        /// <summary>The DTM's views the frame offers, by name: ActiveX views and the framework's IView pages.</summary>
+        public readonly Dictionary<string, Func<Control>> Views = new Dictionary<string, Func<Control>>
+        {
+        };
         public event Action<string> Logged;
 
         public DeviceDescription Description { get; private set; }
@@ -82,6 +100,32 @@ namespace Frame
             Store.Put("&&private&&Connect", (int)ConnectState.NOT_CONNECTED);
             Store.Put("&&Menu_State&&Connect", 0);
             Log("Disconnected");
+        }
+
+        /// <summary>Opens a view as a frame does: an ActiveX view through Init, an IView page through the store.</summary>
+        public Control OpenView(string name)
+        {
+            Control view = Views[name]();
+            var activeX = view as IDtmActiveXControl;
+            bool opened = activeX != null
+                ? activeX.Init(Guid.NewGuid().ToString(), name, Dtm)
+                : Store.fncRegisterView((IView)view) == GeneralCodes.SUCCESS && ((IView)view).Show() == ViewResult.SUCCESS;
+            Log("View " + name + " opened: " + opened);
+            return view;
+        }
+
+        /// <summary>Closes a view: an ActiveX view is asked to release, a page is hidden and destroyed.</summary>
+        public void CloseView(Control view)
+        {
+            var activeX = view as IDtmActiveXControl;
+            if (activeX != null)
+                activeX.PrepareToRelease();
+            else
+            {
+                ((IView)view).Hide();
+                ((IView)view).Destroy();
+                Store.fncUnRegisterView((IView)view);
+            }
         }
 
         public void Upload() { Request(OnlineParameterizeRequest.Upload); }

@@ -1,5 +1,6 @@
 // The frame stand-in's window: connect/disconnect, upload, download, abort, and what happened.
 using System;
+using System.Collections.Generic;
 using System.Drawing;
 using System.Globalization;
 using System.Windows.Forms;
@@ -15,6 +16,7 @@ namespace Frame
         readonly DataGridView _values = new DataGridView { Dock = DockStyle.Right, Width = 420, AllowUserToAddRows = false, RowHeadersVisible = false };
         readonly TextBox _record = new TextBox { Width = 150, Text = "HART_CMD_034_W" };
         readonly NumericUpDown _code = new NumericUpDown { Width = 50, Maximum = 255 };
+        readonly ComboBox _view = new ComboBox { Width = 180, DropDownStyle = ComboBoxStyle.DropDownList };
 
         public MainForm(FrameHost host)
         {
@@ -42,6 +44,9 @@ namespace Frame
             _commands.Controls.Add(new Label { Text = "with code", AutoSize = true, Padding = new Padding(0, 6, 0, 0) });
             _commands.Controls.Add(_code);
             AddCommand("Set", () => _host.Device.AnswerWith(_record.Text, (int)_code.Value));
+            _view.Items.AddRange(new List<string>(_host.Views.Keys).ToArray());
+            _commands.Controls.Add(_view);
+            AddCommand("Open view", () => ShowView(_view.Text));
             RefreshValues();
             foreach (string m in _host.Messages)
                 _log.Items.Add(m);
@@ -79,6 +84,20 @@ namespace Frame
             RefreshValues();
         }
 
+        /// <summary>Opens a view of the DTM in a window of its own; closing the window closes the view.</summary>
+        public void ShowView(string name)
+        {
+            if (!_host.Views.ContainsKey(name))
+                return;
+            Control view = _host.OpenView(name);
+            var window = new Form { Text = name, ClientSize = new Size(Math.Max(view.Width, 300), Math.Max(view.Height, 200)) };
+            view.Dock = DockStyle.Fill;
+            view.Visible = true;
+            window.Controls.Add(view);
+            window.FormClosed += delegate { _host.CloseView(view); };
+            window.Show(this);
+        }
+
         void AddCommand(string text, Action action)
         {
             var button = new Button { Text = text, AutoSize = true };
@@ -96,7 +115,10 @@ namespace Frame
             var host = new FrameHost();
             if (!host.Start())
                 return 1;
-            Application.Run(new MainForm(host));
+            var form = new MainForm(host);
+            if (args.Length > 0)
+                form.Shown += delegate { form.ShowView(args[0]); };
+            Application.Run(form);
             return 0;
         }
     }

@@ -299,6 +299,12 @@ namespace DRAVEVIO.DTM500.Library
             return view.SetAppletItemManagRef(handle, this) == ViewResult.SUCCESS ? GeneralCodes.SUCCESS : GeneralCodes.FAIL;
         }
 
+        /// <summary>Starts a view the frame created: it is registered like any other view.</summary>
+        public GeneralCodes fncStartFormbyRef(ref IView view, string formName)
+        {
+            return fncRegisterView(view);
+        }
+
         public void fncUnRegisterView(IView view)
         {
             foreach (int handle in _views.Where(v => v.Value == view).Select(v => v.Key).ToList())

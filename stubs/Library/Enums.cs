@@ -10,7 +10,7 @@ namespace DRAVEVIO.DTM500.Library
 
     public enum GeneralCodes
     {
-        SUCCESS = 0, OK = SUCCESS, Success = SUCCESS,
+        SUCCESS = 0, OK = SUCCESS, Success = SUCCESS, DTM_OK = SUCCESS,
         FAIL = 1,
         NAME_NOT_FOUND = 2,
     }

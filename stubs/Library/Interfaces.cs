@@ -42,6 +42,7 @@ namespace DRAVEVIO.DTM500.Library
         GeneralCodes fncGetHartDate(int itemHandle, ref int[] value, bool shadow);
         GeneralCodes fncPutUIntValue(int itemHandle, int value);
         GeneralCodes fncRegisterView(IView view);
+        GeneralCodes fncStartFormbyRef(ref IView view, string formName);
         void fncUnRegisterView(IView view);
         GeneralCodes fncRegisterViewAtAppletItem(string itemName, bool shadow, int viewHandle, ref int itemHandle, int userLong, int cycleTime);
         void fncUnRegisterViewAtAppletItem(int viewHandle, int itemHandle, bool shadow);
@@ -79,6 +80,9 @@ namespace DRAVEVIO.DTM500.Library
     /// <summary>The DTM object of the frame, as the always-running view sees it.</summary>
     public interface IFDTManagerCallback
     {
+        IAppletItemManager FetchAppletItemmanager();
+        IDTMStartAlwaysCallback FetchStartAlwaysView();
+        bool InvokeSVAppletRegisterView(ref IView view, string invokeId, string functionCall);
         bool NormalSequenceRequest(string requestId, string sequenceName);
         void OnItemListChanged(ItemListtype itemListType);
         void ReleaseStartAlwaysViewRef();
@@ -110,13 +114,13 @@ namespace DRAVEVIO.DTM500.Library
         public ResponsibleForUploadDownload UploadDownloadHandlingBy { get; set; }
     }
 
-    public class DatasetItem
+    public struct DatasetItem
     {
         public string Parameter { get; set; }
         public string Value { get; set; }
     }
 
-    public class StatusInformation
+    public struct StatusInformation
     {
         public string description { get; set; }
         public string name { get; set; }
