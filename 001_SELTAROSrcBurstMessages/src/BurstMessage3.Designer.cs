@@ -4,7 +4,7 @@ using DRAVEVIO.DTM500.Library;
 
 namespace SELTARO.Src.BurstMessages
 {
-    public sealed partial class BurstMessage3
+    public partial class BurstMessage3
     {
         private System.ComponentModel.IContainer components;
         private DTGLabelTextUnit dtgLTUUPDATE_PERIOD;

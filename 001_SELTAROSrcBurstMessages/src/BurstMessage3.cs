@@ -7,7 +7,7 @@ using TELBEZO;
 
 namespace SELTARO.Src.BurstMessages
 {
-    public sealed partial class BurstMessage3 : UserControl, IView, IContextHelp
+    public partial class BurstMessage3 : UserControl, IView, IContextHelp
     {
         #region Data Members
 
@@ -19,7 +19,7 @@ namespace SELTARO.Src.BurstMessages
         /// Created in SetAppletItemManagRef and disposed and nulled in CleanUp. Every rule method
         /// depends on it.
         /// </summary>
-        private DTGSVItems _objSvItems;
+        private BurstMessageItems _objSvItems;
         private IAlwaysView _objAlwaysView;
         /// <summary>
         /// Set both in ApplyResources and in SetAppletItemManagRef. The unit-code conversions use
@@ -434,7 +434,7 @@ namespace SELTARO.Src.BurstMessages
                 }
 
                 object objValue = _objSvItems.GetItemCurrentValue(objItem);
-                switch (objItem.ItemName)
+                switch (_objSvItems.ItemOfMessage3(objItem.ItemName))
                 {
                     case "BURST_COMMAND_OBJ2":
                         if (InvokeRequired)
@@ -538,7 +538,7 @@ namespace SELTARO.Src.BurstMessages
             // one from the CultureInfo constructor, reach the caller.
             try
             {
-                _objSvItems = new DTGSVItems(clsAppletItemManager, lViewHandle);
+                _objSvItems = new BurstMessageItems(clsAppletItemManager, lViewHandle, this);
                 // SetAlwaysViewObject must have been called first. Otherwise this throws a
                 // NullReferenceException, which is caught below and returned as INVALID.
                 _objCurrentCulture = new CultureInfo(_objAlwaysView.GetCountryCode);

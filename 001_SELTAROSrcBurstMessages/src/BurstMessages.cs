@@ -76,6 +76,9 @@ namespace SELTARO.Src.BurstMessages
         public void SetAlwaysViewObject(IAlwaysView objAlwysView)
         {
             _objAlwaysView = objAlwysView;
+            burstMessage11.SetAlwaysViewObject(objAlwysView);
+            burstMessage21.SetAlwaysViewObject(objAlwysView);
+            burstMessage31.SetAlwaysViewObject(objAlwysView);
         }
 
         /// <summary>
@@ -216,7 +219,7 @@ namespace SELTARO.Src.BurstMessages
                 {
                     // This releases the Mode_Selection registration that SetAppletItemManagRef
                     // made, using the item id it returned.
-                    _objAppManager.fncUnRegisterViewAtAppletItem(_handle, _iModeSelection, false);
+                    _objAppManager.fncUnRegisterViewAtAppletItem(_objSvItems.ViewHandle, _iModeSelection, false);
 
                 }
             }
@@ -346,9 +349,9 @@ namespace SELTARO.Src.BurstMessages
                 }
 
                  //registering mode selection
-                clsAppletItemManager.fncRegisterViewAtAppletItem("Mode_Selection",
-                                                                false, lViewHandle, ref _iModeSelection,
-                                                                60, 0);
+                _iModeSelection = _objSvItems.Register(DataTypeId.Enumerated, "Mode_Selection",
+                                                       false, 60, 0,
+                                                       DTGSVItemType.Reference).ItemHandle;
 
                 //Registering the controls
                 if (this.InvokeRequired)

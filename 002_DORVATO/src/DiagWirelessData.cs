@@ -5,13 +5,10 @@ using System.Drawing;
 using System.Globalization;
 using System.Windows.Forms;
 using DRAVEVIO.DTM500.Library;
-using DRAVEVIO.DTM500.Library.Labels;
 using DORVATO.Properties;
 using DORVATO.Src;
 using DORVATO.Src.Diagnosis;
-using DORVATO.Src.Labels;
 using TELBEZO;
-using DTGInterMediateComboBox;
 
 namespace DORVATO
 {
