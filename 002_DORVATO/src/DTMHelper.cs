@@ -25,45 +25,45 @@ namespace DORVATO
         {
             switch (fillingFluid)
             {
-                case FillingFluid.Method:
-                    MinTemp = Helper.ChangeUnitValueHart(-10, HARTUnitValue.C, (HARTUnitValue)iValue);
+                case FillingFluid.DravevioFill:
+                    MinTemp = Helper.ChangeUnitValueHart(-10, HARTUnitValue.CELCIUS, (HARTUnitValue)iValue);
                     break;
 
-                case FillingFluid.Silicon1FT:
-                case FillingFluid.Silicon:
-                case FillingFluid.Halocarbon:
-                    MinTemp = Helper.ChangeUnitValueHart(-18, HARTUnitValue.C, (HARTUnitValue)iValue);
+                case FillingFluid.SiliconOilSi:
+                case FillingFluid.SiliconOilDc200:
+                case FillingFluid.InertHalocarbon:
+                    MinTemp = Helper.ChangeUnitValueHart(-18, HARTUnitValue.CELCIUS, (HARTUnitValue)iValue);
                     break;
 
-                case FillingFluid.Lub:
-                    MinTemp = Helper.ChangeUnitValueHart(-9, HARTUnitValue.C, (HARTUnitValue)iValue);
+                case FillingFluid.MineralOil:
+                    MinTemp = Helper.ChangeUnitValueHart(-9, HARTUnitValue.CELCIUS, (HARTUnitValue)iValue);
                     break;
 
-                case FillingFluid.Co2:
-                    MinTemp = Helper.ChangeUnitValueHart(-10, HARTUnitValue.C, (HARTUnitValue)iValue);
+                case FillingFluid.InertGalden:
+                    MinTemp = Helper.ChangeUnitValueHart(-10, HARTUnitValue.CELCIUS, (HARTUnitValue)iValue);
                     break;
 
-                case FillingFluid.Food:
-                    MinTemp = Helper.ChangeUnitValueHart(-20, HARTUnitValue.C, (HARTUnitValue)iValue);
+                case FillingFluid.NeobeeM20:
+                    MinTemp = Helper.ChangeUnitValueHart(-20, HARTUnitValue.CELCIUS, (HARTUnitValue)iValue);
                     break;
 
                 // These three fluids share the same -40 limit.
-                case FillingFluid.Food1:
-                case FillingFluid.Food2:
-                case FillingFluid.E2FT:
-                    MinTemp = Helper.ChangeUnitValueHart(-40, HARTUnitValue.C, (HARTUnitValue)iValue);
+                case FillingFluid.Marcol82:
+                case FillingFluid.GaldenG:
+                case FillingFluid.SiliconOilHiTemp:
+                    MinTemp = Helper.ChangeUnitValueHart(-40, HARTUnitValue.CELCIUS, (HARTUnitValue)iValue);
                     break;
 
-                case FillingFluid.H2:
-                    MinTemp = Helper.ChangeUnitValueHart(-50, HARTUnitValue.C, (HARTUnitValue)iValue);
+                case FillingFluid.SiliconOilLoTemp:
+                    MinTemp = Helper.ChangeUnitValueHart(-50, HARTUnitValue.CELCIUS, (HARTUnitValue)iValue);
                     break;
 
-                case FillingFluid.Water:
-                    MinTemp = Helper.ChangeUnitValueHart(-5, HARTUnitValue.C, (HARTUnitValue)iValue);
+                case FillingFluid.GlycerinWater:
+                    MinTemp = Helper.ChangeUnitValueHart(-5, HARTUnitValue.CELCIUS, (HARTUnitValue)iValue);
                     break;
 
-                case FillingFluid.Tall:
-                    MinTemp = Helper.ChangeUnitValueHart(-7, HARTUnitValue.C, (HARTUnitValue)iValue);
+                case FillingFluid.SiliconOilDc704:
+                    MinTemp = Helper.ChangeUnitValueHart(-7, HARTUnitValue.CELCIUS, (HARTUnitValue)iValue);
                     break;
             }
         }

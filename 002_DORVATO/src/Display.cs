@@ -155,17 +155,17 @@ namespace DORVATO
                 grpDisplayScaling.Enabled = true;
              }
              //if Module type is equals pressure or Temperature or DP Meter or Amp sensor
-             else if (ParamCommonObjects.AlwaysView.ModuleType == ModuleSensorType.Pressure ||
-                      ParamCommonObjects.AlwaysView.ModuleType == ModuleSensorType.Temperature ||
-                      ParamCommonObjects.AlwaysView.ModuleType == ModuleSensorType.DPMeter ||
-                      ParamCommonObjects.AlwaysView.ModuleType == ModuleSensorType.AMPSensor)
+             else if (ParamCommonObjects.AlwaysView.ModuleType == ModuleSensorType.GaugePressure ||
+                      ParamCommonObjects.AlwaysView.ModuleType == ModuleSensorType.AbsolutPressure ||
+                      ParamCommonObjects.AlwaysView.ModuleType == ModuleSensorType.GaugeDifferentialPressure ||
+                      ParamCommonObjects.AlwaysView.ModuleType == ModuleSensorType.AbsoluteDifferentialPressure)
              {
                 // For these sensor types linearization is forced to 0 and locked, so the device
                 // value and the combo always agree.
                 PutObjectValue("primaryValueHmiTransferFunction", 0, DataTypeId.Int32, false);
                 cboLinearizationType.Enabled = false;
              }              
-             else if(ParamCommonObjects.AlwaysView.ModuleType == ModuleSensorType.Level)
+             else if(ParamCommonObjects.AlwaysView.ModuleType == ModuleSensorType.DifferentialLenno)
              {
                           // GetObjectValue registers the item only for this one read and
                           // unregisters it afterwards; if the read fails it returns a plain
@@ -184,7 +184,7 @@ namespace DORVATO
                           }                    
               
              }
-             else if (ParamCommonObjects.AlwaysView.ModuleType == ModuleSensorType.Flow)
+             else if (ParamCommonObjects.AlwaysView.ModuleType == ModuleSensorType.DifferentialMinden)
              {
                  cboLinearizationType.Enabled = !ParamCommonObjects.FDTLock;
              }

@@ -43,11 +43,11 @@ namespace DORVATO
         {
             cboHARTPV.Enabled = false;
             int[] arr = new int[6];
-            if ( ParamCommonObjects.AlwaysView.ModuleType == TELBEZO.ModuleSensorType.eT_CNDT2 )
+            if ( ParamCommonObjects.AlwaysView.ModuleType == TELBEZO.ModuleSensorType.DifferentialLenno )
             {
                 arr = new int[] { 1, 1, 0, 0, 0, 0 };
             }
-            else if ( ParamCommonObjects.AlwaysView.ModuleType == TELBEZO.ModuleSensorType.eT_CNDT )
+            else if ( ParamCommonObjects.AlwaysView.ModuleType == TELBEZO.ModuleSensorType.DifferentialMinden )
             {
                 arr = new int[] { 1, 0, 0, 0, 0, 0 };
             }
@@ -59,7 +59,7 @@ namespace DORVATO
             this.PutObjectValue( "&&ObjectLimit&&primaryValueMapping", arr, DRAVEVIO.DTM500.Library.DataTypeId.DTM_INT64, false );
 
             var arr1 = new int[6];
-            if ( ParamCommonObjects.AlwaysView.ModuleType == TELBEZO.ModuleSensorType.eT_CNDT )
+            if ( ParamCommonObjects.AlwaysView.ModuleType == TELBEZO.ModuleSensorType.DifferentialMinden )
             {
                 arr1 = new int[] { 1, 1, 1, 1, 1, 1 };
             }
@@ -70,7 +70,7 @@ namespace DORVATO
             this.PutObjectValue( "&&ObjectLimit&&secondaryValueMapping", arr1, DRAVEVIO.DTM500.Library.DataTypeId.DTM_INT64, false );
 
             var arr2 = new int[6];
-            if ( ParamCommonObjects.AlwaysView.ModuleType == TELBEZO.ModuleSensorType.eT_CNDT)
+            if ( ParamCommonObjects.AlwaysView.ModuleType == TELBEZO.ModuleSensorType.DifferentialMinden)
             {
                 arr2 = new int[] { 1, 1, 1, 1, 1, 1 };
             }
@@ -81,7 +81,7 @@ namespace DORVATO
             this.PutObjectValue( "&&ObjectLimit&&tertiaryValueMapping", arr2, DRAVEVIO.DTM500.Library.DataTypeId.DTM_INT64, false );
 
             var arr3 = new int[6];
-            if ( ParamCommonObjects.AlwaysView.ModuleType == TELBEZO.ModuleSensorType.eT_CNDT )
+            if ( ParamCommonObjects.AlwaysView.ModuleType == TELBEZO.ModuleSensorType.DifferentialMinden )
             {
                 arr3 = new int[] { 1, 1, 1, 1, 1, 1 };
             }

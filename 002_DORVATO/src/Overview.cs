@@ -583,7 +583,7 @@ namespace DORVATO
 
                 // When the primary HART mapping is static pressure, the PDP buttons stay enabled.
                 // For any other mapping they are disabled before returning.
-                if (_objAlwaysView.PrimaryHartMapping == TELBEZO.HartMappingEnm.Static_Pressure)
+                if (_objAlwaysView.PrimaryHartMapping == TELBEZO.HartMappingEnm.PvStaticPressure)
                 {
                     return;
                 }

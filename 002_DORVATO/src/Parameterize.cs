@@ -4,14 +4,11 @@ using System.Drawing;
 using System.Windows.Forms;
 using DRAVEVIO.DTM500.Library;
 using Jigfdt.Fdt100;
-using Telerik.WinControls.Primitives;
 using Telerik.WinControls.UI;
 using TELBEZO;
 using System.Collections.Generic;
 using System.Linq;
 using System.Resources;
-using Telerik.WinControls.RenderComponents;
-using Telerik.WinControls.Data;
 
 
 namespace DORVATO
@@ -417,7 +414,7 @@ namespace DORVATO
             // done so.
             GeneralCodes lRet;
             AssignUnitsBeforeDownload();
-            string strSequnceName = _objAlwaysView.ModuleType == ModuleSensorType.PressureStatic ?
+            string strSequnceName = _objAlwaysView.ModuleType == ModuleSensorType.GaugePressure ?
                 "Parameterize_Download_NoWrite_PStat" : "Parameterize_Download_NoWrite";
             // Set before the start so the running sequence can be identified. It is cleared on
             // failure, but kept when the sequence reports it is not needed.
@@ -746,9 +743,9 @@ namespace DORVATO
 
                 ShowHideTreeNode(_strParaGeneral, false);
                 overview.EnableDisableGeneralButton = false;
-                // With SlaveDcs mapping, read-only mode also hides the static pressure branch and
+                // With the PV mapped to PDP, read-only mode also hides the static pressure branch and
                 // its config nodes.
-                if (_objAlwaysView.PrimaryHartMapping == HartMappingEnm.SlaveDcs)
+                if (_objAlwaysView.PrimaryHartMapping == HartMappingEnm.PvPDp)
                 {
                     // Show / Hide Config node of Parameterize
                     ShowHideConfigTreeNode(_strParaProcessVariables, _strStaticPressure, false);
@@ -1911,7 +1908,7 @@ namespace DORVATO
             // Unit codes are copied first because the save may download.
             if (!_blnDontSave)
             {
-                string strSequnceName = _objAlwaysView.ModuleType == ModuleSensorType.PressureStatic ? 
+                string strSequnceName = _objAlwaysView.ModuleType == ModuleSensorType.GaugePressure ? 
                     "Parameterize_Download_NoWrite_PStat" : "Parameterize_Download_NoWrite";
                 AssignUnitsBeforeDownload();
                 SaveChanges(EnumCaller.CloseGUI, strSequnceName);
@@ -2303,7 +2300,7 @@ namespace DORVATO
             {
                 // Cleared so a later PrepareToRelease may still save.
                 _blnDontSave = false;
-                string strSequnceName = _objAlwaysView.ModuleType == ModuleSensorType.PressureStatic ?
+                string strSequnceName = _objAlwaysView.ModuleType == ModuleSensorType.GaugePressure ?
                     "Parameterize_Download_NoWrite_PStat" : "Parameterize_Download_NoWrite";
                 AssignUnitsBeforeDownload();
                 SaveChanges(EnumCaller.OK, strSequnceName);
@@ -2322,7 +2319,7 @@ namespace DORVATO
             try
             {
                 _blnDontSave = false;
-                string strSequnceName = _objAlwaysView.ModuleType == ModuleSensorType.PressureStatic ? 
+                string strSequnceName = _objAlwaysView.ModuleType == ModuleSensorType.GaugePressure ? 
                     "Parameterize_Download_NoWrite_PStat" : "Parameterize_Download_NoWrite";
                 AssignUnitsBeforeDownload();
                 SaveChanges(EnumCaller.Apply, strSequnceName);

@@ -1286,7 +1286,7 @@ namespace DORVATO
             // is registered and _blnRegistered stays false.
             if (_objAlwaysView.GetHARTReadOnlyMode == ReadOnlyMode.ReadOnly)
             {
-                if (_objAlwaysView.PrimaryHartMapping == HartMappingEnm.Primary)
+                if (_objAlwaysView.PrimaryHartMapping == HartMappingEnm.PvPDp)
                 {
                     txtPV.ObjectNameText = "primaryValue";
                     txtPV.ObjectNameUnit = "pdpScaleIn_unit";

@@ -995,7 +995,7 @@ namespace DORVATO
             // other mapping returns with nothing registered and _blnRegistered still false.
             if (_objAlwaysView.GetHARTReadOnlyMode == ReadOnlyMode.ReadOnly)
             {
-                if (_objAlwaysView.PrimaryHartMapping == HartMappingEnm.PressureTransmitter)
+                if (_objAlwaysView.PrimaryHartMapping == HartMappingEnm.PvStaticPressure)
                 {
                     txtPV.ObjectNameText = "primaryValue";
                     txtPV.ObjectNameUnit = "pdpScaleIn_unit";

@@ -135,10 +135,10 @@ namespace DORVATO
 
         private void LimitTransferFunction()
         {
-            if (this._objAlwaysView.ModuleType == TELBEZO.ModuleSensorType.WI266 ||
-                this._objAlwaysView.ModuleType == TELBEZO.ModuleSensorType.Ri266 || 
-                this._objAlwaysView.ModuleType == TELBEZO.ModuleSensorType.Ei266 ||
-                this._objAlwaysView.ModuleType == TELBEZO.ModuleSensorType.Ti266
+            if (this._objAlwaysView.ModuleType == TELBEZO.ModuleSensorType.GaugePressure ||
+                this._objAlwaysView.ModuleType == TELBEZO.ModuleSensorType.AbsolutPressure || 
+                this._objAlwaysView.ModuleType == TELBEZO.ModuleSensorType.GaugeDifferentialPressure ||
+                this._objAlwaysView.ModuleType == TELBEZO.ModuleSensorType.AbsoluteDifferentialPressure
                 )
             {
                 // One flag per entry of the transfer-function enumeration. The module types listed

@@ -39,6 +39,11 @@ namespace Frame
         public void OnItemListChanged(ItemListtype itemListType) { _host.Log("Item list changed: " + itemListType); }
 
         public void ReleaseStartAlwaysViewRef() { _host.Log("Always view released"); }
+
+        public void ProcessAuditTrailVariableEvent(string parameterName, string changedFrom, string changedTo)
+        {
+            _host.Log("Audit trail: " + parameterName + " " + changedFrom + " -> " + changedTo);
+        }
     }
 
     public sealed class FrameHost

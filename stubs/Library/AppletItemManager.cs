@@ -28,6 +28,9 @@ namespace DRAVEVIO.DTM500.Library
         /// <summary>Set on a notification that echoes the receiving view's own write, or that is the first one after a registration.</summary>
         public const int OwnOrFirstNotify = 8;
 
+        /// <summary>Set on every notification of a changed value (views skip state info 0, which carries no change).</summary>
+        public const int ChangedNotify = 32;
+
         readonly Dictionary<string, AppletItem> _byName = new Dictionary<string, AppletItem>();
         readonly Dictionary<int, AppletItem> _byHandle = new Dictionary<int, AppletItem>();
         readonly Dictionary<int, IView> _views = new Dictionary<int, IView>();
@@ -173,7 +176,7 @@ namespace DRAVEVIO.DTM500.Library
             {
                 IView view;
                 if (_views.TryGetValue(reg.Key, out view))
-                    view.NotifyChanged(item.Handle, false, reg.Key == writerView ? OwnOrFirstNotify : 0, reg.Value);
+                    view.NotifyChanged(item.Handle, false, ChangedNotify | (reg.Key == writerView ? OwnOrFirstNotify : 0), reg.Value);
             }
         }
 
@@ -184,7 +187,7 @@ namespace DRAVEVIO.DTM500.Library
             if (cycleTime > 0 && item.Kind == DTGSVItemType.SV_OBJECT)
             {
                 // A cyclic registration gets the stored value first, then the device's.
-                Post(() => NotifyOne(item, viewHandle, OwnOrFirstNotify));
+                Post(() => NotifyOne(item, viewHandle, ChangedNotify | OwnOrFirstNotify));
                 Post(() =>
                 {
                     if (Connected && Device.Holds(name))
@@ -206,6 +209,28 @@ namespace DRAVEVIO.DTM500.Library
         {
             if (item != null)
                 item.Views.Remove(viewHandle);
+        }
+        #endregion
+
+        #region Frame requests
+        /// <summary>A view asked the frame to close the ActiveX view of this invoke id.</summary>
+        public event Action<string> CloseRequested;
+
+        internal void RequestClose(string invokeId)
+        {
+            if (CloseRequested != null)
+                CloseRequested(invokeId);
+        }
+
+        /// <summary>The data set last saved to the frame's database (item name to live value).</summary>
+        public readonly Dictionary<string, object> SavedDataset = new Dictionary<string, object>();
+
+        internal void SaveDataset()
+        {
+            SavedDataset.Clear();
+            foreach (AppletItem item in _byName.Values)
+                if (item.Kind == DTGSVItemType.SV_OBJECT && Device.Holds(item.Name))
+                    SavedDataset[item.Name] = Copy(item.Value);
         }
         #endregion
 
@@ -284,6 +309,11 @@ namespace DRAVEVIO.DTM500.Library
             if (item == null) return GeneralCodes.NAME_NOT_FOUND;
             value = (int[])Copy(shadow ? item.Shadow : item.Value);
             return GeneralCodes.SUCCESS;
+        }
+
+        public GeneralCodes fncPutStringValue(int itemHandle, string value)
+        {
+            return Put(Find(itemHandle), value, 0, false);
         }
 
         public GeneralCodes fncPutUIntValue(int itemHandle, int value)

@@ -24,8 +24,17 @@ namespace DRAVEVIO.DTM500.Library
         public List<string> Items = new List<string>();
     }
 
+    /// <summary>A menu: its sections (pages or menus) and the function that shows it.</summary>
+    public sealed class MenuDescription
+    {
+        public string Name;
+        public string Function;
+        public List<string> Sections = new List<string>();
+    }
+
     public sealed class DeviceDescription
     {
+        public readonly Dictionary<string, MenuDescription> Menus = new Dictionary<string, MenuDescription>();
         public readonly Dictionary<string, ItemDescription> Items = new Dictionary<string, ItemDescription>();
         public readonly Dictionary<string, RecordDescription> Records = new Dictionary<string, RecordDescription>();
         public readonly Dictionary<string, List<string>> Sequences = new Dictionary<string, List<string>>();
@@ -57,6 +66,12 @@ namespace DRAVEVIO.DTM500.Library
             }
             foreach (XmlElement e in doc.SelectNodes("//Sequence"))
                 dd.Sequences[e.GetAttribute("name")] = Split(e.GetAttribute("records")).ToList();
+            foreach (XmlElement e in doc.SelectNodes("//Menu"))
+            {
+                var menu = new MenuDescription { Name = e.GetAttribute("name"), Function = e.GetAttribute("function") };
+                menu.Sections.AddRange(e.GetAttribute("sections").Split(new[] { ',' }, StringSplitOptions.RemoveEmptyEntries).Select(x => x.Trim()));
+                dd.Menus[menu.Name] = menu;
+            }
             return dd;
         }
 

@@ -17,6 +17,17 @@ namespace DRAVEVIO.DTM500.Library
         ViewResult SetAppletItemManagRef(int lViewHandle, IAppletItemManager clsAppletItemManager);
     }
 
+    /// <summary>A view that names its page in the DTM's help file.</summary>
+    public interface IContextHelp
+    {
+        int ContextHelpID { get; }
+    }
+
+    public interface IDlgHelp
+    {
+        void ShowHelp(Control owner, int countryCode, string helpFile);
+    }
+
     public interface IResource
     {
         Icon GetIconFromResource(string resourceId);
@@ -41,6 +52,7 @@ namespace DRAVEVIO.DTM500.Library
         GeneralCodes fncPutValueAsString(int itemHandle, string value);
         GeneralCodes fncGetHartDate(int itemHandle, ref int[] value, bool shadow);
         GeneralCodes fncPutUIntValue(int itemHandle, int value);
+        GeneralCodes fncPutStringValue(int itemHandle, string value);
         GeneralCodes fncRegisterView(IView view);
         GeneralCodes fncStartFormbyRef(ref IView view, string formName);
         void fncUnRegisterView(IView view);
@@ -86,6 +98,7 @@ namespace DRAVEVIO.DTM500.Library
         bool NormalSequenceRequest(string requestId, string sequenceName);
         void OnItemListChanged(ItemListtype itemListType);
         void ReleaseStartAlwaysViewRef();
+        void ProcessAuditTrailVariableEvent(string parameterName, string changedFrom, string changedTo);
     }
 
     public interface IExposed { }
@@ -105,6 +118,7 @@ namespace DRAVEVIO.DTM500.Library
         IAppletItemManager AppletItemMngRef { get; set; }
         string GetInstallationRoot { get; }
         void CleanUp();
+        void DTGErrorMsg(string component, SeverityLevel severity, string message);
         DialogResult DTGMessageBox(string text, MessageBoxButtons buttons, MessageBoxIcon icon, MessageBoxDefaultButton defaultButton, int helpId, string caption, string detail, int timeout);
         DialogResult DTGMessageBox(string text, MessageBoxButtons buttons, MessageBoxIcon icon, MessageBoxDefaultButton defaultButton, int helpId, string caption, string detail, int timeout, bool flag, string extra);
     }

@@ -131,6 +131,48 @@ namespace DRAVEVIO.DTM500.Library
 
         public string FetchHelpFileName() { return Store.HelpFileName; }
 
+        /// <summary>Registers the view at the items the frame controls (the FDT lock).</summary>
+        public bool RegisterFDTItems()
+        {
+            return Register(DataTypeId.Integer, "&&private_Fdt&&Locked", false) != null;
+        }
+
+        /// <summary>Asks the frame to close the ActiveX view of this invoke id.</summary>
+        public void CloseActivex(string invokeId) { Store.RequestClose(invokeId); }
+
+        /// <summary>Saves the instance data set to the frame's database.</summary>
+        public GeneralCodes SaveToDatabase(string name)
+        {
+            Store.SaveDataset();
+            return GeneralCodes.SUCCESS;
+        }
+
+        /// <summary>Traces each device parameter whose value in the data set differs from the device's.</summary>
+        public void CompareDeviceAndInstanceDataset()
+        {
+            foreach (string name in Store.Description.Items.Keys)
+                if (Store.Device.Holds(name) && !Equals(Store.Get(name, false), Store.Device[name]))
+                    DebugTrace.LogError("DTGSVItems", "Data set and device differ: " + name);
+        }
+
+        /// <summary>A menu of the description: "Sections" (comma list) and "FunctionName"; null if there is none.</summary>
+        public System.Collections.Hashtable GetNormalMenuData(string section)
+        {
+            MenuDescription menu;
+            if (section == null || !Store.Description.Menus.TryGetValue(section.Trim(), out menu))
+                return null;
+            var data = new System.Collections.Hashtable();
+            data["Sections"] = string.Join(",", menu.Sections);
+            data["FunctionName"] = menu.Function;
+            return data;
+        }
+
+        /// <summary>True if the description has a menu of this name (a section that has sections itself).</summary>
+        public bool CheckForMenuItem(string sectionName)
+        {
+            return sectionName != null && Store.Description.Menus.ContainsKey(sectionName.Trim());
+        }
+
         /// <summary>A description enumeration as "value=text" pairs separated by ';' (read by DTGHelper).</summary>
         public string FncEnumFromDdm2String(string enumName)
         {
@@ -205,6 +247,13 @@ namespace DRAVEVIO.DTM500.Library
                 return null;
             _items.Register(DataTypeId.Integer, identifier, false, userLong, 0, DTGSVItemType.SV_ENUM);
             return _sequences[identifier] = new DTGSequence(_items, identifier);
+        }
+
+        /// <summary>Unregisters the view from the sequence's state item.</summary>
+        public void UnRegisterSequence(string identifier)
+        {
+            if (identifier != null && _sequences.Remove(identifier))
+                _items.UnRegister(_items.GetItemByName(identifier));
         }
 
         public DTGSequence GetSequenceByIdentifier(string identifier)

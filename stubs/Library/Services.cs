@@ -31,6 +31,14 @@ namespace DRAVEVIO.DTM500.Library
 
         public void CleanUp() { AppletItemMngRef = null; }
 
+        /// <summary>An error is shown to the user; warnings and debug messages are only traced.</summary>
+        public void DTGErrorMsg(string component, SeverityLevel severity, string message)
+        {
+            DebugTrace.LogError(component, message);
+            if (severity == SeverityLevel.Error)
+                DTGMessageBox(message, MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1, 0, component, "", 0);
+        }
+
         public DialogResult DTGMessageBox(string text, MessageBoxButtons buttons, MessageBoxIcon icon, MessageBoxDefaultButton defaultButton, int helpId, string caption, string detail, int timeout)
         {
             Shown.Add(text);
@@ -42,6 +50,53 @@ namespace DRAVEVIO.DTM500.Library
         public DialogResult DTGMessageBox(string text, MessageBoxButtons buttons, MessageBoxIcon icon, MessageBoxDefaultButton defaultButton, int helpId, string caption, string detail, int timeout, bool flag, string extra)
         {
             return DTGMessageBox(text, buttons, icon, defaultButton, helpId, caption, detail, timeout);
+        }
+    }
+
+    /// <summary>The DTM's help: the frame opens the help file at the page's context id (here: a log entry).</summary>
+    public class DlgHelp : IDlgHelp
+    {
+        /// <summary>The help requests made so far (file and country code).</summary>
+        public static readonly List<string> Shown = new List<string>();
+
+        public void ShowHelp(Control owner, int countryCode, string helpFile)
+        {
+            var help = owner as IContextHelp;
+            Shown.Add(helpFile + "#" + (help != null ? help.ContextHelpID : 0) + " (" + countryCode + ")");
+        }
+    }
+
+    /// <summary>The framework's print view: on Show it lists the device parameters with the data set's values.</summary>
+    public class DTMPrintView : IView
+    {
+        AppletItemManager _store;
+
+        /// <summary>The text last printed.</summary>
+        public string Printed { get; private set; }
+
+        public ViewResult Destroy() { return ViewResult.SUCCESS; }
+
+        public ViewResult Hide() { return ViewResult.SUCCESS; }
+
+        public ViewResult Show()
+        {
+            if (_store == null)
+                return ViewResult.FAIL;
+            var text = new System.Text.StringBuilder();
+            foreach (string name in _store.Description.Items.Keys)
+                if (_store.Device.Holds(name))
+                    text.AppendLine(name + "\t" + Convert.ToString(_store.Get(name, false), CultureInfo.InvariantCulture));
+            Printed = text.ToString();
+            DebugTrace.LogError("DTMPrintView", Printed);
+            return ViewResult.SUCCESS;
+        }
+
+        public ViewResult NotifyChanged(int lAppletItemHandle, bool bShadowValue, int lStateInfo, int lUserlong) { return ViewResult.SUCCESS; }
+
+        public ViewResult SetAppletItemManagRef(int lViewHandle, IAppletItemManager clsAppletItemManager)
+        {
+            _store = clsAppletItemManager as AppletItemManager;
+            return ViewResult.SUCCESS;
         }
     }
 
