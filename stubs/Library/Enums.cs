@@ -89,7 +89,14 @@ namespace DRAVEVIO.DTM500.Library
 
     public enum ItemListtype { WRITEONLYITEMTYPE, NONWRITEONLYITEMTYPE, AllParams, ParameterList }
 
-    public enum DataState { Valid, Changed, Invalid }
+    /// <summary>State of the edits in a view's controls.</summary>
+    public enum DataState
+    {
+        Valid = 0, DATASTATE_VALID = Valid,
+        Changed = 1, DATASTATE_MODIFIED = Changed, ModifiedValid = Changed,
+        Invalid = 2, ModifiedInvalid = Invalid,
+        DiagnosticInvalid = 3,
+    }
 
     public enum SingleDataAccessType { Read, Write, SimulationRead, SimulationWrite, APDReadMain, APDReadMainWithSave, APDReadOneParam, APDReadOneParamWithSave }
 
@@ -107,4 +114,63 @@ namespace DRAVEVIO.DTM500.Library
         Undefined = 0x01, BufferOverflow = 0x02, Reserved = 0x04, CheckSumErr = 0x08,
         FramingErr = 0x10, OverrunErr = 0x20, Parity = 0x40, ErrorNotIdentified = 0,
     }
+
+    /// <summary>Icon beside a text control (shown as nothing by the stand-in).</summary>
+    public enum ParameterIcon
+    {
+        None = 0, NoIcon = None, dtUnused = None,
+        Default = 1,
+        ReadWrite = 2, DTGPI_ICO_EDIT = ReadWrite,
+        ReadOnly = 3,
+        ToBeWrittenModified = 4,
+        ParameterizeMode = 5,
+        dtOffline = 6,
+        Reset = 7,
+        CyclicImage = 8, Dynamic = CyclicImage,
+        AcyclicImage = 9,
+        FirstRequest = 10,
+        DTGPI_ICO_UNTFIX = 11,
+    }
+
+    /// <summary>Icon beside a combo control (shown as nothing by the stand-in).</summary>
+    public enum ComboParameterIcon
+    {
+        None = 0, NoIcon = None, dtUnused = None,
+        Default = 1,
+        ReadWrite = 2,
+        ParameterizeMode = 3, ConfigureMode = ParameterizeMode,
+        FDD = 4,
+        OpenList = 5,
+        Reset = 6,
+        AcyclicImage = 7,
+    }
+
+    /// <summary>Icon beside a check box (shown as nothing by the stand-in).</summary>
+    public enum ChkParameterIcon { ToBeWrittenModified = 0 }
+
+    public enum EnumCurveMode { FixedAndFree = 0 }
+
+    public enum EnumCurveBehaviour { None = 0 }
+
+    public enum EnumFreeCurveStartupMode { InitializeWithExisting = 0 }
+
+    /// <summary>NAMUR status of the &amp;&amp;private&amp;&amp;DiagnosisStatus item, as the status bar shows it (0: no status).</summary>
+    public enum DeviceDiagnosisStatus
+    {
+        None = 0,
+        cgcFailure = 1,
+        cgcMaintenanceRequest = 2,
+        cgcOutOfSpec = 3,
+        cgcFunctionCheck = 4,
+        cgcOK = 5, ALL_OK = cgcOK, DEV_DIAG_STAT_OK = cgcOK,
+    }
+
+    /// <summary>Connection shown in the status bar.</summary>
+    public enum ConnectionState { ConnectUnchanged = 0, Disconnected = 1, Offline = Disconnected }
+
+    /// <summary>Source of the data a view shows, for the status bar.</summary>
+    public enum DataSource { None = 0, Device = 1, Database = 2 }
+
+    /// <summary>Data sets of the DTM instance, for the status bar.</summary>
+    public enum InstanceDataSet { None = 0, NotPresent = None, TwoDataSets = 2 }
 }

@@ -29,6 +29,17 @@ namespace DRAVEVIO.DTM500.Library
         void UpdateParameterDataState(string objectName, DataState parameterState);
     }
 
+    /// <summary>A control or page that the item handler registers, commits and discards with its view.</summary>
+    public interface IRegUnregister
+    {
+        GeneralCodes Register(IAppletItemManager clsAppletItemManager, IResource parent);
+        GeneralCodes UnRegister();
+        bool CommitParameterChange();
+        bool DiscardParameterChange();
+        bool RefreshResourceString();
+        DataState ControlDataChanged();
+    }
+
     /// <summary>The item store of the framework.</summary>
     public interface IAppletItemManager
     {
