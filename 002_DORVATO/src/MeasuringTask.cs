@@ -195,7 +195,7 @@ namespace DORVATO
 			}
 			// A non-empty result is a resource key for the validation message; the user stays on
 			// page 5 and nothing is committed or written.
-			string strTemp = _objAlwaysView.EasySetupValidate(LevelCalculationType.MeasuringTask);
+			string strTemp = _objAlwaysView.EasySetupValidate(LevelCalculationType.Others);
 			if (!(string.IsNullOrEmpty(strTemp)))
 			{
 				_objDlg.DTGMessageBox(_objAlwaysView.LoadResString(strTemp), MessageBoxButtons.OK, MessageBoxIcon.Asterisk, MessageBoxDefaultButton.Button1, 0, _objAlwaysView.LoadResString("DTM_EASYSETUP"), "", 0L);
@@ -929,7 +929,7 @@ namespace DORVATO
 			this.txt26Span.Multiline = false;
 			this.txt26Span.Name = "txt26Span";
 			this.txt26Span.ObjectNameDispVal = "";
-			this.txt26Span.ObjectNameText = "ptrbMinSpan";
+			this.txt26Span.ObjectNameText = "pdpMinimumSpan_value";
 			this.txt26Span.ObjectNameUnit = "pdpScaleIn_unit";
 			this.txt26Span.PasswordChar = '\0';
 			this.txt26Span.ReadOnly = true;

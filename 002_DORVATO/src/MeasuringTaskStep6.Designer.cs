@@ -517,7 +517,7 @@ namespace DORVATO
             this.txt26Span.Multiline = false;
             this.txt26Span.Name = "txt26Span";
             this.txt26Span.ObjectNameDispVal = "";
-            this.txt26Span.ObjectNameText = "ptrbMinSpan";
+            this.txt26Span.ObjectNameText = "pdpMinimumSpan_value";
             this.txt26Span.ObjectNameUnit = "pdpScaleIn_unit";
             this.txt26Span.PasswordChar = '\0';
             this.txt26Span.ReadOnly = true;

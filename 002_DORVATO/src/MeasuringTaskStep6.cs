@@ -131,7 +131,7 @@ namespace DORVATO
             }
             // Validation checks the steam-drum inputs. A non-empty result is a resource key for
             // the message, not the message text.
-            string strValidateMsg = _objAlwaysView.EasySetupValidate(TELBEZO.LevelCalculationType.SteamDrum);
+            string strValidateMsg = _objAlwaysView.EasySetupValidate(TELBEZO.LevelCalculationType.SteamDrumLevelMeasurement);
             if (!string.IsNullOrEmpty(strValidateMsg))
             {
                 _objDlg.DTGMessageBox(_objAlwaysView.LoadResString(strValidateMsg), MessageBoxButtons.OK, MessageBoxIcon.Information, MessageBoxDefaultButton.Button1, 0, _objAlwaysView.LoadResString("DTM_EASYSETUP"), "", 0L);
@@ -144,9 +144,10 @@ namespace DORVATO
             // Set before the writes below, so the nested Next call they cause falls into the early
             // return above.
             _blnInNext = true;
-            // The computed lower range value has to reach pdpScaleIn_loLim before
-            // CommitDataChanges, or the commit and the download would carry the old lower limit.
+            // The computed range values have to reach pdpScaleIn_loLim/hiLim before
+            // CommitDataChanges, or the commit and the download would carry the old limits.
             _objSvItems.PutItemValue("pdpScaleIn_loLim", GetObjectValue("LowerRangeTemp", DataTypeId.DOUBLE, false));
+            _objSvItems.PutItemValue("pdpScaleIn_hiLim", GetObjectValue("UpperRangeTemp", DataTypeId.DOUBLE, false));
             dtgCtrlItemHandler1.CommitDataChanges();
  
             // The measurement configuration sequence has to start before the PV bias reset is
@@ -624,7 +625,7 @@ namespace DORVATO
             // after it has run.
             if (TELBEZO.Helper.EasySetupCurrentLevelGui == 6)
             {
-                 _objAlwaysView.EasySetupCalculate(TELBEZO.LevelCalculationType.SteamDrum);
+                 _objAlwaysView.EasySetupCalculate(TELBEZO.LevelCalculationType.SteamDrumLevelMeasurement);
                 CalculateSpan();
                 CalculateMeasSpan();
             }

@@ -597,6 +597,8 @@ namespace TELBEZO
             proccessLeadHeightValue = Helper.ChangeHeightUnitValue(proccessLeadHeightValue, (HARTUnitValue)heightUnitValue, HARTUnitValue.METER);
 
             gasDensityValue = Helper.ChangeUnitValueHart(gasDensityValue, (HARTUnitValue)densityUnitValue, HARTUnitValue.KG_PER_METER3);
+            steamDensityValue = Helper.ChangeUnitValueHart(steamDensityValue, (HARTUnitValue)densityUnitValue, HARTUnitValue.KG_PER_METER3);
+            condensatesDensityValue = Helper.ChangeUnitValueHart(condensatesDensityValue, (HARTUnitValue)densityUnitValue, HARTUnitValue.KG_PER_METER3);
             // The fill-fluid density polynomials take the temperature in Celsius.
             operationTempValue = Helper.ChangeUnitValueHart(operationTempValue, (HARTUnitValue)tempUnitValue, HARTUnitValue.CELCIUS);
             double mpLowerLevel = 0;

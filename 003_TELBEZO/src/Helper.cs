@@ -313,5 +313,11 @@ namespace TELBEZO
         }
 
         #endregion
+
+        /// <summary>
+        /// Number of the easy-setup level page now shown (6: steam drum); set by the easy-setup
+        /// wizard when it shows a level page.
+        /// </summary>
+        public static int EasySetupCurrentLevelGui { get; set; }
     }
 }
