@@ -38,6 +38,8 @@ namespace Frame
 
         public void OnItemListChanged(ItemListtype itemListType) { _host.Log("Item list changed: " + itemListType); }
 
+        public void ProcessAuditTrailVariableEvent(string parameterName, string changedFrom, string changedTo) { _host.Log("Audit trail: " + parameterName + " " + changedFrom + " -> " + changedTo); }
+
         public void ReleaseStartAlwaysViewRef() { _host.Log("Always view released"); }
     }
 
@@ -50,6 +52,15 @@ namespace Frame
         /// <summary>The DTM's views the frame offers, by name: ActiveX views and the framework's IView pages.</summary>
         public readonly Dictionary<string, Func<Control>> Views = new Dictionary<string, Func<Control>>
         {
+            { "MeasuringTask", () => new DORVATO.MeasuringTask() },
+            { "MeasuringTaskStep6", () => new DORVATO.MeasuringTaskStep6() },
+        };
+
+        /// <summary>The easy-setup pages: the wizard's control index of each and the number of the level page it shows (Helper.EasySetupCurrentLevelGui).</summary>
+        public readonly Dictionary<string, int[]> EasySetupSteps = new Dictionary<string, int[]>
+        {
+            { "MeasuringTask", new[] { 5, 0 } },
+            { "MeasuringTaskStep6", new[] { 10, 6 } },
         };
         public event Action<string> Logged;
 
@@ -83,6 +94,7 @@ namespace Frame
             Store.Put("&&private&&CountryCode", 1033);
             Store.Put("&&private&&UserLevel", (int)SV4USER.CONFIGURATION);
             Store.Put("HART_READ_ONLY_MODE", 0);
+            Store.CloseRequested += id => Log("View close requested: " + id);
             Log("DTM started");
             return true;
         }
@@ -112,6 +124,26 @@ namespace Frame
                 : Store.fncRegisterView((IView)view) == GeneralCodes.SUCCESS && ((IView)view).Show() == ViewResult.SUCCESS;
             Log("View " + name + " opened: " + opened);
             return view;
+        }
+
+        /// <summary>Shows an easy-setup page as the wizard does: the level page number set, the view opened and told it runs in easy setup.</summary>
+        public Control OpenEasySetupStep(string name)
+        {
+            Helper.EasySetupCurrentLevelGui = EasySetupSteps[name][1];
+            Control view = OpenView(name);
+            ((IResource)view).IsLaunchedFromEasySetUp();
+            return view;
+        }
+
+        /// <summary>The wizard's Next on an easy-setup page; true when the page was the last one (the wizard ends).</summary>
+        public bool NextInEasySetup(Control view, string name, out int nextIndex)
+        {
+            int index = EasySetupSteps[name][0] + 1;
+            bool isLast = false, isError = false;
+            ((IResource)view).NextClickedinEasySetup(ref index, ref isLast, ref isError);
+            Log("Easy setup " + name + " next: control " + index + (isLast ? ", last" : "") + (isError ? ", error" : ""));
+            nextIndex = index;
+            return isLast;
         }
 
         /// <summary>Closes a view: an ActiveX view is asked to release, a page is hidden and destroyed.</summary>

@@ -89,11 +89,20 @@ namespace Frame
         {
             if (!_host.Views.ContainsKey(name))
                 return;
-            Control view = _host.OpenView(name);
-            var window = new Form { Text = name, ClientSize = new Size(Math.Max(view.Width, 300), Math.Max(view.Height, 200)) };
+            bool easySetup = _host.EasySetupSteps.ContainsKey(name);
+            Control view = easySetup ? _host.OpenEasySetupStep(name) : _host.OpenView(name);
+            var window = new Form { Text = name, ClientSize = new Size(Math.Max(view.Width, 300), Math.Max(view.Height, 200) + (easySetup ? 30 : 0)) };
             view.Dock = DockStyle.Fill;
             view.Visible = true;
             window.Controls.Add(view);
+            if (easySetup)
+            {
+                // The easy-setup wizard's Next: the page ends the wizard when it was the last one.
+                var next = new Button { Text = "Next", Dock = DockStyle.Bottom, Height = 30 };
+                int index;
+                next.Click += delegate { if (_host.NextInEasySetup(view, name, out index)) window.Close(); };
+                window.Controls.Add(next);
+            }
             window.FormClosed += delegate { _host.CloseView(view); };
             window.Show(this);
         }

@@ -22,6 +22,8 @@ namespace DRAVEVIO.DTM500.Library
         public int Command;
         public bool Write;
         public List<string> Items = new List<string>();
+        /// <summary>Items the device sets back to their default when it executes the command.</summary>
+        public List<string> Resets = new List<string>();
     }
 
     public sealed class DeviceDescription
@@ -53,6 +55,7 @@ namespace DRAVEVIO.DTM500.Library
                 var rec = new RecordDescription { Name = e.GetAttribute("name"), Write = e.GetAttribute("access") == "write" };
                 int.TryParse(e.GetAttribute("command"), NumberStyles.Integer, CultureInfo.InvariantCulture, out rec.Command);
                 rec.Items.AddRange(Split(e.GetAttribute("items")));
+                rec.Resets.AddRange(Split(e.GetAttribute("resets")));
                 dd.Records[rec.Name] = rec;
             }
             foreach (XmlElement e in doc.SelectNodes("//Sequence"))

@@ -4,8 +4,8 @@ namespace DRAVEVIO.DTM500.Library
 {
     public enum ViewResult
     {
-        SUCCESS = 0, VIEWSUCCESS = SUCCESS,
-        FAIL = 1, VIEWFAILURE = FAIL,
+        SUCCESS = 0, VIEWSUCCESS = SUCCESS, Ok = SUCCESS, Success = SUCCESS,
+        FAIL = 1, VIEWFAILURE = FAIL, CheckSum_Error = FAIL, Failed = FAIL,
     }
 
     public enum GeneralCodes
@@ -19,12 +19,12 @@ namespace DRAVEVIO.DTM500.Library
     public enum DataTypeId
     {
         Auto = 0,
-        Integer = 1, Int8 = Integer, DT_INTEGER = Integer, DataInt = Integer, Index_byte = Integer, Toggle = Integer, Boolean = Integer,
+        Integer = 1, Int8 = Integer, DT_INTEGER = Integer, DataInt = Integer, Index_byte = Integer, Toggle = Integer, Boolean = Integer, BOOLEAN = Integer, DD_ITEM_BYTE_STRING = Integer,
         Unsigned = 2, unsignedinteger = Unsigned, DataUnsignedShort = Unsigned, Time = Unsigned,
-        Float = 3, Floating = Float, float32 = Float, DataFloat = Float,
-        Double = 4, DataDouble = Double,
-        Enumeration = 5, Enumerated = Enumeration, enumerated = Enumeration, DataTypeEnum = Enumeration,
-        String = 6, Ascii = String, ascii = String, packedAscii = String, DataString = String,
+        Float = 3, Floating = Float, float32 = Float, DataFloat = Float, DD_ITEM_FLOAT = Float,
+        Double = 4, DataDouble = Double, DOUBLE = Double,
+        Enumeration = 5, Enumerated = Enumeration, enumerated = Enumeration, DataTypeEnum = Enumeration, ENUM = Enumeration, DD_ITEM_ENUM = Enumeration,
+        String = 6, Ascii = String, ascii = String, packedAscii = String, DataString = String, STRING = String, DD_ITEM_ASCII = String,
         Array = 7, DataTypeArray = Array, UDTFAString32 = Array,
         Date = 8, date = Date, UDTDate = Date, DataTypeDate = Date,
     }
@@ -32,7 +32,7 @@ namespace DRAVEVIO.DTM500.Library
     /// <summary>Kind of an item as the framework reports it, and the registration kinds.</summary>
     public enum DTGSVItemType
     {
-        SV_OBJECT = 0, DTG_SV_NUMBER = SV_OBJECT, DtgWritable = SV_OBJECT, Other = SV_OBJECT, SOURCE = SV_OBJECT, Reference = SV_OBJECT, SVITEM_DEVICE = SV_OBJECT,
+        SV_OBJECT = 0, DTG_SV_NUMBER = SV_OBJECT, DtgWritable = SV_OBJECT, Other = SV_OBJECT, SOURCE = SV_OBJECT, Reference = SV_OBJECT, SVITEM_DEVICE = SV_OBJECT, FDT = SV_OBJECT, Implicit = SV_OBJECT,
         Local = 1, DTG_SVITEM_ODMINTERNAL = Local,
         SV_ENUM = 2,
         SV_VARIABLE = 3,
@@ -48,6 +48,9 @@ namespace DRAVEVIO.DTM500.Library
         SEQABORT = 4, Abort = SEQABORT, SEQUENCE_CANCEL = SEQABORT, Cancel = SEQABORT,
         SEQUENCE_STOPPED = 5, FAIL = SEQUENCE_STOPPED,
     }
+
+    /// <summary>State info of a notification: 0 is a notification without a change.</summary>
+    public enum StateChange { NOT_CHANGED = 0 }
 
     public enum RecordState
     {
@@ -66,7 +69,7 @@ namespace DRAVEVIO.DTM500.Library
         Debug = 3, DetailedInfo = Debug,
     }
 
-    public enum SeverityLevel { Error = 0, Warning = 1, Information = 2 }
+    public enum SeverityLevel { Error = 0, Critical = Error, High = Error, Warning = 1, Information = 2 }
 
     /// <summary>FDT user roles.</summary>
     public enum SV4USER { OBSERVER = 0, OPERATOR = 1, MAINTENANCE = 2, CONFIGURATION = 3, ADMINISTRATOR = 4, AUTHORIZED = 5 }

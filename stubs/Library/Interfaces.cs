@@ -17,6 +17,12 @@ namespace DRAVEVIO.DTM500.Library
         ViewResult SetAppletItemManagRef(int lViewHandle, IAppletItemManager clsAppletItemManager);
     }
 
+    /// <summary>A view's topic in the DTM's help file.</summary>
+    public interface IContextHelp
+    {
+        int ContextHelpID { get; }
+    }
+
     public interface IResource
     {
         Icon GetIconFromResource(string resourceId);
@@ -85,6 +91,7 @@ namespace DRAVEVIO.DTM500.Library
         bool InvokeSVAppletRegisterView(ref IView view, string invokeId, string functionCall);
         bool NormalSequenceRequest(string requestId, string sequenceName);
         void OnItemListChanged(ItemListtype itemListType);
+        void ProcessAuditTrailVariableEvent(string parameterName, string changedFrom, string changedTo);
         void ReleaseStartAlwaysViewRef();
     }
 
@@ -105,7 +112,8 @@ namespace DRAVEVIO.DTM500.Library
         IAppletItemManager AppletItemMngRef { get; set; }
         string GetInstallationRoot { get; }
         void CleanUp();
-        DialogResult DTGMessageBox(string text, MessageBoxButtons buttons, MessageBoxIcon icon, MessageBoxDefaultButton defaultButton, int helpId, string caption, string detail, int timeout);
+        void DTGErrorMsg(string component, SeverityLevel severity, string message);
+        DialogResult DTGMessageBox(string text, MessageBoxButtons buttons, MessageBoxIcon icon, MessageBoxDefaultButton defaultButton, int helpId, string caption, string detail, long timeout);
         DialogResult DTGMessageBox(string text, MessageBoxButtons buttons, MessageBoxIcon icon, MessageBoxDefaultButton defaultButton, int helpId, string caption, string detail, int timeout, bool flag, string extra);
     }
 

@@ -131,6 +131,23 @@ namespace DRAVEVIO.DTM500.Library
 
         public string FetchHelpFileName() { return Store.HelpFileName; }
 
+        /// <summary>Registers the view at the items of its ActiveX exchange with the frame (invoke id, view name, operation).</summary>
+        public bool RegisterFDTItems()
+        {
+            foreach (string name in new[] { "&&private_FDT&&FDT_InvokeId", "&&private_FDT&&ActiveX_Viewname", "&&private_FDT&&FDT_Operation" })
+                if (Register(DataTypeId.String, name, false) == null)
+                    return false;
+            return true;
+        }
+
+        /// <summary>Asks the frame to close the ActiveX view of this invoke id.</summary>
+        public void CloseActivex(string invokeId)
+        {
+            PutItemValue("&&private_FDT&&FDT_InvokeId", invokeId);
+            PutItemValue("&&private_FDT&&FDT_Operation", "IFdtActiveX::CloseActiveXControlRequest");
+            Store.RequestClose(invokeId);
+        }
+
         /// <summary>A description enumeration as "value=text" pairs separated by ';' (read by DTGHelper).</summary>
         public string FncEnumFromDdm2String(string enumName)
         {

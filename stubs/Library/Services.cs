@@ -31,12 +31,18 @@ namespace DRAVEVIO.DTM500.Library
 
         public void CleanUp() { AppletItemMngRef = null; }
 
-        public DialogResult DTGMessageBox(string text, MessageBoxButtons buttons, MessageBoxIcon icon, MessageBoxDefaultButton defaultButton, int helpId, string caption, string detail, int timeout)
+        public DialogResult DTGMessageBox(string text, MessageBoxButtons buttons, MessageBoxIcon icon, MessageBoxDefaultButton defaultButton, int helpId, string caption, string detail, long timeout)
         {
             Shown.Add(text);
             if (Answers.Count > 0)
                 return Answers.Dequeue();
             return MessageBox.Show(text, caption, buttons, icon, defaultButton);
+        }
+
+        /// <summary>An error message of a component, shown like any other message box.</summary>
+        public void DTGErrorMsg(string component, SeverityLevel severity, string message)
+        {
+            DTGMessageBox(message, MessageBoxButtons.OK, severity == SeverityLevel.Error ? MessageBoxIcon.Error : MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1, 0, component, "", 0);
         }
 
         public DialogResult DTGMessageBox(string text, MessageBoxButtons buttons, MessageBoxIcon icon, MessageBoxDefaultButton defaultButton, int helpId, string caption, string detail, int timeout, bool flag, string extra)
@@ -92,6 +98,27 @@ namespace DRAVEVIO.DTM500.Library
 
         /// <summary>A blank placeholder image.</summary>
         public Image GetImageFromFile(string resourceId, string dtmName) { return new Bitmap(16, 16); }
+    }
+
+    public interface IDlgHelp
+    {
+        void ShowHelp(Control owner, int countryCode, string helpFile);
+    }
+
+    /// <summary>F1 help: opens the help file at the owner's topic (IContextHelp); a missing file is only traced.</summary>
+    public class DlgHelp : IDlgHelp
+    {
+        public void ShowHelp(Control owner, int countryCode, string helpFile)
+        {
+            string path = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, (helpFile ?? "").Replace('\\', Path.DirectorySeparatorChar));
+            if (!File.Exists(path))
+            {
+                DebugTrace.LogError("Help", "help file not found: " + path);
+                return;
+            }
+            var topic = owner as IContextHelp;
+            Help.ShowHelp(owner, path, HelpNavigator.TopicId, topic != null ? topic.ContextHelpID.ToString(CultureInfo.InvariantCulture) : null);
+        }
     }
 
     public static class DebugTrace

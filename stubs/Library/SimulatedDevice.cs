@@ -1,8 +1,10 @@
 // Stand-in for the HART device: holds the parameter values (from the device description's
-// defaults), answers read records with them and stores written ones. It can be told to answer a
-// record with a given response code (busy, delayed response, errors).
+// defaults), answers read records with them and stores written ones; a command that resets items
+// sets them back to their defaults. It can be told to answer a record with a given response code
+// (busy, delayed response, errors).
 using System;
 using System.Collections.Generic;
+using System.Linq;
 
 namespace DRAVEVIO.DTM500.Library
 {
@@ -10,11 +12,13 @@ namespace DRAVEVIO.DTM500.Library
     {
         readonly Dictionary<string, object> _values = new Dictionary<string, object>();
         readonly Dictionary<string, Queue<int>> _answers = new Dictionary<string, Queue<int>>();
+        readonly DeviceDescription _description;
 
         public SimulatedDevice(DeviceDescription description)
         {
+            _description = description;
             foreach (RecordDescription record in description.Records.Values)
-                foreach (string name in record.Items)
+                foreach (string name in record.Items.Concat(record.Resets))
                 {
                     ItemDescription item;
                     if (!_values.ContainsKey(name) && description.Items.TryGetValue(name, out item))
@@ -65,6 +69,8 @@ namespace DRAVEVIO.DTM500.Library
                     else if (_values.ContainsKey(name))
                         data[name] = _values[name];
                 }
+                foreach (string name in record.Resets)
+                    _values[name] = DeviceDescription.Parse(_description.Items[name].Type, _description.Items[name].Default);
             }
             return new[] { record.Command, code, 0 };
         }
