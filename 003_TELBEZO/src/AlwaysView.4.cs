@@ -828,13 +828,12 @@ namespace TELBEZO
 
             int manufacturerId = Convert.ToInt32(_objDtgItems.GetItemCurrentValue(_objMfrId.ItemName, true), _objCurrentFrameCulture);
             int manufacturerDeviceType = Convert.ToInt32(_objDtgItems.GetItemCurrentValue(_objMfrDeviceType.ItemName, true), _objCurrentFrameCulture);
-            // The manufacturer id is written in uppercase hex. The device type is written in
-            // decimal padded to two digits, because Convert.ToString is given a format provider
-            // here and not base 16.
+            // The manufacturer id and the device type are written in uppercase hex, the device
+            // type padded to two digits.
             string hexManId = Convert.ToString(manufacturerId, 16);
             uniqueDeviceId = hexManId.ToUpper(_objCurrentFrameCulture);
 
-            string hexMfrDevType = Convert.ToString(manufacturerDeviceType, _objCurrentFrameCulture).PadLeft(2, '0');
+            string hexMfrDevType = Convert.ToString(manufacturerDeviceType, 16).ToUpper(_objCurrentFrameCulture).PadLeft(2, '0');
             uniqueDeviceId = uniqueDeviceId + hexMfrDevType;
 
             _objDtgItems.PutItemValue(_objDeviceID.ItemName, uniqueDeviceId);

@@ -478,9 +478,7 @@ namespace TELBEZO
 			{
 				return false;
 			}
-			// The loop stops at Length-1, so the last element is never compared; two arrays
-			// differing only in their final element count as equal.
-			for (int intInd = 0; intInd < (arrCmp.Length-1); intInd++)
+			for (int intInd = 0; intInd < arrCmp.Length; intInd++)
 			{
 				if (arrCmp[intInd] != arrBase[intInd])
 				{

@@ -49,9 +49,9 @@ namespace TELBEZO
                     bReadOnly = false;
                 }
 
-                // The dataset is fixed at 70 slots. intDataSize is advanced by the helper as items
-                // are added, so it must stay zero before the first call.
-                dataset = new DatasetItem[70];
+                // The dataset holds one slot per item below (71). intDataSize is advanced by the
+                // helper as items are added, so it must stay zero before the first call.
+                dataset = new DatasetItem[71];
 
                 // Every call passes the same running dataset, size and flag by reference. The
                 // order of the calls is the order of the entries.

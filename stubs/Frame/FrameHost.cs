@@ -77,6 +77,8 @@ namespace Frame
             AlwaysView = new AlwaysView();
             if (!((IDTMStartAlwaysCallback)AlwaysView).Initialize(Dtm))
                 return false;
+            // The frame's own tag of this DTM instance, kept in step with the device's tag by the DTM.
+            Store.Put("&&private_PM&&TagName", "Device 1");
             if (Store.fncRegisterView(AlwaysView) != GeneralCodes.SUCCESS)
                 return false;
             ((IView)AlwaysView).Show();
@@ -126,6 +128,59 @@ namespace Frame
                 ((IView)view).Destroy();
                 Store.fncUnRegisterView((IView)view);
             }
+        }
+
+        IDTMStartAlwaysCallback Services { get { return AlwaysView; } }
+
+        /// <summary>The frame's range check of the data set before it is written or saved.</summary>
+        public bool VerifyDataset()
+        {
+            bool valid = Services.VerifyDataset();
+            Log("Dataset valid: " + valid);
+            return valid;
+        }
+
+        /// <summary>Asks the DTM for the device's status, as a frame's status column does.</summary>
+        public DeviceStatusFlag OnlineDeviceStatus()
+        {
+            var status = DeviceStatusFlag.Fail;
+            StatusInformation[] info = null;
+            bool done = Services.GetOnlineDeviceStatus(ref status, ref info);
+            Log("Device status: " + status + (done ? "" : " (not read)") + Entries(info));
+            return status;
+        }
+
+        /// <summary>Single data access: the DTM lists the parameters, the frame hands them back to be checked and taken.</summary>
+        public DatasetItem[] SingleDataAccess(SingleDataAccessType type)
+        {
+            DatasetItem[] dataset = null;
+            StatusInformation[] info = null;
+            bool fetched = Services.FetchDatasetforSingleDataAccess(ref dataset, type);
+            bool verified = fetched && Services.VerifyDatasetandUpdateforSingleDataAccess(ref dataset, ref info, type);
+            Log("Single data access " + type + ": " + (dataset == null ? 0 : dataset.Length) + " parameters, fetched " + fetched + ", verified " + verified + Entries(info));
+            return dataset;
+        }
+
+        /// <summary>Compares the DTM's data set with the device's (online compare) and fetches it for the frame.</summary>
+        public DatasetComparisonStatusFlag CompareDataset()
+        {
+            var status = DatasetComparisonStatusFlag.DatasetMismatched;
+            StatusInformation[] info = null;
+            DatasetItem[] dataset = null;
+            bool compared = Services.CompareOnlineDiagnosisDataset(ref status, ref info);
+            bool fetched = Services.FetchDatasetforDiagnosisComparison(ref dataset);
+            Log("Dataset comparison: " + status + (compared ? "" : " (not compared)") + ", fetched " + fetched + Entries(info));
+            return status;
+        }
+
+        static string Entries(StatusInformation[] info)
+        {
+            var names = new List<string>();
+            if (info != null)
+                foreach (StatusInformation entry in info)
+                    if (!string.IsNullOrEmpty(entry.name))
+                        names.Add(entry.description);
+            return names.Count == 0 ? "" : ": " + string.Join("; ", names);
         }
 
         public void Upload() { Request(OnlineParameterizeRequest.Upload); }

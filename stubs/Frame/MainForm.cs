@@ -33,12 +33,20 @@ namespace Frame
             foreach (ItemDescription item in _host.Description.Items.Values)
                 if (_host.Device.Holds(item.Name))
                     _values.Rows.Add(item.Name);
+            // What the DTM shows of the device's identity, and the frame's own tag.
+            foreach (string name in new[] { "DEVICE_ID", "DEVICESERIAL_NUMBER", "sensorSerialNumber", "hardwareRevisionHART_Display", "softwareRevisionHART_Display", "swRevision_Display", "moduleTypeDisplay", "&&private&&PRINT_FILE", "&&private_PM&&TagName" })
+                _values.Rows.Insert(0, name);
             _values.CellEndEdit += OnValueEdited;
             AddCommand("Connect", _host.Connect);
             AddCommand("Disconnect", _host.Disconnect);
             AddCommand("Upload", _host.Upload);
             AddCommand("Download", _host.Download);
             AddCommand("Abort", _host.Abort);
+            AddCommand("Device status", () => _host.OnlineDeviceStatus());
+            AddCommand("Verify dataset", () => _host.VerifyDataset());
+            AddCommand("Compare dataset", () => _host.CompareDataset());
+            AddCommand("Single read", () => _host.SingleDataAccess(SingleDataAccessType.Read));
+            AddCommand("Single write", () => _host.SingleDataAccess(SingleDataAccessType.Write));
             _commands.Controls.Add(new Label { Text = "Device answers record", AutoSize = true, Padding = new Padding(0, 6, 0, 0) });
             _commands.Controls.Add(_record);
             _commands.Controls.Add(new Label { Text = "with code", AutoSize = true, Padding = new Padding(0, 6, 0, 0) });
@@ -60,7 +68,7 @@ namespace Frame
             {
                 string name = (string)row.Cells[0].Value;
                 row.Cells[1].Value = Show(_host.Store.Get(name, false));
-                row.Cells[2].Value = Show(_host.Device[name]);
+                row.Cells[2].Value = _host.Device.Holds(name) ? Show(_host.Device[name]) : "";
             }
         }
 
@@ -75,6 +83,8 @@ namespace Frame
         {
             DataGridViewRow row = _values.Rows[e.RowIndex];
             string name = (string)row.Cells[0].Value;
+            if (!_host.Description.Items.ContainsKey(name))
+                return;
             string text = Convert.ToString(row.Cells[e.ColumnIndex].Value, CultureInfo.InvariantCulture);
             object value = DeviceDescription.Parse(_host.Description.Items[name].Type, text);
             if (e.ColumnIndex == 1)
