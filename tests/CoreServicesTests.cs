@@ -134,8 +134,13 @@ namespace Tests
             host.Store.Put("writeProtection", 1);
             Assert.Equal(1, host.Store.Get("writeProtectionDisplay", false));
 
+            // The configuration menu stays modal only for the configuration user level.
+            host.Store.Put("&&Menu_State&&Configuration", (int)MenuState.MODAL);
+            Assert.Equal(2, host.Store.Get("&&Menu_State&&Configuration", false));
             host.Store.Put("&&private&&UserLevel", (int)SV4USER.OBSERVER);
             Assert.Equal(SV4USER.OBSERVER, view.UserLevel);
+            host.Store.Put("&&Menu_State&&Configuration", (int)MenuState.MODAL);
+            Assert.Equal(0, host.Store.Get("&&Menu_State&&Configuration", false));
 
             host.Store.Put("&&private&&CountryCode", 1031);
             Assert.Equal("de-DE", view.CurrentFrameCulture.Name);
