@@ -38,12 +38,9 @@ namespace Frame
 
         public void OnItemListChanged(ItemListtype itemListType) { _host.Log("Item list changed: " + itemListType); }
 
-        public void ReleaseStartAlwaysViewRef() { _host.Log("Always view released"); }
+        public void ProcessAuditTrailVariableEvent(string parameterName, string changedFrom, string changedTo) { _host.Log("Audit trail: " + parameterName + " " + changedFrom + " -> " + changedTo); }
 
-        public void ProcessAuditTrailVariableEvent(string parameterName, string changedFrom, string changedTo)
-        {
-            _host.Log("Audit trail: " + parameterName + " " + changedFrom + " -> " + changedTo);
-        }
+        public void ReleaseStartAlwaysViewRef() { _host.Log("Always view released"); }
     }
 
     public sealed class FrameHost
@@ -55,6 +52,15 @@ namespace Frame
         /// <summary>The DTM's views the frame offers, by name: ActiveX views and the framework's IView pages.</summary>
         public readonly Dictionary<string, Func<Control>> Views = new Dictionary<string, Func<Control>>
         {
+            { "MeasuringTask", () => new DORVATO.MeasuringTask() },
+            { "MeasuringTaskStep6", () => new DORVATO.MeasuringTaskStep6() },
+        };
+
+        /// <summary>The easy-setup pages: the wizard's control index of each and the number of the level page it shows (Helper.EasySetupCurrentLevelGui).</summary>
+        public readonly Dictionary<string, int[]> EasySetupSteps = new Dictionary<string, int[]>
+        {
+            { "MeasuringTask", new[] { 5, 0 } },
+            { "MeasuringTaskStep6", new[] { 10, 6 } },
         };
         public event Action<string> Logged;
 
@@ -82,12 +88,15 @@ namespace Frame
             AlwaysView = new AlwaysView();
             if (!((IDTMStartAlwaysCallback)AlwaysView).Initialize(Dtm))
                 return false;
+            // The frame's own tag of this DTM instance, kept in step with the device's tag by the DTM.
+            Store.Put("&&private_PM&&TagName", "Device 1");
             if (Store.fncRegisterView(AlwaysView) != GeneralCodes.SUCCESS)
                 return false;
             ((IView)AlwaysView).Show();
             Store.Put("&&private&&CountryCode", 1033);
             Store.Put("&&private&&UserLevel", (int)SV4USER.CONFIGURATION);
             Store.Put("HART_READ_ONLY_MODE", 0);
+            Store.CloseRequested += id => Log("View close requested: " + id);
             Log("DTM started");
             return true;
         }
@@ -119,6 +128,26 @@ namespace Frame
             return view;
         }
 
+        /// <summary>Shows an easy-setup page as the wizard does: the level page number set, the view opened and told it runs in easy setup.</summary>
+        public Control OpenEasySetupStep(string name)
+        {
+            Helper.EasySetupCurrentLevelGui = EasySetupSteps[name][1];
+            Control view = OpenView(name);
+            ((IResource)view).IsLaunchedFromEasySetUp();
+            return view;
+        }
+
+        /// <summary>The wizard's Next on an easy-setup page; true when the page was the last one (the wizard ends).</summary>
+        public bool NextInEasySetup(Control view, string name, out int nextIndex)
+        {
+            int index = EasySetupSteps[name][0] + 1;
+            bool isLast = false, isError = false;
+            ((IResource)view).NextClickedinEasySetup(ref index, ref isLast, ref isError);
+            Log("Easy setup " + name + " next: control " + index + (isLast ? ", last" : "") + (isError ? ", error" : ""));
+            nextIndex = index;
+            return isLast;
+        }
+
         /// <summary>Closes a view: an ActiveX view is asked to release, a page is hidden and destroyed.</summary>
         public void CloseView(Control view)
         {
@@ -131,6 +160,59 @@ namespace Frame
                 ((IView)view).Destroy();
                 Store.fncUnRegisterView((IView)view);
             }
+        }
+
+        IDTMStartAlwaysCallback Services { get { return AlwaysView; } }
+
+        /// <summary>The frame's range check of the data set before it is written or saved.</summary>
+        public bool VerifyDataset()
+        {
+            bool valid = Services.VerifyDataset();
+            Log("Dataset valid: " + valid);
+            return valid;
+        }
+
+        /// <summary>Asks the DTM for the device's status, as a frame's status column does.</summary>
+        public DeviceStatusFlag OnlineDeviceStatus()
+        {
+            var status = DeviceStatusFlag.Fail;
+            StatusInformation[] info = null;
+            bool done = Services.GetOnlineDeviceStatus(ref status, ref info);
+            Log("Device status: " + status + (done ? "" : " (not read)") + Entries(info));
+            return status;
+        }
+
+        /// <summary>Single data access: the DTM lists the parameters, the frame hands them back to be checked and taken.</summary>
+        public DatasetItem[] SingleDataAccess(SingleDataAccessType type)
+        {
+            DatasetItem[] dataset = null;
+            StatusInformation[] info = null;
+            bool fetched = Services.FetchDatasetforSingleDataAccess(ref dataset, type);
+            bool verified = fetched && Services.VerifyDatasetandUpdateforSingleDataAccess(ref dataset, ref info, type);
+            Log("Single data access " + type + ": " + (dataset == null ? 0 : dataset.Length) + " parameters, fetched " + fetched + ", verified " + verified + Entries(info));
+            return dataset;
+        }
+
+        /// <summary>Compares the DTM's data set with the device's (online compare) and fetches it for the frame.</summary>
+        public DatasetComparisonStatusFlag CompareDataset()
+        {
+            var status = DatasetComparisonStatusFlag.DatasetMismatched;
+            StatusInformation[] info = null;
+            DatasetItem[] dataset = null;
+            bool compared = Services.CompareOnlineDiagnosisDataset(ref status, ref info);
+            bool fetched = Services.FetchDatasetforDiagnosisComparison(ref dataset);
+            Log("Dataset comparison: " + status + (compared ? "" : " (not compared)") + ", fetched " + fetched + Entries(info));
+            return status;
+        }
+
+        static string Entries(StatusInformation[] info)
+        {
+            var names = new List<string>();
+            if (info != null)
+                foreach (StatusInformation entry in info)
+                    if (!string.IsNullOrEmpty(entry.name))
+                        names.Add(entry.description);
+            return names.Count == 0 ? "" : ": " + string.Join("; ", names);
         }
 
         public void Upload() { Request(OnlineParameterizeRequest.Upload); }

@@ -28,8 +28,8 @@ namespace DRAVEVIO.DTM500.Library
         /// <summary>Set on a notification that echoes the receiving view's own write, or that is the first one after a registration.</summary>
         public const int OwnOrFirstNotify = 8;
 
-        /// <summary>Set on every notification of a changed value (views skip state info 0, which carries no change).</summary>
-        public const int ChangedNotify = 32;
+        /// <summary>Set on a notification of a value another writer (a view, the device) changed.</summary>
+        public const int ChangedNotify = 1;
 
         readonly Dictionary<string, AppletItem> _byName = new Dictionary<string, AppletItem>();
         readonly Dictionary<int, AppletItem> _byHandle = new Dictionary<int, AppletItem>();
@@ -55,6 +55,15 @@ namespace DRAVEVIO.DTM500.Library
         public DeviceDescription Description { get; private set; }
         public SimulatedDevice Device { get; private set; }
         public string HelpFileName { get; private set; }
+
+        /// <summary>Raised when a view asks the frame to close the ActiveX view of an invoke id.</summary>
+        public event Action<string> CloseRequested;
+
+        internal void RequestClose(string invokeId)
+        {
+            if (CloseRequested != null)
+                CloseRequested(invokeId);
+        }
 
         /// <summary>The menus the DTM added, for the frame.</summary>
         public readonly Dictionary<string, MenuType> Menus = new Dictionary<string, MenuType>();
@@ -169,14 +178,14 @@ namespace DRAVEVIO.DTM500.Library
             return Copy(shadow ? item.Shadow : item.Value);
         }
 
-        /// <summary>Calls NotifyChanged of every view registered at the item; the writer's own echo carries bit 8.</summary>
+        /// <summary>Calls NotifyChanged of every view registered at the item; the writer's own echo carries bit 8, the others bit 1.</summary>
         public void Notify(AppletItem item, int writerView)
         {
             foreach (KeyValuePair<int, int> reg in item.Views.ToList())
             {
                 IView view;
                 if (_views.TryGetValue(reg.Key, out view))
-                    view.NotifyChanged(item.Handle, false, ChangedNotify | (reg.Key == writerView ? OwnOrFirstNotify : 0), reg.Value);
+                    view.NotifyChanged(item.Handle, false, reg.Key == writerView ? OwnOrFirstNotify : ChangedNotify, reg.Value);
             }
         }
 
@@ -213,15 +222,6 @@ namespace DRAVEVIO.DTM500.Library
         #endregion
 
         #region Frame requests
-        /// <summary>A view asked the frame to close the ActiveX view of this invoke id.</summary>
-        public event Action<string> CloseRequested;
-
-        internal void RequestClose(string invokeId)
-        {
-            if (CloseRequested != null)
-                CloseRequested(invokeId);
-        }
-
         /// <summary>The data set last saved to the frame's database (item name to live value).</summary>
         public readonly Dictionary<string, object> SavedDataset = new Dictionary<string, object>();
 

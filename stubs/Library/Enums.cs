@@ -4,9 +4,9 @@ namespace DRAVEVIO.DTM500.Library
 {
     public enum ViewResult
     {
-        SUCCESS = 0, VIEWSUCCESS = SUCCESS,
-        Success = SUCCESS, DTGLIBRARY_SUCCESS = SUCCESS, SV_SUCCESS = SUCCESS, VIEW_SUCCESS = SUCCESS, vrSuccess = SUCCESS, VIEW_FUNCTION_SUCESS = SUCCESS, IVIEW_S_SUCCESS = SUCCESS, ST_OK = SUCCESS,
-        FAIL = 1, VIEWFAILURE = FAIL,
+        SUCCESS = 0, VIEWSUCCESS = SUCCESS, Ok = SUCCESS, Success = SUCCESS,
+        DTGLIBRARY_SUCCESS = SUCCESS, SV_SUCCESS = SUCCESS, VIEW_SUCCESS = SUCCESS, vrSuccess = SUCCESS, VIEW_FUNCTION_SUCESS = SUCCESS, IVIEW_S_SUCCESS = SUCCESS, ST_OK = SUCCESS,
+        FAIL = 1, VIEWFAILURE = FAIL, CheckSum_Error = FAIL, Failed = FAIL,
         Fail = FAIL, DravacAppItem = FAIL, SV_FAILURE = FAIL, ViewFailed = FAIL, Failure = FAIL, vrFailed = FAIL,
     }
 
@@ -23,12 +23,12 @@ namespace DRAVEVIO.DTM500.Library
     public enum DataTypeId
     {
         Auto = 0,
-        Integer = 1, Int8 = Integer, DT_INTEGER = Integer, DataInt = Integer, Index_byte = Integer, Toggle = Integer, Boolean = Integer, Int32 = Integer, DTM_INT64 = Integer,
-        Unsigned = 2, unsignedinteger = Unsigned, dtByte = Unsigned, dtgUnsignedByte = Unsigned, DataUnsignedShort = Unsigned, Time = Unsigned,
-        Float = 3, Floating = Float, dtFloat = Float, FloatingPoint = Float, dtgFloat = Float, float32 = Float, DataFloat = Float,
-        Double = 4, DataDouble = Double,
-        Enumeration = 5, Enumerated = Enumeration, SV_LOCAL_ENUM = Enumeration, ENUM = Enumeration, dtgEnumerated = Enumeration, enumerated = Enumeration, DataTypeEnum = Enumeration,
-        String = 6, Ascii = String, Xwstring = String, AsciiString = String, Str = String, ascii = String, packedAscii = String, DataString = String,
+        Integer = 1, Int8 = Integer, DT_INTEGER = Integer, DataInt = Integer, Index_byte = Integer, Toggle = Integer, Boolean = Integer, BOOLEAN = Integer, DD_ITEM_BYTE_STRING = Integer, Int32 = Integer, DTM_INT64 = Integer,
+        Unsigned = 2, unsignedinteger = Unsigned, DataUnsignedShort = Unsigned, Time = Unsigned, dtByte = Unsigned, dtgUnsignedByte = Unsigned,
+        Float = 3, Floating = Float, float32 = Float, DataFloat = Float, DD_ITEM_FLOAT = Float, dtFloat = Float, FloatingPoint = Float, dtgFloat = Float,
+        Double = 4, DataDouble = Double, DOUBLE = Double,
+        Enumeration = 5, Enumerated = Enumeration, enumerated = Enumeration, DataTypeEnum = Enumeration, ENUM = Enumeration, DD_ITEM_ENUM = Enumeration, SV_LOCAL_ENUM = Enumeration, dtgEnumerated = Enumeration,
+        String = 6, Ascii = String, ascii = String, packedAscii = String, DataString = String, STRING = String, DD_ITEM_ASCII = String, Xwstring = String, AsciiString = String, Str = String,
         Array = 7, DataTypeArray = Array, UDTFAString32 = Array,
         Date = 8, date = Date, UDTDate = Date, DataTypeDate = Date,
     }
@@ -36,7 +36,7 @@ namespace DRAVEVIO.DTM500.Library
     /// <summary>Kind of an item as the framework reports it, and the registration kinds.</summary>
     public enum DTGSVItemType
     {
-        SV_OBJECT = 0, DTG_SV_NUMBER = SV_OBJECT, DtgWritable = SV_OBJECT, Other = SV_OBJECT, SOURCE = SV_OBJECT, Reference = SV_OBJECT, SVITEM_DEVICE = SV_OBJECT,
+        SV_OBJECT = 0, DTG_SV_NUMBER = SV_OBJECT, DtgWritable = SV_OBJECT, Other = SV_OBJECT, SOURCE = SV_OBJECT, Reference = SV_OBJECT, SVITEM_DEVICE = SV_OBJECT, FDT = SV_OBJECT, Implicit = SV_OBJECT,
         AppletItem = SV_OBJECT, DEVICE = SV_OBJECT, ItemTypeAppletVariable = SV_OBJECT, Global = SV_OBJECT, SVITEM_PARAMETER = SV_OBJECT, Standard = SV_OBJECT, dtgUpdate = SV_OBJECT, CONTROLLABLE = SV_OBJECT, APPLETITEM_PARAMETER = SV_OBJECT, ReadCommandItem = SV_OBJECT,
         Local = 1, DTG_SVITEM_ODMINTERNAL = Local,
         SV_ENUM = 2, Ruleset = SV_ENUM,
@@ -58,6 +58,9 @@ namespace DRAVEVIO.DTM500.Library
         SEQCONFIRM = 7, RECEIVED = SEQCONFIRM, CONFIRM = SEQCONFIRM,
     }
 
+    /// <summary>State info of a notification: 0 is a notification without a change.</summary>
+    public enum StateChange { NOT_CHANGED = 0 }
+
     public enum RecordState
     {
         SUCCEEDED = 0,
@@ -75,7 +78,7 @@ namespace DRAVEVIO.DTM500.Library
         Debug = 3, DetailedInfo = Debug, SEVERITY_FLOW = Debug,
     }
 
-    public enum SeverityLevel { Error = 0, FatalExit = Error, Major_Error = Error, Warning = 1, Information = 2, Debug = 3, DebugInfo = Debug }
+    public enum SeverityLevel { Error = 0, Critical = Error, High = Error, FatalExit = Error, Major_Error = Error, Warning = 1, Information = 2, Debug = 3, DebugInfo = Debug }
 
     /// <summary>FDT user roles.</summary>
     public enum SV4USER
@@ -105,7 +108,14 @@ namespace DRAVEVIO.DTM500.Library
 
     public enum ItemListtype { WRITEONLYITEMTYPE, NONWRITEONLYITEMTYPE, AllParams, ParameterList }
 
-    public enum DataState { Valid, Changed, ModifiedValid = Changed, Invalid, ModifiedInvalid = Invalid, DiagnosticInvalid }
+    /// <summary>State of the edits in a view's controls.</summary>
+    public enum DataState
+    {
+        Valid = 0, DATASTATE_VALID = Valid,
+        Changed = 1, DATASTATE_MODIFIED = Changed, ModifiedValid = Changed,
+        Invalid = 2, ModifiedInvalid = Invalid,
+        DiagnosticInvalid = 3,
+    }
 
     public enum SingleDataAccessType { Read, Write, SimulationRead, SimulationWrite, APDReadMain, APDReadMainWithSave, APDReadOneParam, APDReadOneParamWithSave }
 
@@ -138,4 +148,63 @@ namespace DRAVEVIO.DTM500.Library
 
     /// <summary>User long of a sequence registration.</summary>
     public enum ComprehensionLevel { Default = 0 }
+
+    /// <summary>Icon beside a text control (shown as nothing by the stand-in).</summary>
+    public enum ParameterIcon
+    {
+        None = 0, NoIcon = None, dtUnused = None,
+        Default = 1,
+        ReadWrite = 2, DTGPI_ICO_EDIT = ReadWrite,
+        ReadOnly = 3,
+        ToBeWrittenModified = 4,
+        ParameterizeMode = 5,
+        dtOffline = 6,
+        Reset = 7,
+        CyclicImage = 8, Dynamic = CyclicImage,
+        AcyclicImage = 9,
+        FirstRequest = 10,
+        DTGPI_ICO_UNTFIX = 11,
+    }
+
+    /// <summary>Icon beside a combo control (shown as nothing by the stand-in).</summary>
+    public enum ComboParameterIcon
+    {
+        None = 0, NoIcon = None, dtUnused = None,
+        Default = 1,
+        ReadWrite = 2,
+        ParameterizeMode = 3, ConfigureMode = ParameterizeMode,
+        FDD = 4,
+        OpenList = 5,
+        Reset = 6,
+        AcyclicImage = 7,
+    }
+
+    /// <summary>Icon beside a check box (shown as nothing by the stand-in).</summary>
+    public enum ChkParameterIcon { ToBeWrittenModified = 0 }
+
+    public enum EnumCurveMode { FixedAndFree = 0 }
+
+    public enum EnumCurveBehaviour { None = 0 }
+
+    public enum EnumFreeCurveStartupMode { InitializeWithExisting = 0 }
+
+    /// <summary>NAMUR status of the &amp;&amp;private&amp;&amp;DiagnosisStatus item, as the status bar shows it (0: no status).</summary>
+    public enum DeviceDiagnosisStatus
+    {
+        None = 0,
+        cgcFailure = 1,
+        cgcMaintenanceRequest = 2,
+        cgcOutOfSpec = 3,
+        cgcFunctionCheck = 4,
+        cgcOK = 5, ALL_OK = cgcOK, DEV_DIAG_STAT_OK = cgcOK,
+    }
+
+    /// <summary>Connection shown in the status bar.</summary>
+    public enum ConnectionState { ConnectUnchanged = 0, Disconnected = 1, Offline = Disconnected }
+
+    /// <summary>Source of the data a view shows, for the status bar.</summary>
+    public enum DataSource { None = 0, Device = 1, Database = 2 }
+
+    /// <summary>Data sets of the DTM instance, for the status bar.</summary>
+    public enum InstanceDataSet { None = 0, NotPresent = None, TwoDataSets = 2 }
 }

@@ -17,15 +17,10 @@ namespace DRAVEVIO.DTM500.Library
         ViewResult SetAppletItemManagRef(int lViewHandle, IAppletItemManager clsAppletItemManager);
     }
 
-    /// <summary>A view that names its page in the DTM's help file.</summary>
+    /// <summary>A view's topic in the DTM's help file.</summary>
     public interface IContextHelp
     {
         int ContextHelpID { get; }
-    }
-
-    public interface IDlgHelp
-    {
-        void ShowHelp(Control owner, int countryCode, string helpFile);
     }
 
     public interface IResource
@@ -38,6 +33,17 @@ namespace DRAVEVIO.DTM500.Library
         void NextClickedinEasySetup(ref int nextControlIndex, ref bool isLastControl, ref bool isError);
         void PerformAuditTrailVariableEvent(string parameterName, string changedFrom, string changedTo);
         void UpdateParameterDataState(string objectName, DataState parameterState);
+    }
+
+    /// <summary>A control or page that the item handler registers, commits and discards with its view.</summary>
+    public interface IRegUnregister
+    {
+        GeneralCodes Register(IAppletItemManager clsAppletItemManager, IResource parent);
+        GeneralCodes UnRegister();
+        bool CommitParameterChange();
+        bool DiscardParameterChange();
+        bool RefreshResourceString();
+        DataState ControlDataChanged();
     }
 
     /// <summary>The item store of the framework.</summary>
@@ -97,8 +103,8 @@ namespace DRAVEVIO.DTM500.Library
         bool InvokeSVAppletRegisterView(ref IView view, string invokeId, string functionCall);
         bool NormalSequenceRequest(string requestId, string sequenceName);
         void OnItemListChanged(ItemListtype itemListType);
-        void ReleaseStartAlwaysViewRef();
         void ProcessAuditTrailVariableEvent(string parameterName, string changedFrom, string changedTo);
+        void ReleaseStartAlwaysViewRef();
     }
 
     public interface IExposed { }
@@ -119,7 +125,7 @@ namespace DRAVEVIO.DTM500.Library
         string GetInstallationRoot { get; }
         void CleanUp();
         void DTGErrorMsg(string component, SeverityLevel severity, string message);
-        DialogResult DTGMessageBox(string text, MessageBoxButtons buttons, MessageBoxIcon icon, MessageBoxDefaultButton defaultButton, int helpId, string caption, string detail, int timeout);
+        DialogResult DTGMessageBox(string text, MessageBoxButtons buttons, MessageBoxIcon icon, MessageBoxDefaultButton defaultButton, int helpId, string caption, string detail, long timeout);
         DialogResult DTGMessageBox(string text, MessageBoxButtons buttons, MessageBoxIcon icon, MessageBoxDefaultButton defaultButton, int helpId, string caption, string detail, int timeout, bool flag, string extra);
     }
 

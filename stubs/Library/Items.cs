@@ -131,14 +131,22 @@ namespace DRAVEVIO.DTM500.Library
 
         public string FetchHelpFileName() { return Store.HelpFileName; }
 
-        /// <summary>Registers the view at the items the frame controls (the FDT lock).</summary>
+        /// <summary>Registers the view at the items of its ActiveX exchange with the frame (invoke id, view name, operation).</summary>
         public bool RegisterFDTItems()
         {
-            return Register(DataTypeId.Integer, "&&private_Fdt&&Locked", false) != null;
+            foreach (string name in new[] { "&&private_FDT&&FDT_InvokeId", "&&private_FDT&&ActiveX_Viewname", "&&private_FDT&&FDT_Operation" })
+                if (Register(DataTypeId.String, name, false) == null)
+                    return false;
+            return true;
         }
 
         /// <summary>Asks the frame to close the ActiveX view of this invoke id.</summary>
-        public void CloseActivex(string invokeId) { Store.RequestClose(invokeId); }
+        public void CloseActivex(string invokeId)
+        {
+            PutItemValue("&&private_FDT&&FDT_InvokeId", invokeId);
+            PutItemValue("&&private_FDT&&FDT_Operation", "IFdtActiveX::CloseActiveXControlRequest");
+            Store.RequestClose(invokeId);
+        }
 
         /// <summary>Saves the instance data set to the frame's database.</summary>
         public GeneralCodes SaveToDatabase(string name)
