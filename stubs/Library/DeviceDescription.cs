@@ -22,10 +22,21 @@ namespace DRAVEVIO.DTM500.Library
         public int Command;
         public bool Write;
         public List<string> Items = new List<string>();
+        /// <summary>Items the device sets back to their default when it executes the command.</summary>
+        public List<string> Resets = new List<string>();
+    }
+
+    /// <summary>A menu: its sections (pages or menus) and the function that shows it.</summary>
+    public sealed class MenuDescription
+    {
+        public string Name;
+        public string Function;
+        public List<string> Sections = new List<string>();
     }
 
     public sealed class DeviceDescription
     {
+        public readonly Dictionary<string, MenuDescription> Menus = new Dictionary<string, MenuDescription>();
         public readonly Dictionary<string, ItemDescription> Items = new Dictionary<string, ItemDescription>();
         public readonly Dictionary<string, RecordDescription> Records = new Dictionary<string, RecordDescription>();
         public readonly Dictionary<string, List<string>> Sequences = new Dictionary<string, List<string>>();
@@ -53,10 +64,17 @@ namespace DRAVEVIO.DTM500.Library
                 var rec = new RecordDescription { Name = e.GetAttribute("name"), Write = e.GetAttribute("access") == "write" };
                 int.TryParse(e.GetAttribute("command"), NumberStyles.Integer, CultureInfo.InvariantCulture, out rec.Command);
                 rec.Items.AddRange(Split(e.GetAttribute("items")));
+                rec.Resets.AddRange(Split(e.GetAttribute("resets")));
                 dd.Records[rec.Name] = rec;
             }
             foreach (XmlElement e in doc.SelectNodes("//Sequence"))
                 dd.Sequences[e.GetAttribute("name")] = Split(e.GetAttribute("records")).ToList();
+            foreach (XmlElement e in doc.SelectNodes("//Menu"))
+            {
+                var menu = new MenuDescription { Name = e.GetAttribute("name"), Function = e.GetAttribute("function") };
+                menu.Sections.AddRange(e.GetAttribute("sections").Split(new[] { ',' }, StringSplitOptions.RemoveEmptyEntries).Select(x => x.Trim()));
+                dd.Menus[menu.Name] = menu;
+            }
             return dd;
         }
 

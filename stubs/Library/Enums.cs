@@ -4,27 +4,31 @@ namespace DRAVEVIO.DTM500.Library
 {
     public enum ViewResult
     {
-        SUCCESS = 0, VIEWSUCCESS = SUCCESS,
-        FAIL = 1, VIEWFAILURE = FAIL,
+        SUCCESS = 0, VIEWSUCCESS = SUCCESS, Ok = SUCCESS, Success = SUCCESS,
+        DTGLIBRARY_SUCCESS = SUCCESS, SV_SUCCESS = SUCCESS, VIEW_SUCCESS = SUCCESS, vrSuccess = SUCCESS, VIEW_FUNCTION_SUCESS = SUCCESS, IVIEW_S_SUCCESS = SUCCESS, ST_OK = SUCCESS,
+        FAIL = 1, VIEWFAILURE = FAIL, CheckSum_Error = FAIL, Failed = FAIL,
+        Fail = FAIL, DravacAppItem = FAIL, SV_FAILURE = FAIL, ViewFailed = FAIL, Failure = FAIL, vrFailed = FAIL,
     }
 
     public enum GeneralCodes
     {
-        SUCCESS = 0, OK = SUCCESS, Success = SUCCESS, DTM_OK = SUCCESS,
-        FAIL = 1,
+        SUCCESS = 0, OK = SUCCESS, Success = SUCCESS, DTM_OK = SUCCESS, ST_OK = SUCCESS,
+        FAIL = 1, DTM_ERR_FAIL = FAIL, StartSequenceFailure = FAIL,
         NAME_NOT_FOUND = 2,
+        /// <summary>A sequence start that found nothing to send.</summary>
+        NoNeedToSendSequence = 3,
     }
 
     /// <summary>Data types of the items; every spelling of one type is an alias.</summary>
     public enum DataTypeId
     {
         Auto = 0,
-        Integer = 1, Int8 = Integer, DT_INTEGER = Integer, DataInt = Integer, Index_byte = Integer, Toggle = Integer, Boolean = Integer,
-        Unsigned = 2, unsignedinteger = Unsigned, DataUnsignedShort = Unsigned, Time = Unsigned,
-        Float = 3, Floating = Float, float32 = Float, DataFloat = Float,
-        Double = 4, DataDouble = Double,
-        Enumeration = 5, Enumerated = Enumeration, enumerated = Enumeration, DataTypeEnum = Enumeration,
-        String = 6, Ascii = String, ascii = String, packedAscii = String, DataString = String,
+        Integer = 1, Int8 = Integer, DT_INTEGER = Integer, DataInt = Integer, Index_byte = Integer, Toggle = Integer, Boolean = Integer, BOOLEAN = Integer, DD_ITEM_BYTE_STRING = Integer, Int32 = Integer, DTM_INT64 = Integer,
+        Unsigned = 2, unsignedinteger = Unsigned, DataUnsignedShort = Unsigned, Time = Unsigned, dtByte = Unsigned, dtgUnsignedByte = Unsigned,
+        Float = 3, Floating = Float, float32 = Float, DataFloat = Float, DD_ITEM_FLOAT = Float, dtFloat = Float, FloatingPoint = Float, dtgFloat = Float,
+        Double = 4, DataDouble = Double, DOUBLE = Double,
+        Enumeration = 5, Enumerated = Enumeration, enumerated = Enumeration, DataTypeEnum = Enumeration, ENUM = Enumeration, DD_ITEM_ENUM = Enumeration, SV_LOCAL_ENUM = Enumeration, dtgEnumerated = Enumeration,
+        String = 6, Ascii = String, ascii = String, packedAscii = String, DataString = String, STRING = String, DD_ITEM_ASCII = String, Xwstring = String, AsciiString = String, Str = String,
         Array = 7, DataTypeArray = Array, UDTFAString32 = Array,
         Date = 8, date = Date, UDTDate = Date, DataTypeDate = Date,
     }
@@ -32,22 +36,30 @@ namespace DRAVEVIO.DTM500.Library
     /// <summary>Kind of an item as the framework reports it, and the registration kinds.</summary>
     public enum DTGSVItemType
     {
-        SV_OBJECT = 0, DTG_SV_NUMBER = SV_OBJECT, DtgWritable = SV_OBJECT, Other = SV_OBJECT, SOURCE = SV_OBJECT, Reference = SV_OBJECT, SVITEM_DEVICE = SV_OBJECT,
+        SV_OBJECT = 0, DTG_SV_NUMBER = SV_OBJECT, DtgWritable = SV_OBJECT, Other = SV_OBJECT, SOURCE = SV_OBJECT, Reference = SV_OBJECT, SVITEM_DEVICE = SV_OBJECT, FDT = SV_OBJECT, Implicit = SV_OBJECT,
+        AppletItem = SV_OBJECT, DEVICE = SV_OBJECT, ItemTypeAppletVariable = SV_OBJECT, Global = SV_OBJECT, SVITEM_PARAMETER = SV_OBJECT, Standard = SV_OBJECT, dtgUpdate = SV_OBJECT, CONTROLLABLE = SV_OBJECT, APPLETITEM_PARAMETER = SV_OBJECT, ReadCommandItem = SV_OBJECT,
         Local = 1, DTG_SVITEM_ODMINTERNAL = Local,
-        SV_ENUM = 2,
+        SV_ENUM = 2, Ruleset = SV_ENUM,
         SV_VARIABLE = 3,
     }
 
     /// <summary>Sequence states and actions. Both state vocabularies of the DTM meet here.</summary>
     public enum Sequence
     {
-        SEQIDLE = 0, SEQUENCE_READY = SEQIDLE,
-        SEQREAD = 1, SEQUENCE_STARTED = SEQREAD,
-        SEQWRITE = 2, SEQUENCE_WAIT_ACTION = SEQWRITE,
-        SEQ_ERR = 3,
-        SEQABORT = 4, Abort = SEQABORT, SEQUENCE_CANCEL = SEQABORT, Cancel = SEQABORT,
-        SEQUENCE_STOPPED = 5, FAIL = SEQUENCE_STOPPED,
+        SEQIDLE = 0, SEQUENCE_READY = SEQIDLE, SeqOk = SEQIDLE, Complete = SEQIDLE, IDLE = SEQIDLE,
+        SEQREAD = 1, SEQUENCE_STARTED = SEQREAD, SeqActive = SEQREAD, Retry = SEQREAD, EXECUTION_STARTED = SEQREAD,
+        SEQWRITE = 2, SEQUENCE_WAIT_ACTION = SEQWRITE, SeqWaitingForResponse = SEQWRITE, Start = SEQWRITE, FORCE_STARTED = SEQWRITE,
+        SEQ_ERR = 3, SeqError = SEQ_ERR, Error = SEQ_ERR,
+        SEQABORT = 4, Abort = SEQABORT, SeqAbort = SEQABORT, SEQUENCE_CANCEL = SEQABORT, Cancel = SEQABORT,
+        SEQUENCE_STOPPED = 5, FAIL = SEQUENCE_STOPPED, SeqCommError = SEQUENCE_STOPPED,
+        /// <summary>The sequence has not run yet.</summary>
+        NotStarted = 6,
+        /// <summary>The channel waits for the view to confirm a request (state), or the view confirms it (action).</summary>
+        SEQCONFIRM = 7, RECEIVED = SEQCONFIRM, CONFIRM = SEQCONFIRM,
     }
+
+    /// <summary>State info of a notification: 0 is a notification without a change.</summary>
+    public enum StateChange { NOT_CHANGED = 0 }
 
     public enum RecordState
     {
@@ -60,25 +72,32 @@ namespace DRAVEVIO.DTM500.Library
 
     public enum Severity
     {
-        ERROR = 0, Error = ERROR, HIGH_PRIORITY = ERROR,
-        MINOR = 1, LOW_PRIORITY = MINOR,
+        ERROR = 0, Error = ERROR, HIGH_PRIORITY = ERROR, SV_ERROR = ERROR, TRACE_ERROR = ERROR, Critical = ERROR, CeFatalInformation = ERROR,
+        MINOR = 1, LOW_PRIORITY = MINOR, warning = MINOR, SEVERITY_MINOR = MINOR,
         Info = 2, Information = Info,
-        Debug = 3, DetailedInfo = Debug,
+        Debug = 3, DetailedInfo = Debug, SEVERITY_FLOW = Debug,
     }
 
-    public enum SeverityLevel { Error = 0, Warning = 1, Information = 2 }
+    public enum SeverityLevel { Error = 0, Critical = Error, High = Error, FatalExit = Error, Major_Error = Error, Warning = 1, Information = 2, Debug = 3, DebugInfo = Debug }
 
     /// <summary>FDT user roles.</summary>
-    public enum SV4USER { OBSERVER = 0, OPERATOR = 1, MAINTENANCE = 2, CONFIGURATION = 3, ADMINISTRATOR = 4, AUTHORIZED = 5 }
+    public enum SV4USER
+    {
+        OBSERVER = 0, SV4_NONE = OBSERVER, User = OBSERVER,
+        OPERATOR = 1, Operator = OPERATOR, ENM_USER_OPERATOR = OPERATOR,
+        MAINTENANCE = 2, SV4_MAINTENANCE = MAINTENANCE, Maintenance = MAINTENANCE, ENM_USER_MAINTENANCE = MAINTENANCE,
+        CONFIGURATION = 3, ADMINISTRATOR = 4, AUTHORIZED = 5 }
 
     public enum ReadOnlyMode
     {
         HARTReadOnlyModeOff = 0, NORMAL = HARTReadOnlyModeOff,
+        ReadWriteMode = HARTReadOnlyModeOff, None = HARTReadOnlyModeOff, EditStatic = HARTReadOnlyModeOff, HART_RW = HARTReadOnlyModeOff, intReadOnlyDeactive = HARTReadOnlyModeOff,
         HARTReadOnlyModeOn = 1, HART_RD_ONLY = HARTReadOnlyModeOn, On = HARTReadOnlyModeOn,
+        ReadOnly = HARTReadOnlyModeOn, NormalWarnings = HARTReadOnlyModeOn, ReadOnlyHARTMode = HARTReadOnlyModeOn, HART_LIMITED_RW = HARTReadOnlyModeOn, EasyBurstMode = HARTReadOnlyModeOn, intReadOnlyActive = HARTReadOnlyModeOn,
     }
 
     /// <summary>Value of the &amp;&amp;private&amp;&amp;Connect item.</summary>
-    public enum ConnectState { NOT_CONNECTED = 0, CONNECTED = 1, Online = CONNECTED }
+    public enum ConnectState { NOT_CONNECTED = 0, Disconnected = NOT_CONNECTED, NoConnect = NOT_CONNECTED, CONNECTED = 1, Online = CONNECTED, Connected = CONNECTED }
 
     /// <summary>Bits of a &amp;&amp;Menu_State&amp;&amp; item: 1 enabled, 2 modal.</summary>
     public enum MenuState { READ_ONLY = 1, MODAL = 2 }
@@ -89,7 +108,14 @@ namespace DRAVEVIO.DTM500.Library
 
     public enum ItemListtype { WRITEONLYITEMTYPE, NONWRITEONLYITEMTYPE, AllParams, ParameterList }
 
-    public enum DataState { Valid, Changed, Invalid }
+    /// <summary>State of the edits in a view's controls.</summary>
+    public enum DataState
+    {
+        Valid = 0, DATASTATE_VALID = Valid,
+        Changed = 1, DATASTATE_MODIFIED = Changed, ModifiedValid = Changed,
+        Invalid = 2, ModifiedInvalid = Invalid,
+        DiagnosticInvalid = 3,
+    }
 
     public enum SingleDataAccessType { Read, Write, SimulationRead, SimulationWrite, APDReadMain, APDReadMainWithSave, APDReadOneParam, APDReadOneParamWithSave }
 
@@ -107,4 +133,78 @@ namespace DRAVEVIO.DTM500.Library
         Undefined = 0x01, BufferOverflow = 0x02, Reserved = 0x04, CheckSumErr = 0x08,
         FramingErr = 0x10, OverrunErr = 0x20, Parity = 0x40, ErrorNotIdentified = 0,
     }
+
+    /// <summary>Bits of a notification's state info (besides AppletItemManager's own ones).</summary>
+    public enum AppletItemState { UserHasAccessDeniedRight = 64 }
+
+    /// <summary>Notifications that only enable or disable an item; 0 carries no change.</summary>
+    public enum FlagTypeNew { INFO_NONE = 0, INFO_ENABLE = 128, INFO_DISABLE = 256 }
+
+    /// <summary>State info 0: a notification without a cause.</summary>
+    public enum CallFlags { CallCauseUndefined = 0 }
+
+    /// <summary>Cycle times of cyclic reads, in seconds.</summary>
+    public enum CycleTimeSetting { Cyc_10S = 10 }
+
+    /// <summary>User long of a sequence registration.</summary>
+    public enum ComprehensionLevel { Default = 0 }
+
+    /// <summary>Icon beside a text control (shown as nothing by the stand-in).</summary>
+    public enum ParameterIcon
+    {
+        None = 0, NoIcon = None, dtUnused = None,
+        Default = 1,
+        ReadWrite = 2, DTGPI_ICO_EDIT = ReadWrite,
+        ReadOnly = 3,
+        ToBeWrittenModified = 4,
+        ParameterizeMode = 5,
+        dtOffline = 6,
+        Reset = 7,
+        CyclicImage = 8, Dynamic = CyclicImage,
+        AcyclicImage = 9,
+        FirstRequest = 10,
+        DTGPI_ICO_UNTFIX = 11,
+    }
+
+    /// <summary>Icon beside a combo control (shown as nothing by the stand-in).</summary>
+    public enum ComboParameterIcon
+    {
+        None = 0, NoIcon = None, dtUnused = None,
+        Default = 1,
+        ReadWrite = 2,
+        ParameterizeMode = 3, ConfigureMode = ParameterizeMode,
+        FDD = 4,
+        OpenList = 5,
+        Reset = 6,
+        AcyclicImage = 7,
+    }
+
+    /// <summary>Icon beside a check box (shown as nothing by the stand-in).</summary>
+    public enum ChkParameterIcon { ToBeWrittenModified = 0 }
+
+    public enum EnumCurveMode { FixedAndFree = 0 }
+
+    public enum EnumCurveBehaviour { None = 0 }
+
+    public enum EnumFreeCurveStartupMode { InitializeWithExisting = 0 }
+
+    /// <summary>NAMUR status of the &amp;&amp;private&amp;&amp;DiagnosisStatus item, as the status bar shows it (0: no status).</summary>
+    public enum DeviceDiagnosisStatus
+    {
+        None = 0,
+        cgcFailure = 1,
+        cgcMaintenanceRequest = 2,
+        cgcOutOfSpec = 3,
+        cgcFunctionCheck = 4,
+        cgcOK = 5, ALL_OK = cgcOK, DEV_DIAG_STAT_OK = cgcOK,
+    }
+
+    /// <summary>Connection shown in the status bar.</summary>
+    public enum ConnectionState { ConnectUnchanged = 0, Disconnected = 1, Offline = Disconnected }
+
+    /// <summary>Source of the data a view shows, for the status bar.</summary>
+    public enum DataSource { None = 0, Device = 1, Database = 2 }
+
+    /// <summary>Data sets of the DTM instance, for the status bar.</summary>
+    public enum InstanceDataSet { None = 0, NotPresent = None, TwoDataSets = 2 }
 }

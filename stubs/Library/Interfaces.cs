@@ -17,6 +17,12 @@ namespace DRAVEVIO.DTM500.Library
         ViewResult SetAppletItemManagRef(int lViewHandle, IAppletItemManager clsAppletItemManager);
     }
 
+    /// <summary>A view's topic in the DTM's help file.</summary>
+    public interface IContextHelp
+    {
+        int ContextHelpID { get; }
+    }
+
     public interface IResource
     {
         Icon GetIconFromResource(string resourceId);
@@ -27,6 +33,17 @@ namespace DRAVEVIO.DTM500.Library
         void NextClickedinEasySetup(ref int nextControlIndex, ref bool isLastControl, ref bool isError);
         void PerformAuditTrailVariableEvent(string parameterName, string changedFrom, string changedTo);
         void UpdateParameterDataState(string objectName, DataState parameterState);
+    }
+
+    /// <summary>A control or page that the item handler registers, commits and discards with its view.</summary>
+    public interface IRegUnregister
+    {
+        GeneralCodes Register(IAppletItemManager clsAppletItemManager, IResource parent);
+        GeneralCodes UnRegister();
+        bool CommitParameterChange();
+        bool DiscardParameterChange();
+        bool RefreshResourceString();
+        DataState ControlDataChanged();
     }
 
     /// <summary>The item store of the framework.</summary>
@@ -41,6 +58,7 @@ namespace DRAVEVIO.DTM500.Library
         GeneralCodes fncPutValueAsString(int itemHandle, string value);
         GeneralCodes fncGetHartDate(int itemHandle, ref int[] value, bool shadow);
         GeneralCodes fncPutUIntValue(int itemHandle, int value);
+        GeneralCodes fncPutStringValue(int itemHandle, string value);
         GeneralCodes fncRegisterView(IView view);
         GeneralCodes fncStartFormbyRef(ref IView view, string formName);
         void fncUnRegisterView(IView view);
@@ -85,6 +103,7 @@ namespace DRAVEVIO.DTM500.Library
         bool InvokeSVAppletRegisterView(ref IView view, string invokeId, string functionCall);
         bool NormalSequenceRequest(string requestId, string sequenceName);
         void OnItemListChanged(ItemListtype itemListType);
+        void ProcessAuditTrailVariableEvent(string parameterName, string changedFrom, string changedTo);
         void ReleaseStartAlwaysViewRef();
     }
 
@@ -105,7 +124,8 @@ namespace DRAVEVIO.DTM500.Library
         IAppletItemManager AppletItemMngRef { get; set; }
         string GetInstallationRoot { get; }
         void CleanUp();
-        DialogResult DTGMessageBox(string text, MessageBoxButtons buttons, MessageBoxIcon icon, MessageBoxDefaultButton defaultButton, int helpId, string caption, string detail, int timeout);
+        void DTGErrorMsg(string component, SeverityLevel severity, string message);
+        DialogResult DTGMessageBox(string text, MessageBoxButtons buttons, MessageBoxIcon icon, MessageBoxDefaultButton defaultButton, int helpId, string caption, string detail, long timeout);
         DialogResult DTGMessageBox(string text, MessageBoxButtons buttons, MessageBoxIcon icon, MessageBoxDefaultButton defaultButton, int helpId, string caption, string detail, int timeout, bool flag, string extra);
     }
 

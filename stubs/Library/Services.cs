@@ -31,7 +31,7 @@ namespace DRAVEVIO.DTM500.Library
 
         public void CleanUp() { AppletItemMngRef = null; }
 
-        public DialogResult DTGMessageBox(string text, MessageBoxButtons buttons, MessageBoxIcon icon, MessageBoxDefaultButton defaultButton, int helpId, string caption, string detail, int timeout)
+        public DialogResult DTGMessageBox(string text, MessageBoxButtons buttons, MessageBoxIcon icon, MessageBoxDefaultButton defaultButton, int helpId, string caption, string detail, long timeout)
         {
             Shown.Add(text);
             if (Answers.Count > 0)
@@ -39,9 +39,54 @@ namespace DRAVEVIO.DTM500.Library
             return MessageBox.Show(text, caption, buttons, icon, defaultButton);
         }
 
+        /// <summary>An error message of a component, shown like any other message box; debug messages are only traced.</summary>
+        public void DTGErrorMsg(string component, SeverityLevel severity, string message)
+        {
+            if (severity == SeverityLevel.Debug)
+            {
+                DebugTrace.LogError(component, message);
+                return;
+            }
+            DTGMessageBox(message, MessageBoxButtons.OK, severity == SeverityLevel.Error ? MessageBoxIcon.Error : MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1, 0, component, "", 0);
+        }
+
         public DialogResult DTGMessageBox(string text, MessageBoxButtons buttons, MessageBoxIcon icon, MessageBoxDefaultButton defaultButton, int helpId, string caption, string detail, int timeout, bool flag, string extra)
         {
             return DTGMessageBox(text, buttons, icon, defaultButton, helpId, caption, detail, timeout);
+        }
+    }
+
+    /// <summary>The framework's print view: on Show it lists the device parameters with the data set's values.</summary>
+    public class DTMPrintView : IView
+    {
+        AppletItemManager _store;
+
+        /// <summary>The text last printed.</summary>
+        public string Printed { get; private set; }
+
+        public ViewResult Destroy() { return ViewResult.SUCCESS; }
+
+        public ViewResult Hide() { return ViewResult.SUCCESS; }
+
+        public ViewResult Show()
+        {
+            if (_store == null)
+                return ViewResult.FAIL;
+            var text = new System.Text.StringBuilder();
+            foreach (string name in _store.Description.Items.Keys)
+                if (_store.Device.Holds(name))
+                    text.AppendLine(name + "\t" + Convert.ToString(_store.Get(name, false), CultureInfo.InvariantCulture));
+            Printed = text.ToString();
+            DebugTrace.LogError("DTMPrintView", Printed);
+            return ViewResult.SUCCESS;
+        }
+
+        public ViewResult NotifyChanged(int lAppletItemHandle, bool bShadowValue, int lStateInfo, int lUserlong) { return ViewResult.SUCCESS; }
+
+        public ViewResult SetAppletItemManagRef(int lViewHandle, IAppletItemManager clsAppletItemManager)
+        {
+            _store = clsAppletItemManager as AppletItemManager;
+            return ViewResult.SUCCESS;
         }
     }
 
@@ -92,6 +137,27 @@ namespace DRAVEVIO.DTM500.Library
 
         /// <summary>A blank placeholder image.</summary>
         public Image GetImageFromFile(string resourceId, string dtmName) { return new Bitmap(16, 16); }
+    }
+
+    public interface IDlgHelp
+    {
+        void ShowHelp(Control owner, int countryCode, string helpFile);
+    }
+
+    /// <summary>F1 help: opens the help file at the owner's topic (IContextHelp); a missing file is only traced.</summary>
+    public class DlgHelp : IDlgHelp
+    {
+        public void ShowHelp(Control owner, int countryCode, string helpFile)
+        {
+            string path = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, (helpFile ?? "").Replace('\\', Path.DirectorySeparatorChar));
+            if (!File.Exists(path))
+            {
+                DebugTrace.LogError("Help", "help file not found: " + path);
+                return;
+            }
+            var topic = owner as IContextHelp;
+            Help.ShowHelp(owner, path, HelpNavigator.TopicId, topic != null ? topic.ContextHelpID.ToString(CultureInfo.InvariantCulture) : null);
+        }
     }
 
     public static class DebugTrace
