@@ -326,7 +326,7 @@ namespace DORVATO
                 ObjAppManager = clsAppletItemManager;
                 ObjCurrentCultureInfo = new System.Globalization.CultureInfo(ObjAlwaysView.GetCountryCode);
                 
-                // The item cache must exist before the control handler, view and item
+                // The item cache must exist before the control handler and item
                 // registrations below, because all of them go through it.
                 ObjSvItems = new DRAVEVIO.DTM500.Library.DTGSVItems(clsAppletItemManager, lViewHandle);
                 if (ObjSvItems == null)
@@ -338,7 +338,6 @@ namespace DORVATO
                 dtgCtrlItemHandler1.Register(clsAppletItemManager, this);
 
                 ObjDlg = DRAVEVIO.DTM500.Library.Dlg.GetInstance;
-                clsAppletItemManager.fncRegisterView(this);
 
                 //Common to all views
                 if (!ObjSvItems.RegisterFDTItems())
@@ -390,8 +389,8 @@ namespace DORVATO
         }
 
         /// <summary>
-        /// Registers the private lifecycle items and the six burst status items as non-cyclic
-        /// items. Each failure is traced and then skipped, so the rest are still attempted.
+        /// Registers the private lifecycle items, the six burst status items and their six service
+        /// codes as non-cyclic items. Each failure is traced and then skipped, so the rest are still attempted.
         /// </summary>
         private void RegisterComponent()
         {
@@ -444,6 +443,15 @@ namespace DORVATO
             if (ObjSvItems.Register(DRAVEVIO.DTM500.Library.DataTypeId.Short, "Burst_Service_Status_3_MaxUpdatePeriodStatus", false, DRAVEVIO.DTM500.Library.DTGSVItemType.ApplicationException) == null)
             {
                 ObjDTGDebuggerHelper.DTGTraceMessage(StrComponentName, DRAVEVIO.DTM500.Library.Severity.Exception, "Failed to Register NetworkRobustness");
+            }
+
+            // The detail buttons show the service code items of the same bursts.
+            foreach (string strServiceCode in new[] { "Burst_Service_Status_1_UpdateRateServiceCode", "Burst_Service_Status_1_MaxUpdateRateServiceCode", "Burst_Service_Status_2_UpdateRateServiceCode", "Burst_Service_Status_2_MaxUpdateRateServiceCode", "Burst_Service_Status_3_UpdateRateServiceCode", "Burst_Service_Status_3_MaxUpdateRateServiceCode" })
+            {
+                if (ObjSvItems.Register(DRAVEVIO.DTM500.Library.DataTypeId.Short, strServiceCode, true, DRAVEVIO.DTM500.Library.DTGSVItemType.ApplicationException) == null)
+                {
+                    ObjDTGDebuggerHelper.DTGTraceMessage(StrComponentName, DRAVEVIO.DTM500.Library.Severity.Exception, "Failed to Register " + strServiceCode);
+                }
             }
 
             RegisterNeighborCountEvents();
@@ -744,7 +752,7 @@ namespace DORVATO
                 return null;
             }
 
-            return ObjAlwaysView.LoadResIcon(resourceId);
+            return (System.Drawing.Icon)ObjAlwaysView.LoadResIcon(resourceId);
         }
 
         System.Drawing.Image DRAVEVIO.DTM500.Library.IResource.GetImageFromResource(string resourceId)
@@ -754,7 +762,7 @@ namespace DORVATO
                 return null;
             }
 
-            return ObjAlwaysView.LoadResImage(resourceId);
+            return (System.Drawing.Image)ObjAlwaysView.LoadResImage(resourceId);
         }
 
         void DRAVEVIO.DTM500.Library.IResource.IsLaunchedFromEasySetUp()

@@ -21,6 +21,8 @@ namespace DORVATO
         private const int UserlongJoinStatus = 11;
         private const int UserlongNeighborCount = 1;
 
+        private const int UserlongWirelessMode = 12;
+
         private const int UserLongConnect = 50;
         //Userlong for dummy string which we will write for the join status string resource (written at SVData).
         private const int UserLongJoinStatusStringDummy = 30;
@@ -52,6 +54,7 @@ namespace DORVATO
         /// </summary>
         private int _intJoinStatus = -1;
         private int _intNeighborCount = -1;
+        private int _intWirelessMode = -1;
 
         private string _status = string.Empty;
 
@@ -495,8 +498,8 @@ namespace DORVATO
                     "Wireless_Mode",
                     true,
                     _viewHandle,
-                    ref _intJoinStatus,
-                    UserlongJoinStatus,
+                    ref _intWirelessMode,
+                    UserlongWirelessMode,
                     (short)EnRegister.regSmart);
 
                 //// Register cyclic calls to the dummy strings.

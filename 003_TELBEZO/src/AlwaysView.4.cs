@@ -474,6 +474,17 @@ namespace TELBEZO
             return valueToGet;
         }
 
+        /// <summary>
+        /// Shows the update periods read from the device (counts) in seconds on the _DIS items.
+        /// </summary>
+        private void UpdatePeriodsFromDevice()
+        {
+            foreach (string strPeriod in new[] { "UPDATE_PERIOD_OBJ", "UPDATE_PERIOD_OBJ1", "UPDATE_PERIOD_OBJ2", "MAX_UPDATE_PERIOD_OBJ", "MAX_UPDATE_PERIOD_OBJ1", "MAX_UPDATE_PERIOD_OBJ2" })
+            {
+                _objDtgItems.PutItemValue(strPeriod.Replace("OBJ", "OBJ_DIS"), ConvertionMstoS(true, Convert.ToInt32(_objDtgItems.GetItemCurrentValue(strPeriod), _objCurrentFrameCulture), 0));
+            }
+        }
+
         private float GetFloatObjectValue(string objectName, bool shadow)
         {
             int intObjectHandle;
@@ -636,6 +647,9 @@ namespace TELBEZO
             seqMgr.OnParameterizeReadComplete += seqMgr_OnParameterizeReadComplete;
             seqMgr.OnFrameUploadDownladComplete += seqMgr_OnFrameUploadDownladComplete;
             seqMgr.OnNetworkSettingsUploadRead += seqMgr_OnNetworkSettingsUploadRead;
+            seqMgr.OnNetworkSettingsDownloadRead += seqMgr_OnNetworkSettingsDownloadRead;
+            seqMgr.OnBurstSettingsUploadRead += seqMgr_OnBurstSettingsUploadRead;
+            seqMgr.OnBurstSettingsDownloadRead += seqMgr_OnBurstSettingsDownloadRead;
             seqMgr.OnNeighborCount1Read += seqMgr_OnNeighborCount1Read;
             seqMgr.OnNeighborCount2Read += seqMgr_OnNeighborCount2Read;
             seqMgr.OnNeighborCount3Read += seqMgr_OnNeighborCount3Read;
@@ -648,6 +662,7 @@ namespace TELBEZO
 
         private void seqMgr_OnBurstSettingsUploadRead(object sender, CustomEventArgs e)
         {
+            UpdatePeriodsFromDevice();
             if (OnBurstSettingsUploadRead != null)
             {
                 OnBurstSettingsUploadRead(this, new CustomEventArgs(e.GetSequenceName));
@@ -656,6 +671,7 @@ namespace TELBEZO
 
         private void seqMgr_OnBurstSettingsDownloadRead(object sender, CustomEventArgs e)
         {
+            UpdatePeriodsFromDevice();
             if (OnBurstSettingsDownloadRead != null)
             {
                 OnBurstSettingsDownloadRead(this, new CustomEventArgs(e.GetSequenceName));
@@ -670,7 +686,7 @@ namespace TELBEZO
             }
         }
 
-        private void seqMgr_OnNetworkSettingsDownloadRead(object sender, CustomEventArgs e) //not used
+        private void seqMgr_OnNetworkSettingsDownloadRead(object sender, CustomEventArgs e)
         {
             if (OnNetworkSettingsDownloadRead != null)
             {
@@ -680,6 +696,7 @@ namespace TELBEZO
 
         private void seqMgr_OnFrameUploadDownladComplete(object sender, CustomEventArgs e)
         {
+            UpdatePeriodsFromDevice();
             if (OnUploadCompleted != null)
             {
                 OnUploadCompleted(this, new CustomEventArgs());

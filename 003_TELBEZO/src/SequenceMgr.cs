@@ -25,6 +25,9 @@ namespace TELBEZO
         public event EventHandler<CustomEventArgs> OnNeighborCount4Read;
         public event EventHandler<CustomEventArgs> OnNeighborCount5Read;
         public event EventHandler<CustomEventArgs> OnNetworkSettingsUploadRead;
+        public event EventHandler<CustomEventArgs> OnNetworkSettingsDownloadRead;
+        public event EventHandler<CustomEventArgs> OnBurstSettingsUploadRead;
+        public event EventHandler<CustomEventArgs> OnBurstSettingsDownloadRead;
         /// <summary>
         /// Raised for both upload and upload_RO. Its argument is the value of
         /// Helper.CurrentSequenceName at the time the event is raised.
@@ -242,8 +245,8 @@ namespace TELBEZO
             _objUpload = objSeqMgr.RegisterSequence("upload", 0);
             _objUpload.SequenceStateChanged += new EventHandler<SequenceStateEventArgs>(OnReadSequenceStateChanged);
 
-            // The network and burst settings sequences are finalised by the read handler. Only
-            // NETWORKSETTINGS_UPLOAD raises an event on completion.
+            // The network and burst settings sequences are finalised by the read handler, which
+            // raises an event on completion of each.
             _objNetworkSettingsUploadRead = objSeqMgr.RegisterSequence("NETWORKSETTINGS_UPLOAD", 0);
             _objNetworkSettingsUploadRead.SequenceStateChanged += new EventHandler<SequenceStateEventArgs>(OnReadSequenceStateChanged);
 
@@ -403,7 +406,7 @@ namespace TELBEZO
             break;
                     }
                 // WAIT_ACTION counts as active for writes, so a write that pauses for user action
-                // can still be finalised by its later READY. The read handler only counts STARTED.
+                // can still be finalised by its later READY.
                 case Sequence.SEQUENCE_STARTED:
                 case Sequence.SEQUENCE_WAIT_ACTION:
                     {
@@ -521,6 +524,21 @@ namespace TELBEZO
                                         if (OnNetworkSettingsUploadRead != null)
                                             OnNetworkSettingsUploadRead(this, new CustomEventArgs("NETWORKSETTINGS_UPLOAD"));
                                     }
+                                    else if (_currReadSequence.Identifier == "NETWORKSETTINGS_DOWNLOAD")
+                                    {
+                                        if (OnNetworkSettingsDownloadRead != null)
+                                            OnNetworkSettingsDownloadRead(this, new CustomEventArgs("NETWORKSETTINGS_DOWNLOAD"));
+                                    }
+                                    else if (_currReadSequence.Identifier == "BURSTSETTINGS_UPLOAD")
+                                    {
+                                        if (OnBurstSettingsUploadRead != null)
+                                            OnBurstSettingsUploadRead(this, new CustomEventArgs("BURSTSETTINGS_UPLOAD"));
+                                    }
+                                    else if (_currReadSequence.Identifier == "BURSTSETTINGS_DOWNLOAD")
+                                    {
+                                        if (OnBurstSettingsDownloadRead != null)
+                                            OnBurstSettingsDownloadRead(this, new CustomEventArgs("BURSTSETTINGS_DOWNLOAD"));
+                                    }
                                     else if (_currReadSequence.Identifier == "READ_NEIGHBORCOUNT_NETWORKSTRENGTH_1")
                                     {
                                         //To raise the callback event
@@ -566,9 +584,11 @@ namespace TELBEZO
                             }
                             break;
                         }
-                    // Only STARTED marks a read as active. A READY with no preceding STARTED, and
-                    // no pending adjust, falls through both branches and does nothing.
+                    // STARTED (WAIT_ACTION for the settings downloads) marks a read as active. A READY
+                    // with no preceding start, and no pending adjust, falls through both branches and
+                    // does nothing.
                     case Sequence.SEQUENCE_STARTED:
+                    case Sequence.SEQUENCE_WAIT_ACTION:
                         {
                             _blnReadActive = true;
                             break;

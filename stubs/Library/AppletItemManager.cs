@@ -282,6 +282,30 @@ namespace DRAVEVIO.DTM500.Library
             return GeneralCodes.SUCCESS;
         }
 
+        public GeneralCodes fncGetUIntEx(int itemHandle, ref uint value, bool shadow) { return GetUIntEx(itemHandle, ref value, shadow); }
+
+        public GeneralCodes fncGetUIntValueEx(int itemHandle, ref uint value) { return GetUIntEx(itemHandle, ref value, false); }
+
+        public GeneralCodes fncPutUIntValueEx(int itemHandle, uint value)
+        {
+            return Put(Find(itemHandle), value, 0, false);
+        }
+
+        public GeneralCodes fncGetBooleanValue(int itemHandle, ref bool value)
+        {
+            AppletItem item = Find(itemHandle);
+            if (item == null) return GeneralCodes.NAME_NOT_FOUND;
+            value = Convert.ToBoolean(item.Value, CultureInfo.InvariantCulture);
+            return GeneralCodes.SUCCESS;
+        }
+
+        /// <summary>The name of the item with this handle (null if there is none).</summary>
+        public void GetItemName(int itemHandle, out string itemName)
+        {
+            AppletItem item = Find(itemHandle);
+            itemName = item == null ? null : item.Name;
+        }
+
         public GeneralCodes GetFloat(int itemHandle, ref float value, bool shadow)
         {
             AppletItem item = Find(itemHandle);

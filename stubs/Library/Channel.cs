@@ -181,7 +181,7 @@ namespace DRAVEVIO.DTM500.Library
             return GeneralCodes.SUCCESS;
         }
 
-        /// <summary>After a read sequence was ready, adjusting it reports ready once more.</summary>
+        /// <summary>After a sequence was ready, adjusting it reports ready once more.</summary>
         internal void Adjust(string name)
         {
             if (_adjustable.Remove(name))
@@ -192,7 +192,7 @@ namespace DRAVEVIO.DTM500.Library
         {
             Run run = _current;
             _current = null;
-            if (state == Sequence.SEQIDLE && !run.Write)
+            if (state == Sequence.SEQIDLE)
                 _adjustable.Add(run.Name);
             SetState(run.Name, state);
             if (_runs.Count > 0)

@@ -8,6 +8,9 @@ namespace DRAVEVIO.DTM500.Library
         DTGLIBRARY_SUCCESS = SUCCESS, SV_SUCCESS = SUCCESS, VIEW_SUCCESS = SUCCESS, vrSuccess = SUCCESS, VIEW_FUNCTION_SUCESS = SUCCESS, IVIEW_S_SUCCESS = SUCCESS, ST_OK = SUCCESS,
         FAIL = 1, VIEWFAILURE = FAIL, CheckSum_Error = FAIL, Failed = FAIL,
         Fail = FAIL, DravacAppItem = FAIL, SV_FAILURE = FAIL, ViewFailed = FAIL, Failure = FAIL, vrFailed = FAIL,
+        OKNoRefresh = SUCCESS, VIEW_RESULT_SUCCESS = SUCCESS, Error = FAIL, NOKNoRefresh = FAIL, VIEW_RESULT_FAIL = FAIL,
+        /// <summary>The view could not use the handle or item store it was given.</summary>
+        INVALID_HANDLE = 2, INVALID = INVALID_HANDLE,
     }
 
     public enum GeneralCodes
@@ -17,6 +20,7 @@ namespace DRAVEVIO.DTM500.Library
         NAME_NOT_FOUND = 2,
         /// <summary>A sequence start that found nothing to send.</summary>
         NoNeedToSendSequence = 3,
+        NOErrors = SUCCESS,
     }
 
     /// <summary>Data types of the items; every spelling of one type is an alias.</summary>
@@ -31,6 +35,7 @@ namespace DRAVEVIO.DTM500.Library
         String = 6, Ascii = String, ascii = String, packedAscii = String, DataString = String, STRING = String, DD_ITEM_ASCII = String, Xwstring = String, AsciiString = String, Str = String,
         Array = 7, DataTypeArray = Array, UDTFAString32 = Array,
         Date = 8, date = Date, UDTDate = Date, DataTypeDate = Date,
+        Short = Integer, Bool = Integer, STRUCTURE = Array,
     }
 
     /// <summary>Kind of an item as the framework reports it, and the registration kinds.</summary>
@@ -41,6 +46,7 @@ namespace DRAVEVIO.DTM500.Library
         Local = 1, DTG_SVITEM_ODMINTERNAL = Local,
         SV_ENUM = 2, Ruleset = SV_ENUM,
         SV_VARIABLE = 3,
+        ApplicationException = SV_OBJECT,
     }
 
     /// <summary>Sequence states and actions. Both state vocabularies of the DTM meet here.</summary>
@@ -76,6 +82,7 @@ namespace DRAVEVIO.DTM500.Library
         MINOR = 1, LOW_PRIORITY = MINOR, warning = MINOR, SEVERITY_MINOR = MINOR,
         Info = 2, Information = Info,
         Debug = 3, DetailedInfo = Debug, SEVERITY_FLOW = Debug,
+        Exception = ERROR, SV1SevError = ERROR,
     }
 
     public enum SeverityLevel { Error = 0, Critical = Error, High = Error, FatalExit = Error, Major_Error = Error, Warning = 1, Information = 2, Debug = 3, DebugInfo = Debug }
@@ -96,8 +103,8 @@ namespace DRAVEVIO.DTM500.Library
         ReadOnly = HARTReadOnlyModeOn, NormalWarnings = HARTReadOnlyModeOn, ReadOnlyHARTMode = HARTReadOnlyModeOn, HART_LIMITED_RW = HARTReadOnlyModeOn, EasyBurstMode = HARTReadOnlyModeOn, intReadOnlyActive = HARTReadOnlyModeOn,
     }
 
-    /// <summary>Value of the &amp;&amp;private&amp;&amp;Connect item.</summary>
-    public enum ConnectState { NOT_CONNECTED = 0, Disconnected = NOT_CONNECTED, NoConnect = NOT_CONNECTED, CONNECTED = 1, Online = CONNECTED, Connected = CONNECTED }
+    /// <summary>Value of the &amp;&amp;private&amp;&amp;Connect item (2 connected, as DiagWirelessData reads it).</summary>
+    public enum ConnectState { NOT_CONNECTED = 0, Disconnected = NOT_CONNECTED, NoConnect = NOT_CONNECTED, CONNECTED = 2, Online = CONNECTED, Connected = CONNECTED }
 
     /// <summary>Bits of a &amp;&amp;Menu_State&amp;&amp; item: 1 enabled, 2 modal.</summary>
     public enum MenuState { READ_ONLY = 1, MODAL = 2 }
@@ -207,4 +214,13 @@ namespace DRAVEVIO.DTM500.Library
 
     /// <summary>Data sets of the DTM instance, for the status bar.</summary>
     public enum InstanceDataSet { None = 0, NotPresent = None, TwoDataSets = 2 }
+
+    /// <summary>Bit of a notification's state info: an update the store lost (the stand-in loses none).</summary>
+    public enum NotifyType { SVNTfLostUpdate = 32 }
+
+    /// <summary>Bit of a notification's state info: the value was changed by the notified view itself.</summary>
+    public enum DTGNotifyStateInfo { NSI_VALUE_CHANGED_DTM = AppletItemManager.OwnOrFirstNotify }
+
+    /// <summary>How a view is registered at an item (the cycle time argument): on change only, read from the device once, or by default.</summary>
+    public enum EnRegister { regChanged = 0, regSmart = 1, regDefault = 2 }
 }

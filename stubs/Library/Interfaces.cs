@@ -64,6 +64,12 @@ namespace DRAVEVIO.DTM500.Library
         void fncUnRegisterView(IView view);
         GeneralCodes fncRegisterViewAtAppletItem(string itemName, bool shadow, int viewHandle, ref int itemHandle, int userLong, int cycleTime);
         void fncUnRegisterViewAtAppletItem(int viewHandle, int itemHandle, bool shadow);
+        IDDManager DDManagInst { get; }
+        void GetItemName(int itemHandle, out string itemName);
+        GeneralCodes fncGetBooleanValue(int itemHandle, ref bool value);
+        GeneralCodes fncGetUIntEx(int itemHandle, ref uint value, bool shadow);
+        GeneralCodes fncGetUIntValueEx(int itemHandle, ref uint value);
+        GeneralCodes fncPutUIntValueEx(int itemHandle, uint value);
     }
 
     /// <summary>Edits the record lists of the device description's sequences.</summary>
@@ -165,5 +171,11 @@ namespace DRAVEVIO.DTM500.Library
     {
         public RecordStateEventArgs(RecordState state) { State = state; }
         public RecordState State { get; private set; }
+    }
+
+    /// <summary>The device description manager: enumerations of the description.</summary>
+    public interface IDDManager
+    {
+        GeneralCodes GetEnumerationData(string enumName, out string enumString, out Dictionary<int, string> enumData);
     }
 }
