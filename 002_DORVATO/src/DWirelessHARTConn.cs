@@ -389,8 +389,8 @@ namespace DORVATO
         }
 
         /// <summary>
-        /// Registers the private lifecycle items, the six burst status items and their six service
-        /// codes as non-cyclic items. Each failure is traced and then skipped, so the rest are still attempted.
+        /// Registers the private lifecycle items and the six burst status items as non-cyclic
+        /// items, and the six service codes of the bursts cyclically. Each failure is traced and then skipped, so the rest are still attempted.
         /// </summary>
         private void RegisterComponent()
         {
@@ -448,7 +448,7 @@ namespace DORVATO
             // The detail buttons show the service code items of the same bursts.
             foreach (string strServiceCode in new[] { "Burst_Service_Status_1_UpdateRateServiceCode", "Burst_Service_Status_1_MaxUpdateRateServiceCode", "Burst_Service_Status_2_UpdateRateServiceCode", "Burst_Service_Status_2_MaxUpdateRateServiceCode", "Burst_Service_Status_3_UpdateRateServiceCode", "Burst_Service_Status_3_MaxUpdateRateServiceCode" })
             {
-                if (ObjSvItems.Register(DRAVEVIO.DTM500.Library.DataTypeId.Short, strServiceCode, true, DRAVEVIO.DTM500.Library.DTGSVItemType.ApplicationException) == null)
+                if (ObjSvItems.Register(DRAVEVIO.DTM500.Library.DataTypeId.Short, strServiceCode, true, -1, 10, DRAVEVIO.DTM500.Library.DTGSVItemType.ApplicationException) == null)
                 {
                     ObjDTGDebuggerHelper.DTGTraceMessage(StrComponentName, DRAVEVIO.DTM500.Library.Severity.Exception, "Failed to Register " + strServiceCode);
                 }
