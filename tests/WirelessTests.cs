@@ -68,9 +68,7 @@ namespace Tests
             Button details = Find<Button>(page, "btnMaxUpdtPrd2");
             Assert.False(details.Visible);
 
-            host.Device["Burst_Service_Status_2_MaxUpdatePeriodStatus"] = 4;
-            host.AlwaysView.StartSequence("NETWORKSETTINGS_UPLOAD");
-            Pump(host, () => details.Visible);
+            host.Store.Put(host.Store.Find("Burst_Service_Status_2_MaxUpdatePeriodStatus", true), 4, -1, true);
             Dlg.Answers.Enqueue(DialogResult.OK);
             details.PerformClick();
 
