@@ -1,31 +1,286 @@
 // Stand-in for the WinForms controls of the DTM framework library (DRAVEVIO.DTM500.Library), which is
 // not available: label/text box/unit and label/combo box/unit composites, label, check box, button
 // row, header bar, status bar, user curve, and the item handler that binds a view's controls.
-// Plain WinForms children, no styling.
+// Plain WinForms children, no styling. A bound control is a view of its own at the item store,
+// registered at the items its ObjectName* properties name: it shows their values, follows their
+// notifications and writes the user's edits back through the store.
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Drawing;
+using System.Globalization;
+using System.Linq;
 using System.Windows.Forms;
 
 namespace DRAVEVIO.DTM500.Library
 {
-    /// <summary>Label, text box and unit label; the text box shows ObjectNameText, the unit label ObjectNameUnit.</summary>
+    /// <summary>A control's registration at the item store: a view of its own, registered at the control's items.</summary>
+    internal sealed class ItemBinding : IView
+    {
+        /// <summary>Items whose value bounds an edit of the item named after the prefix.</summary>
+        internal const string LimitMin = "&&CurrentLimitMin&&", LimitMax = "&&CurrentLimitMax&&";
+        /// <summary>Item holding one flag (1 shown, 0 hidden) per entry of the named item's enumeration.</summary>
+        internal const string ObjectLimit = "&&ObjectLimit&&";
+
+        readonly Action<string> _changed;
+        readonly Dictionary<int, string> _names = new Dictionary<int, string>();
+        int _viewHandle;
+
+        public ItemBinding(Action<string> changed) { _changed = changed; }
+
+        public AppletItemManager Store { get; private set; }
+        public IResource Parent { get; private set; }
+
+        public void Register(IAppletItemManager appletItemManager, IResource parent)
+        {
+            UnRegister();
+            Parent = parent;
+            Store = appletItemManager as AppletItemManager;
+            if (Store != null)
+                Store.fncRegisterView(this);
+        }
+
+        /// <summary>Registers the view at the item; false without a store or a name.</summary>
+        public bool Bind(string name, int cycleTime)
+        {
+            if (Store == null || string.IsNullOrEmpty(name))
+                return false;
+            int handle = 0;
+            Store.fncRegisterViewAtAppletItem(name, false, _viewHandle, ref handle, 0, cycleTime);
+            _names[handle] = name;
+            return true;
+        }
+
+        public void UnRegister()
+        {
+            if (Store == null)
+                return;
+            foreach (int handle in _names.Keys)
+                Store.fncUnRegisterViewAtAppletItem(_viewHandle, handle, false);
+            _names.Clear();
+            Store.fncUnRegisterView(this);
+            Store = null;
+        }
+
+        /// <summary>Whether the name is one of the store's items (known to the description or made by a view).</summary>
+        public bool IsItem(string name)
+        {
+            return Store != null && !string.IsNullOrEmpty(name) && (Store.Find(name, false) != null || Store.Description.Items.ContainsKey(name));
+        }
+
+        public object Value(string name)
+        {
+            return Store == null || string.IsNullOrEmpty(name) ? null : Store.Get(name, false);
+        }
+
+        /// <summary>The text of a resource key through the parent; the key itself if there is none.</summary>
+        public string Text(string key)
+        {
+            if (string.IsNullOrEmpty(key) || Parent == null)
+                return key;
+            string text = Parent.GetTextFromResource(key);
+            return string.IsNullOrEmpty(text) ? key : text;
+        }
+
+        /// <summary>The enumeration (value to text) of the item in the description, or null.</summary>
+        public SortedDictionary<int, string> Enumeration(string name)
+        {
+            ItemDescription d;
+            SortedDictionary<int, string> values;
+            if (Store == null || name == null || !Store.Description.Items.TryGetValue(name, out d)
+                || string.IsNullOrEmpty(d.Enumeration) || !Store.Description.Enumerations.TryGetValue(d.Enumeration, out values))
+                return null;
+            return values;
+        }
+
+        /// <summary>The item's value as shown: its enumeration text, a number with the precision (0: as it is), or its text.</summary>
+        public string Format(string name, int precision)
+        {
+            object value = Value(name);
+            if (value == null)
+                return string.Empty;
+            SortedDictionary<int, string> values = Enumeration(name);
+            string text;
+            if (values != null && values.TryGetValue(Convert.ToInt32(value, CultureInfo.InvariantCulture), out text))
+                return Text(text);
+            if (value is double || value is float)
+            {
+                double number = Convert.ToDouble(value, CultureInfo.InvariantCulture);
+                return precision > 0 ? number.ToString("F" + precision, CultureInfo.CurrentCulture) : number.ToString(CultureInfo.CurrentCulture);
+            }
+            var array = value as int[];
+            if (array != null)
+                return string.Join(",", array.Select(i => i.ToString(CultureInfo.CurrentCulture)));
+            return Convert.ToString(value, CultureInfo.CurrentCulture);
+        }
+
+        /// <summary>The value a text stands for, typed as the item's value is (an enumeration text gives its value); false if it stands for none.</summary>
+        public bool Parse(string name, string text, out object value)
+        {
+            value = null;
+            SortedDictionary<int, string> values = Enumeration(name);
+            if (values != null)
+            {
+                foreach (KeyValuePair<int, string> entry in values)
+                    if (Text(entry.Value) == text)
+                    {
+                        value = entry.Key;
+                        return true;
+                    }
+            }
+            AppletItem item = Store.Find(name, true);
+            object current = item.Value;
+            string type = item.Type ?? (current is double || current is float ? "double" : current is int ? "int" : current is uint ? "uint" : current is bool ? "bool" : "string");
+            CultureInfo culture = CultureInfo.CurrentCulture;
+            switch (type)
+            {
+                case "double":
+                    double d;
+                    if (!double.TryParse(text, NumberStyles.Float, culture, out d)) return false;
+                    value = d;
+                    return true;
+                case "int":
+                    int i;
+                    if (!int.TryParse(text, NumberStyles.Integer, culture, out i)) return false;
+                    value = i;
+                    return true;
+                case "uint":
+                    uint u;
+                    if (!uint.TryParse(text, NumberStyles.Integer, culture, out u)) return false;
+                    value = u;
+                    return true;
+                case "bool":
+                    bool b;
+                    if (!bool.TryParse(text, out b)) return false;
+                    value = b;
+                    return true;
+                case "string":
+                    value = text;
+                    return true;
+                default:
+                    return false;
+            }
+        }
+
+        /// <summary>Whether a number lies within the item's &amp;&amp;CurrentLimitMin/Max&amp;&amp; bounds (where they are set).</summary>
+        public bool WithinLimits(string name, object value)
+        {
+            if (!(value is double || value is int || value is uint))
+                return true;
+            double number = Convert.ToDouble(value, CultureInfo.InvariantCulture);
+            AppletItem min = Store.Find(LimitMin + name, false), max = Store.Find(LimitMax + name, false);
+            if (min != null && min.Value != null && number < Convert.ToDouble(min.Value, CultureInfo.InvariantCulture))
+                return false;
+            return max == null || max.Value == null || number <= Convert.ToDouble(max.Value, CultureInfo.InvariantCulture);
+        }
+
+        /// <summary>Writes the item's live value as an edit of this view; registered views are notified.</summary>
+        public GeneralCodes Put(string name, object value)
+        {
+            return Store == null ? GeneralCodes.FAIL : Store.Put(Store.Find(name, true), value, _viewHandle, false);
+        }
+
+        public static bool Same(object a, object b)
+        {
+            var x = a as int[];
+            var y = b as int[];
+            return x != null && y != null ? x.SequenceEqual(y) : Equals(a, b);
+        }
+
+        #region IView
+        ViewResult IView.NotifyChanged(int lAppletItemHandle, bool bShadowValue, int lStateInfo, int lUserlong)
+        {
+            string name;
+            if (_names.TryGetValue(lAppletItemHandle, out name))
+                _changed(name);
+            return ViewResult.SUCCESS;
+        }
+
+        ViewResult IView.SetAppletItemManagRef(int lViewHandle, IAppletItemManager clsAppletItemManager)
+        {
+            _viewHandle = lViewHandle;
+            return ViewResult.SUCCESS;
+        }
+
+        ViewResult IView.Destroy() { UnRegister(); return ViewResult.SUCCESS; }
+        ViewResult IView.Hide() { return ViewResult.SUCCESS; }
+        ViewResult IView.Show() { return ViewResult.SUCCESS; }
+        #endregion
+    }
+
+    /// <summary>
+    /// The user's edit of one item through a control: the value before the first edit (for discard),
+    /// and whether the control holds a text that was refused.
+    /// </summary>
+    internal sealed class ItemEdit
+    {
+        object _original;
+
+        public bool Edited { get; private set; }
+        public bool Invalid { get; set; }
+
+        /// <summary>Writes an edit, telling the parent (audit trail, data state); false if the store refused it.</summary>
+        public bool Write(ItemBinding binding, string name, object value, int precision)
+        {
+            object before = binding.Value(name);
+            string beforeText = binding.Format(name, precision);
+            if (binding.Put(name, value) != GeneralCodes.SUCCESS)
+                return false;
+            if (!Edited)
+            {
+                _original = before;
+                Edited = true;
+            }
+            Invalid = false;
+            if (binding.Parent != null)
+            {
+                binding.Parent.PerformAuditTrailVariableEvent(name, beforeText, binding.Format(name, precision));
+                binding.Parent.UpdateParameterDataState(name, State);
+            }
+            return true;
+        }
+
+        public DataState State { get { return Invalid ? DataState.Invalid : Edited ? DataState.Changed : DataState.Valid; } }
+
+        public void Commit() { Edited = false; }
+
+        /// <summary>Puts the value from before the edits back.</summary>
+        public void Discard(ItemBinding binding, string name)
+        {
+            if (Edited && !ItemBinding.Same(_original, binding.Value(name)))
+                binding.Put(name, _original);
+            Edited = false;
+            Invalid = false;
+            if (binding.Parent != null)
+                binding.Parent.UpdateParameterDataState(name, DataState.Valid);
+        }
+    }
+
+    /// <summary>Label, text box and unit label; the text box shows the item ObjectNameText, the unit label the item ObjectNameUnit.</summary>
     public class DTGLabelTextUnit : UserControl, IRegUnregister
     {
         readonly Label _label = new Label { AutoSize = false, TextAlign = ContentAlignment.MiddleLeft };
         readonly TextBox _text = new TextBox();
         readonly Label _unit = new Label { AutoSize = false, TextAlign = ContentAlignment.MiddleLeft };
         readonly ToolTip _toolTip = new ToolTip();
+        readonly ItemBinding _binding;
+        readonly ItemEdit _edit = new ItemEdit();
         int _leftLabel, _widthLabel = 100, _leftText = 100, _textWidth = 100, _leftUnit = 200, _widthUnit = 40;
         string _toolTipText;
+        bool _showing, _typed;
 
         public DTGLabelTextUnit()
         {
+            _binding = new ItemBinding(OnItemChanged);
             Controls.Add(_label);
             Controls.Add(_text);
             Controls.Add(_unit);
             Size = new Size(250, 20);
+            _text.TextChanged += delegate { if (!_showing) _typed = true; };
+            _text.KeyDown += (s, e) => { if (e.KeyCode == Keys.Enter) WriteText(); };
+            _text.Leave += delegate { WriteText(); };
+            foreach (Control c in Controls)
+                c.MouseHover += (s, e) => OnMouseHover(e);
         }
 
         public string CaptionLabel { get { return _label.Text; } set { _label.Text = value; } }
@@ -61,7 +316,8 @@ namespace DRAVEVIO.DTM500.Library
         [Browsable(true)]
         public override string Text { get { return _text.Text; } set { _text.Text = value; } }
 
-        public string ToolTipText { get { return _toolTipText; } set { _toolTipText = value; _toolTip.SetToolTip(_text, value); } }
+        /// <summary>Tool tip of the text box: a resource key, shown as its text once registered.</summary>
+        public string ToolTipText { get { return _toolTipText; } set { _toolTipText = value; _toolTip.SetToolTip(_text, _binding.Text(value)); } }
         public Icon ToolTipIcon { get; set; }
         public ParameterIcon SetIcon { get; set; }
         public bool ShowIcon { get; set; }
@@ -74,6 +330,7 @@ namespace DRAVEVIO.DTM500.Library
         public string MaxLimt { get; set; }
         public string MinLimt { get; set; }
         public string ObjectNameText { get; set; }
+        /// <summary>Item whose (enumeration) text the unit label shows; a name that is no item is shown as it is.</summary>
         public string ObjectNameUnit { get; set; }
         public string ObjectNameDispVal { get; set; }
         public bool RegisterStatusText { get; set; }
@@ -94,39 +351,140 @@ namespace DRAVEVIO.DTM500.Library
             Relayout();
         }
 
-        public GeneralCodes Register(IAppletItemManager appletItemManager, IResource parent) { return GeneralCodes.SUCCESS; }
-        public GeneralCodes UnRegister() { return GeneralCodes.SUCCESS; }
-        public bool CommitParameterChange() { return true; }
-        public bool DiscardParameterChange() { return true; }
-        public bool RefreshResourceString() { return true; }
-        public DataState ControlDataChanged() { return DataState.Valid; }
+        /// <summary>Registers the control at its items (cyclically with a cycle time) and shows their values and the resource texts.</summary>
+        public GeneralCodes Register(IAppletItemManager appletItemManager, IResource parent)
+        {
+            _binding.Register(appletItemManager, parent);
+            RegisterStatusText = _binding.Bind(ObjectNameText, CycleTimeText);
+            if (RegisterStatusText)
+            {
+                _binding.Bind(ItemBinding.LimitMin + ObjectNameText, 0);
+                _binding.Bind(ItemBinding.LimitMax + ObjectNameText, 0);
+            }
+            RegisterStatusUnit = _binding.IsItem(ObjectNameUnit) && _binding.Bind(ObjectNameUnit, CycleTimeUnit);
+            RefreshResourceString();
+            ShowText();
+            ShowUnit();
+            return GeneralCodes.SUCCESS;
+        }
+
+        public GeneralCodes UnRegister()
+        {
+            _binding.UnRegister();
+            RegisterStatusText = RegisterStatusUnit = false;
+            return GeneralCodes.SUCCESS;
+        }
+
+        /// <summary>Writes a typed, not yet written text to the item and takes the item's value as the committed one.</summary>
+        public bool CommitParameterChange()
+        {
+            bool written = WriteText();
+            _edit.Commit();
+            return written;
+        }
+
+        /// <summary>Puts the item's value from before the edits back and shows it.</summary>
+        public bool DiscardParameterChange()
+        {
+            if (RegisterStatusText)
+                _edit.Discard(_binding, ObjectNameText);
+            _typed = false;
+            ShowText();
+            return true;
+        }
+
+        public bool RefreshResourceString()
+        {
+            if (_binding.Parent == null)
+                return false;
+            if (!string.IsNullOrEmpty(LabelTextId))
+                CaptionLabel = _binding.Text(LabelTextId);
+            if (!string.IsNullOrEmpty(UnitTextId) && !RegisterStatusUnit)
+                CaptionUnit = _binding.Text(UnitTextId);
+            ToolTipText = _toolTipText;
+            return true;
+        }
+
+        public DataState ControlDataChanged() { return _edit.State; }
+
+        /// <summary>Writes the typed text to the item; a text that is no value of the item's type or lies outside its limits is refused and stays.</summary>
+        bool WriteText()
+        {
+            if (!_typed || !RegisterStatusText || ReadOnly)
+                return true;
+            object value;
+            if (!_binding.Parse(ObjectNameText, _text.Text, out value) || !_binding.WithinLimits(ObjectNameText, value))
+            {
+                _edit.Invalid = true;
+                if (_binding.Parent != null)
+                    _binding.Parent.UpdateParameterDataState(ObjectNameText, DataState.Invalid);
+                return false;
+            }
+            _typed = false;
+            if (!_edit.Write(_binding, ObjectNameText, value, SetPrecision))
+                _edit.Invalid = true;
+            ShowText();
+            return !_edit.Invalid;
+        }
+
+        void OnItemChanged(string name)
+        {
+            if (name == ObjectNameText)
+                ShowText();
+            else if (name == ObjectNameUnit)
+                ShowUnit();
+        }
+
+        /// <summary>Shows the item's value, unless the user is typing.</summary>
+        void ShowText()
+        {
+            if (!RegisterStatusText || _typed)
+                return;
+            _showing = true;
+            _text.Text = _binding.Format(ObjectNameText, SetPrecision);
+            _showing = false;
+        }
+
+        void ShowUnit()
+        {
+            if (RegisterStatusUnit)
+                CaptionUnit = _binding.Format(ObjectNameUnit, 0);
+            else if (_binding.Store != null && !string.IsNullOrEmpty(ObjectNameUnit))
+                CaptionUnit = ObjectNameUnit;
+        }
+
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing)
+                _binding.UnRegister();
+            base.Dispose(disposing);
+        }
     }
 
-    /// <summary>Label, combo box and unit label; the combo lists the enumeration of ObjectNameCombo.</summary>
+    /// <summary>Label, combo box and unit label; the combo lists the enumeration texts of the item ObjectNameCombo and selects its value.</summary>
     public class DTGLblCmbUnit : UserControl, IRegUnregister
     {
         readonly Label _label = new Label { AutoSize = false, TextAlign = ContentAlignment.MiddleLeft };
         readonly ComboBox _combo = new ComboBox { DropDownStyle = ComboBoxStyle.DropDownList };
         readonly Label _unit = new Label { AutoSize = false, TextAlign = ContentAlignment.MiddleLeft };
         readonly ToolTip _toolTip = new ToolTip();
+        readonly ItemBinding _binding;
+        readonly ItemEdit _edit = new ItemEdit();
+        readonly List<int> _values = new List<int>();
         int _leftLabel, _widthLabel = 100, _leftCombo = 100, _comboWidth = 100, _leftUnit = 200, _widthUnit = 40;
         string _toolTipText;
+        bool _showing;
 
         public DTGLblCmbUnit()
         {
+            _binding = new ItemBinding(OnItemChanged);
             Controls.Add(_label);
             Controls.Add(_combo);
             Controls.Add(_unit);
             Size = new Size(250, 21);
-            _combo.SelectedIndexChanged += delegate { OnSelectedIndexChanged(EventArgs.Empty); };
-        }
-
-        public event EventHandler SelectedIndexChanged;
-
-        protected virtual void OnSelectedIndexChanged(EventArgs e)
-        {
-            if (SelectedIndexChanged != null)
-                SelectedIndexChanged(this, e);
+            _combo.SelectedIndexChanged += delegate { WriteSelection(); };
+            foreach (Control c in Controls)
+                c.MouseHover += (s, e) => OnMouseHover(e);
         }
 
         public string CaptionLabel { get { return _label.Text; } set { _label.Text = value; } }
@@ -161,14 +519,15 @@ namespace DRAVEVIO.DTM500.Library
         public int SelectedIndex { get { return _combo.SelectedIndex; } set { _combo.SelectedIndex = value; } }
         public object SelectedItem { get { return _combo.SelectedItem; } set { _combo.SelectedItem = value; } }
         public object SelectedValue { get { return _combo.SelectedValue; } set { if (_combo.DataSource != null) _combo.SelectedValue = value; } }
-        public ComboBox.ObjectCollection Items { get { return _combo.Items; } }
+        /// <summary>Whether the user can choose an entry.</summary>
         public bool Editable { get { return _combo.Enabled; } set { _combo.Enabled = value; } }
 
         /// <summary>The combo box's text (the shown enumeration text).</summary>
         [Browsable(true)]
         public override string Text { get { return _combo.Text; } set { _combo.Text = value; } }
 
-        public string ToolTipText { get { return _toolTipText; } set { _toolTipText = value; _toolTip.SetToolTip(_combo, value); } }
+        /// <summary>Tool tip of the combo box: a resource key, shown as its text once registered.</summary>
+        public string ToolTipText { get { return _toolTipText; } set { _toolTipText = value; _toolTip.SetToolTip(_combo, _binding.Text(value)); } }
         public Icon ToolTipIcon { get; set; }
         public ComboParameterIcon SetIcon { get; set; }
         public bool ShowIcon { get; set; }
@@ -194,38 +553,209 @@ namespace DRAVEVIO.DTM500.Library
             Relayout();
         }
 
-        public GeneralCodes Register(IAppletItemManager appletItemManager, IResource parent) { return GeneralCodes.SUCCESS; }
-        public GeneralCodes UnRegister() { return GeneralCodes.SUCCESS; }
-        public bool CommitParameterChange() { return true; }
-        public bool DiscardParameterChange() { return true; }
-        public bool RefreshResourceString() { return true; }
-        public DataState ControlDataChanged() { return DataState.Valid; }
+        /// <summary>Registers the control at its items and the item's entry flags (&amp;&amp;ObjectLimit&amp;&amp;), lists the entries and selects the value.</summary>
+        public GeneralCodes Register(IAppletItemManager appletItemManager, IResource parent)
+        {
+            _binding.Register(appletItemManager, parent);
+            RegisterStatusCombo = _binding.Bind(ObjectNameCombo, CycleTimeCombo);
+            if (RegisterStatusCombo)
+                _binding.Bind(ItemBinding.ObjectLimit + ObjectNameCombo, 0);
+            RegisterStatusUnit = _binding.IsItem(ObjectNameUnit) && _binding.Bind(ObjectNameUnit, 0);
+            RefreshResourceString();
+            ShowEntries();
+            ShowUnit();
+            return GeneralCodes.SUCCESS;
+        }
+
+        public GeneralCodes UnRegister()
+        {
+            _binding.UnRegister();
+            RegisterStatusCombo = RegisterStatusUnit = false;
+            return GeneralCodes.SUCCESS;
+        }
+
+        /// <summary>A selection is written when made; this takes the item's value as the committed one.</summary>
+        public bool CommitParameterChange()
+        {
+            _edit.Commit();
+            return true;
+        }
+
+        public bool DiscardParameterChange()
+        {
+            if (RegisterStatusCombo)
+                _edit.Discard(_binding, ObjectNameCombo);
+            ShowValue();
+            return true;
+        }
+
+        public bool RefreshResourceString()
+        {
+            if (_binding.Parent == null)
+                return false;
+            if (!string.IsNullOrEmpty(LabelTextId))
+                CaptionLabel = _binding.Text(LabelTextId);
+            if (!string.IsNullOrEmpty(UnitTextId) && !RegisterStatusUnit)
+                CaptionUnit = _binding.Text(UnitTextId);
+            ToolTipText = _toolTipText;
+            if (RegisterStatusCombo)
+                ShowEntries();
+            return true;
+        }
+
+        public DataState ControlDataChanged() { return _edit.State; }
+
+        void OnItemChanged(string name)
+        {
+            if (name == ObjectNameCombo)
+                ShowValue();
+            else if (name == ItemBinding.ObjectLimit + ObjectNameCombo)
+                ShowEntries();
+            else if (name == ObjectNameUnit)
+                ShowUnit();
+        }
+
+        /// <summary>Lists the enumeration entries whose flag in &amp;&amp;ObjectLimit&amp;&amp; is not 0 (all without flags).</summary>
+        void ShowEntries()
+        {
+            if (!RegisterStatusCombo)
+                return;
+            _showing = true;
+            _combo.Items.Clear();
+            _values.Clear();
+            SortedDictionary<int, string> values = _binding.Enumeration(ObjectNameCombo);
+            if (values != null)
+            {
+                var flags = _binding.Value(ItemBinding.ObjectLimit + ObjectNameCombo) as int[];
+                int index = 0;
+                foreach (KeyValuePair<int, string> entry in values)
+                {
+                    if (flags == null || index >= flags.Length || flags[index] != 0)
+                    {
+                        _values.Add(entry.Key);
+                        _combo.Items.Add(_binding.Text(entry.Value));
+                    }
+                    index++;
+                }
+            }
+            _showing = false;
+            ShowValue();
+        }
+
+        void ShowValue()
+        {
+            if (!RegisterStatusCombo)
+                return;
+            object value = _binding.Value(ObjectNameCombo);
+            _showing = true;
+            _combo.SelectedIndex = value == null ? -1 : _values.IndexOf(Convert.ToInt32(value, CultureInfo.InvariantCulture));
+            _showing = false;
+        }
+
+        void ShowUnit()
+        {
+            if (RegisterStatusUnit)
+                CaptionUnit = _binding.Format(ObjectNameUnit, 0);
+        }
+
+        /// <summary>Writes the chosen entry's value to the item.</summary>
+        void WriteSelection()
+        {
+            if (_showing || !RegisterStatusCombo || _combo.SelectedIndex < 0 || _combo.SelectedIndex >= _values.Count)
+                return;
+            int value = _values[_combo.SelectedIndex];
+            object current = _binding.Value(ObjectNameCombo);
+            if (current != null && Convert.ToInt32(current, CultureInfo.InvariantCulture) == value)
+                return;
+            _edit.Write(_binding, ObjectNameCombo, value, 0);
+        }
+
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing)
+                _binding.UnRegister();
+            base.Dispose(disposing);
+        }
     }
 
-    /// <summary>A label showing the resource text LabelTextID, or the value of ObjectNameLabel.</summary>
-    public class DTGLabel : Label
+    /// <summary>A label showing the value of the item ObjectNameLabel, or the resource text LabelTextID.</summary>
+    public class DTGLabel : Label, IRegUnregister
     {
         readonly ToolTip _toolTip = new ToolTip();
+        readonly ItemBinding _binding;
         string _toolTipTextId;
+
+        public DTGLabel()
+        {
+            _binding = new ItemBinding(name => ShowValue());
+        }
 
         public string Caption { get { return Text; } set { Text = value; } }
         public string LabelTextID { get; set; }
         public string ObjectNameLabel { get; set; }
         public int SetPrecision { get; set; }
-        public string ToolTipTextID { get { return _toolTipTextId; } set { _toolTipTextId = value; _toolTip.SetToolTip(this, value); } }
+        public string ToolTipTextID { get { return _toolTipTextId; } set { _toolTipTextId = value; _toolTip.SetToolTip(this, _binding.Text(value)); } }
+
+        /// <summary>Cycle time of the registration at the item (none for this label).</summary>
+        internal virtual int CycleTime { get { return 0; } }
+
+        GeneralCodes IRegUnregister.Register(IAppletItemManager clsAppletItemManager, IResource parent)
+        {
+            _binding.Register(clsAppletItemManager, parent);
+            _binding.Bind(ObjectNameLabel, CycleTime);
+            ((IRegUnregister)this).RefreshResourceString();
+            ShowValue();
+            return GeneralCodes.SUCCESS;
+        }
+
+        GeneralCodes IRegUnregister.UnRegister()
+        {
+            _binding.UnRegister();
+            return GeneralCodes.SUCCESS;
+        }
+
+        bool IRegUnregister.CommitParameterChange() { return true; }
+        bool IRegUnregister.DiscardParameterChange() { return true; }
+        DataState IRegUnregister.ControlDataChanged() { return DataState.Valid; }
+
+        bool IRegUnregister.RefreshResourceString()
+        {
+            if (!string.IsNullOrEmpty(LabelTextID) && string.IsNullOrEmpty(ObjectNameLabel))
+                Text = _binding.Text(LabelTextID);
+            ToolTipTextID = _toolTipTextId;
+            return true;
+        }
+
+        void ShowValue()
+        {
+            if (_binding.Store != null && !string.IsNullOrEmpty(ObjectNameLabel))
+                Text = _binding.Format(ObjectNameLabel, SetPrecision);
+        }
+
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing)
+                _binding.UnRegister();
+            base.Dispose(disposing);
+        }
     }
 
-    /// <summary>A check box bound to the item ObjectNameCheck (checked = value not 0).</summary>
+    /// <summary>A check box bound to the item ObjectNameCheck: checked while the value is not 0; a click writes it.</summary>
     public class DTGCheckBox : UserControl, IRegUnregister
     {
         readonly CheckBox _check = new CheckBox { Dock = DockStyle.Fill };
         readonly ToolTip _toolTip = new ToolTip();
+        readonly ItemBinding _binding;
+        readonly ItemEdit _edit = new ItemEdit();
         string _toolTipText;
 
         public DTGCheckBox()
         {
+            _binding = new ItemBinding(name => ShowValue());
             Controls.Add(_check);
             Size = new Size(150, 20);
+            _check.Click += (s, e) => { WriteCheck(); OnClick(e); };
+            _check.MouseHover += (s, e) => OnMouseHover(e);
         }
 
         public Appearance Appearance { get { return _check.Appearance; } set { _check.Appearance = value; } }
@@ -237,7 +767,8 @@ namespace DRAVEVIO.DTM500.Library
         public ContentAlignment ImageAlign { get { return _check.ImageAlign; } set { _check.ImageAlign = value; } }
         public ImageList ImageList { get { return _check.ImageList; } set { _check.ImageList = value; } }
         public ContentAlignment TextAlign { get { return _check.TextAlign; } set { _check.TextAlign = value; } }
-        public string ToolTipText { get { return _toolTipText; } set { _toolTipText = value; _toolTip.SetToolTip(_check, value); } }
+        /// <summary>Tool tip of the check box: a resource key, shown as its text once registered.</summary>
+        public string ToolTipText { get { return _toolTipText; } set { _toolTipText = value; _toolTip.SetToolTip(_check, _binding.Text(value)); } }
         public Icon ToolTipIcon { get; set; }
         public string CaptionTextID { get; set; }
         public int CycleTimeCheck { get; set; }
@@ -246,29 +777,107 @@ namespace DRAVEVIO.DTM500.Library
         public ChkParameterIcon SetIcon { get; set; }
         public bool ShowIcon { get; set; }
 
-        public GeneralCodes Register(IAppletItemManager appletItemManager, IResource parent) { return GeneralCodes.SUCCESS; }
-        public GeneralCodes UnRegister() { return GeneralCodes.SUCCESS; }
-        public bool CommitParameterChange() { return true; }
-        public bool DiscardParameterChange() { return true; }
-        public bool RefreshResourceString() { return true; }
-        public DataState ControlDataChanged() { return DataState.Valid; }
+        public GeneralCodes Register(IAppletItemManager appletItemManager, IResource parent)
+        {
+            _binding.Register(appletItemManager, parent);
+            RegisterStatus = _binding.Bind(ObjectNameCheck, CycleTimeCheck);
+            RefreshResourceString();
+            ShowValue();
+            return GeneralCodes.SUCCESS;
+        }
+
+        public GeneralCodes UnRegister()
+        {
+            _binding.UnRegister();
+            RegisterStatus = false;
+            return GeneralCodes.SUCCESS;
+        }
+
+        /// <summary>A click is written when made; this writes the shown state if the item differs, and takes it as the committed one.</summary>
+        public bool CommitParameterChange()
+        {
+            if (RegisterStatus && IsChecked(_binding.Value(ObjectNameCheck)) != Checked)
+                WriteCheck();
+            _edit.Commit();
+            return true;
+        }
+
+        public bool DiscardParameterChange()
+        {
+            if (RegisterStatus)
+                _edit.Discard(_binding, ObjectNameCheck);
+            ShowValue();
+            return true;
+        }
+
+        public bool RefreshResourceString()
+        {
+            if (_binding.Parent == null)
+                return false;
+            if (!string.IsNullOrEmpty(CaptionTextID))
+                CheckBoxText = _binding.Text(CaptionTextID);
+            ToolTipText = _toolTipText;
+            return true;
+        }
+
+        public DataState ControlDataChanged() { return _edit.State; }
+
+        static bool IsChecked(object value)
+        {
+            if (value == null)
+                return false;
+            if (value is bool)
+                return (bool)value;
+            double number;
+            return double.TryParse(Convert.ToString(value, CultureInfo.InvariantCulture), NumberStyles.Float, CultureInfo.InvariantCulture, out number) && number != 0;
+        }
+
+        void ShowValue()
+        {
+            if (RegisterStatus)
+                _check.Checked = IsChecked(_binding.Value(ObjectNameCheck));
+        }
+
+        /// <summary>Writes the check state to the item: true/false for a boolean item, else 1/0.</summary>
+        void WriteCheck()
+        {
+            if (!RegisterStatus)
+                return;
+            AppletItem item = _binding.Store.Find(ObjectNameCheck, true);
+            object value = item.Type == "bool" || item.Value is bool ? (object)Checked : Checked ? 1 : 0;
+            _edit.Write(_binding, ObjectNameCheck, value, 0);
+        }
+
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing)
+                _binding.UnRegister();
+            base.Dispose(disposing);
+        }
     }
 
-    /// <summary>A row of up to four buttons (OK, Cancel/Close, Apply, a fourth), right-aligned.</summary>
+    /// <summary>Texts of the framework's own controls given as resource keys (the DTM's resource texts; missing key: the key).</summary>
+    internal static class ControlTexts
+    {
+        static readonly ResourceServer Server = new ResourceServer();
+
+        public static string Get(string key) { return string.IsNullOrEmpty(key) ? key : Server.GetString(key); }
+    }
+
+    /// <summary>A row of up to four buttons (OK, Cancel/Close, Apply, a fourth), right-aligned; texts are resource keys.</summary>
     public class DTGButtonControl : UserControl
     {
         readonly Button[] _buttons = new Button[4];
+        readonly string[] _keys = new string[4];
         readonly FlowLayoutPanel _panel = new FlowLayoutPanel { Dock = DockStyle.Fill, FlowDirection = FlowDirection.RightToLeft, WrapContents = false };
 
         public DTGButtonControl()
         {
             for (int i = 0; i < 4; i++)
-                _buttons[i] = new Button { Text = "Button" + (i + 1), AutoSize = true };
-            // Right to left: Apply, Cancel, OK read left to right as OK, Cancel, Apply, 4.
-            _panel.Controls.Add(_buttons[3]);
-            _panel.Controls.Add(_buttons[2]);
-            _panel.Controls.Add(_buttons[1]);
-            _panel.Controls.Add(_buttons[0]);
+                _buttons[i] = new Button { AutoSize = true };
+            // Right to left, so they read OK, Cancel, Apply, fourth.
+            for (int i = 3; i >= 0; i--)
+                _panel.Controls.Add(_buttons[i]);
             Controls.Add(_panel);
             _buttons[0].Click += delegate { Raise(Button1Click); };
             _buttons[1].Click += delegate { Raise(Button2Click); };
@@ -282,14 +891,20 @@ namespace DRAVEVIO.DTM500.Library
                 handler(this, EventArgs.Empty);
         }
 
+        void SetText(int i, string key)
+        {
+            _keys[i] = key;
+            _buttons[i].Text = ControlTexts.Get(key);
+        }
+
         public event EventHandler Button1Click;
         public event EventHandler Button2Click;
         public event EventHandler Button3Click;
 
-        public string Button1Text { get { return _buttons[0].Text; } set { _buttons[0].Text = value; } }
-        public string Button2Text { get { return _buttons[1].Text; } set { _buttons[1].Text = value; } }
-        public string Button3Text { get { return _buttons[2].Text; } set { _buttons[2].Text = value; } }
-        public string Button4Text { get { return _buttons[3].Text; } set { _buttons[3].Text = value; } }
+        public string Button1Text { get { return _keys[0]; } set { SetText(0, value); } }
+        public string Button2Text { get { return _keys[1]; } set { SetText(1, value); } }
+        public string Button3Text { get { return _keys[2]; } set { SetText(2, value); } }
+        public string Button4Text { get { return _keys[3]; } set { SetText(3, value); } }
         public bool Button1Enabled { get { return _buttons[0].Enabled; } set { _buttons[0].Enabled = value; } }
         public bool Button2Enabled { get { return _buttons[1].Enabled; } set { _buttons[1].Enabled = value; } }
         public bool Button3Enabled { get { return _buttons[2].Enabled; } set { _buttons[2].Enabled = value; } }
@@ -299,8 +914,7 @@ namespace DRAVEVIO.DTM500.Library
         public bool ShowButton3 { get { return _buttons[2].Visible; } set { _buttons[2].Visible = value; } }
         public bool ShowButton4 { get { return _buttons[3].Visible; } set { _buttons[3].Visible = value; } }
     }
-
-    /// <summary>Menu bar and tool bar at the top of a view: the menu items and buttons the views use.</summary>
+    /// <summary>Menu bar and tool bar at the top of a view: the menu items and buttons the views use; tool tips are resource keys.</summary>
     public class DTGHeaderBar : UserControl
     {
         readonly MenuStrip _menu = new MenuStrip { Dock = DockStyle.Top };
@@ -340,9 +954,9 @@ namespace DRAVEVIO.DTM500.Library
             SaveToDatabaseToolStripMenuItem = new ToolStripMenuItem("Save to database");
             PrintToolStripMenuItem = new ToolStripMenuItem("Print");
             CloseToolStripMenuItem = new ToolStripMenuItem("Close");
-            NavigationToolStripMenuItem = new ToolStripMenuItem("Navigation");
-            IdentficationToolStripMenuItem = new ToolStripMenuItem("Identification");
-            ToolBarToolStripMenuItem = new ToolStripMenuItem("Tool bar");
+            NavigationToolStripMenuItem = new ToolStripMenuItem("Navigation") { CheckOnClick = true };
+            IdentficationToolStripMenuItem = new ToolStripMenuItem("Identification") { CheckOnClick = true };
+            ToolBarToolStripMenuItem = new ToolStripMenuItem("Tool bar") { CheckOnClick = true, Checked = true };
             ViewSettingToolStripMenuItem = new ToolStripMenuItem("View settings");
             UsToolStripMenuItem = new ToolStripMenuItem("User settings");
             UsDftStngToolStripMenuItem = new ToolStripMenuItem("Default settings");
@@ -450,30 +1064,39 @@ namespace DRAVEVIO.DTM500.Library
         public bool VisibleSepratorFirst { get { return _separatorFirst.Visible; } set { _separatorFirst.Visible = value; } }
         public bool VisibleSepratorSecond { get { return _separatorSecond.Visible; } set { _separatorSecond.Visible = value; } }
 
-        public bool ShowMenuAndIdent { get; set; }
-        public bool ShowMenuAndTool { get; set; }
-        public bool ShowOnlyMenuBar { get; set; }
-        public bool ShowOnlyToolBar { get; set; }
+        bool _showMenuAndIdent, _showMenuAndTool, _showOnlyMenuBar, _showOnlyToolBar;
 
-        public string ToolTipFromDevice { get { return _fromDevice.ToolTipText; } set { _fromDevice.ToolTipText = value; } }
-        public string ToolTipToDevice { get { return _toDevice.ToolTipText; } set { _toDevice.ToolTipText = value; } }
-        public string ToolTipTextDataBase { get { return _dataBase.ToolTipText; } set { _dataBase.ToolTipText = value; } }
-        public string ToolTipTextDevice { get { return _device.ToolTipText; } set { _device.ToolTipText = value; } }
-        public string ToolTipHideNavigation { get { return _navigation.ToolTipText; } set { _navigation.ToolTipText = value; } }
-        public string ToolTipHideIdentification { get { return _identification.ToolTipText; } set { _identification.ToolTipText = value; } }
-        public string ToolTipTextOptionButton { get { return _options.ToolTipText; } set { _options.ToolTipText = value; } }
-        public string ToolTipNew { get { return _new.ToolTipText; } set { _new.ToolTipText = value; } }
-        public string ToolTipLoadFromDatabase { get { return _loadFromDatabase.ToolTipText; } set { _loadFromDatabase.ToolTipText = value; } }
-        public string ToolTipSaveToDatabase { get { return _saveToDatabase.ToolTipText; } set { _saveToDatabase.ToolTipText = value; } }
-        public string ToolTipTextObserve { get { return _observe.ToolTipText; } set { _observe.ToolTipText = value; } }
-        public string ToolTipTextTrend { get { return _trend.ToolTipText; } set { _trend.ToolTipText = value; } }
-        public string ToolTipTextDiagnosis { get { return _diagnosis.ToolTipText; } set { _diagnosis.ToolTipText = value; } }
-        public string ToolTipTextSimulation { get { return _simulation.ToolTipText; } set { _simulation.ToolTipText = value; } }
-        public string ToolTipTextCalibration { get { return _calibration.ToolTipText; } set { _calibration.ToolTipText = value; } }
-        public string ToolTipTextAdjustSetVal { get { return _adjustSetValue.ToolTipText; } set { _adjustSetValue.ToolTipText = value; } }
-        public string ToolTipTextDeviceReset { get { return _devReset.ToolTipText; } set { _devReset.ToolTipText = value; } }
-        public string ToolTipPrintButton { get { return _print.ToolTipText; } set { _print.ToolTipText = value; } }
-        public string ToolTipHelpButton { get { return _helpButton.ToolTipText; } set { _helpButton.ToolTipText = value; } }
+        /// <summary>Shows the menu and the tool bar (there is no identification area).</summary>
+        public bool ShowMenuAndIdent { get { return _showMenuAndIdent; } set { _showMenuAndIdent = value; if (value) ShowBars(true, true); } }
+        public bool ShowMenuAndTool { get { return _showMenuAndTool; } set { _showMenuAndTool = value; if (value) ShowBars(true, true); } }
+        public bool ShowOnlyMenuBar { get { return _showOnlyMenuBar; } set { _showOnlyMenuBar = value; ShowBars(true, !value); } }
+        public bool ShowOnlyToolBar { get { return _showOnlyToolBar; } set { _showOnlyToolBar = value; ShowBars(!value, true); } }
+
+        void ShowBars(bool menu, bool tools)
+        {
+            _menu.Visible = menu;
+            _tools.Visible = tools;
+        }
+
+        public string ToolTipFromDevice { get { return _fromDevice.ToolTipText; } set { _fromDevice.ToolTipText = ControlTexts.Get(value); } }
+        public string ToolTipToDevice { get { return _toDevice.ToolTipText; } set { _toDevice.ToolTipText = ControlTexts.Get(value); } }
+        public string ToolTipTextDataBase { get { return _dataBase.ToolTipText; } set { _dataBase.ToolTipText = ControlTexts.Get(value); } }
+        public string ToolTipTextDevice { get { return _device.ToolTipText; } set { _device.ToolTipText = ControlTexts.Get(value); } }
+        public string ToolTipHideNavigation { get { return _navigation.ToolTipText; } set { _navigation.ToolTipText = ControlTexts.Get(value); } }
+        public string ToolTipHideIdentification { get { return _identification.ToolTipText; } set { _identification.ToolTipText = ControlTexts.Get(value); } }
+        public string ToolTipTextOptionButton { get { return _options.ToolTipText; } set { _options.ToolTipText = ControlTexts.Get(value); } }
+        public string ToolTipNew { get { return _new.ToolTipText; } set { _new.ToolTipText = ControlTexts.Get(value); } }
+        public string ToolTipLoadFromDatabase { get { return _loadFromDatabase.ToolTipText; } set { _loadFromDatabase.ToolTipText = ControlTexts.Get(value); } }
+        public string ToolTipSaveToDatabase { get { return _saveToDatabase.ToolTipText; } set { _saveToDatabase.ToolTipText = ControlTexts.Get(value); } }
+        public string ToolTipTextObserve { get { return _observe.ToolTipText; } set { _observe.ToolTipText = ControlTexts.Get(value); } }
+        public string ToolTipTextTrend { get { return _trend.ToolTipText; } set { _trend.ToolTipText = ControlTexts.Get(value); } }
+        public string ToolTipTextDiagnosis { get { return _diagnosis.ToolTipText; } set { _diagnosis.ToolTipText = ControlTexts.Get(value); } }
+        public string ToolTipTextSimulation { get { return _simulation.ToolTipText; } set { _simulation.ToolTipText = ControlTexts.Get(value); } }
+        public string ToolTipTextCalibration { get { return _calibration.ToolTipText; } set { _calibration.ToolTipText = ControlTexts.Get(value); } }
+        public string ToolTipTextAdjustSetVal { get { return _adjustSetValue.ToolTipText; } set { _adjustSetValue.ToolTipText = ControlTexts.Get(value); } }
+        public string ToolTipTextDeviceReset { get { return _devReset.ToolTipText; } set { _devReset.ToolTipText = ControlTexts.Get(value); } }
+        public string ToolTipPrintButton { get { return _print.ToolTipText; } set { _print.ToolTipText = ControlTexts.Get(value); } }
+        public string ToolTipHelpButton { get { return _helpButton.ToolTipText; } set { _helpButton.ToolTipText = ControlTexts.Get(value); } }
         public string ToolTipTextTag { get; set; }
         public string ToolTipTextTagValue { get; set; }
         public string ToolTipTextDesc { get; set; }
@@ -482,28 +1105,35 @@ namespace DRAVEVIO.DTM500.Library
         public string ToolTipTextDeviceDataSet { get; set; }
     }
 
-    /// <summary>Status line at the bottom of a view: connection, data source, diagnosis, user role and a progress bar.</summary>
-    public class DTGStatusBar : UserControl
+    /// <summary>Status line at the bottom of a view: connection, data source, device diagnosis (the item &amp;&amp;private&amp;&amp;DiagnosisStatus once registered), user role and a progress bar.</summary>
+    public class DTGStatusBar : UserControl, IRegUnregister
     {
+        const string DiagnosisStatusItem = "&&private&&DiagnosisStatus";
         readonly StatusStrip _strip = new StatusStrip { Dock = DockStyle.Fill, SizingGrip = false };
         readonly ToolStripStatusLabel _connection = new ToolStripStatusLabel();
         readonly ToolStripStatusLabel _source = new ToolStripStatusLabel();
         readonly ToolStripStatusLabel _diagnosis = new ToolStripStatusLabel();
         readonly ToolStripStatusLabel _role = new ToolStripStatusLabel { Spring = true, TextAlign = ContentAlignment.MiddleLeft };
         readonly ToolStripProgressBar _progress = new ToolStripProgressBar();
+        readonly ItemBinding _binding;
+        ConnectionState _connectionState;
+        DataSource _dataSource;
+        DeviceDiagnosisStatus _diagnosisStatus;
+        string _userRole;
 
         public DTGStatusBar()
         {
+            _binding = new ItemBinding(name => DeviceDiagnosisStatus = (DeviceDiagnosisStatus)Convert.ToInt32(_binding.Value(name) ?? 0, CultureInfo.InvariantCulture));
             _strip.Items.AddRange(new ToolStripItem[] { _connection, _source, _diagnosis, _role, _progress });
             Controls.Add(_strip);
             Size = new Size(600, 24);
         }
 
-        public ConnectionState ConnectionState { get; set; }
-        public DataSource DataSetSource { get; set; }
-        public DeviceDiagnosisStatus DeviceDiagnosisStatus { get; set; }
+        public ConnectionState ConnectionState { get { return _connectionState; } set { _connectionState = value; _connection.Text = value.ToString(); } }
+        public DataSource DataSetSource { get { return _dataSource; } set { _dataSource = value; _source.Text = value.ToString(); } }
+        public DeviceDiagnosisStatus DeviceDiagnosisStatus { get { return _diagnosisStatus; } set { _diagnosisStatus = value; _diagnosis.Text = value.ToString(); } }
+        public string UserRole { get { return _userRole; } set { _userRole = value; _role.Text = value; } }
         public InstanceDataSet InstanceDataSet { get; set; }
-        public string UserRole { get; set; }
         public bool ChangeDirectOnDevice { get; set; }
         public bool CommunicationActive { get; set; }
         public bool CommunicationInProgress { get; set; }
@@ -514,24 +1144,106 @@ namespace DRAVEVIO.DTM500.Library
         public int ProgressBarMaximum { get { return _progress.Maximum; } set { _progress.Maximum = value; } }
         public int ProgressBarMinimum { get { return _progress.Minimum; } set { _progress.Minimum = value; } }
         public int ProgressBarValue { get { return _progress.Value; } set { _progress.Value = value; } }
+
+        GeneralCodes IRegUnregister.Register(IAppletItemManager clsAppletItemManager, IResource parent)
+        {
+            _binding.Register(clsAppletItemManager, parent);
+            if (_binding.Bind(DiagnosisStatusItem, 0) && _binding.Value(DiagnosisStatusItem) != null)
+                DeviceDiagnosisStatus = (DeviceDiagnosisStatus)Convert.ToInt32(_binding.Value(DiagnosisStatusItem), CultureInfo.InvariantCulture);
+            return GeneralCodes.SUCCESS;
+        }
+
+        GeneralCodes IRegUnregister.UnRegister()
+        {
+            _binding.UnRegister();
+            return GeneralCodes.SUCCESS;
+        }
+
+        bool IRegUnregister.CommitParameterChange() { return true; }
+        bool IRegUnregister.DiscardParameterChange() { return true; }
+        bool IRegUnregister.RefreshResourceString() { return true; }
+        DataState IRegUnregister.ControlDataChanged() { return DataState.Valid; }
+
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing)
+                _binding.UnRegister();
+            base.Dispose(disposing);
+        }
     }
 
-    /// <summary>Binds the framework controls among its parent's (nested) child controls to the item store.</summary>
+    /// <summary>
+    /// Binds the framework controls (every IRegUnregister) among its parent's nested child controls to
+    /// the item store, and commits, discards and reports their edits together.
+    /// </summary>
     public class DTGCtrlItemHandler : UserControl
     {
+        Control _root;
+
         public bool RegisterStatus { get; set; }
 
-        public GeneralCodes Register(IAppletItemManager appletItemManager, IResource parent) { return GeneralCodes.SUCCESS; }
-        public void UnRegister() { }
-        public void CommitDataChanges() { }
-        public void DiscardDataChanges() { }
-        public DataState ControlDataModifiedStatus() { return DataState.Valid; }
+        /// <summary>The controls below the root; a control that registers itself is not searched further.</summary>
+        IEnumerable<IRegUnregister> BoundControls()
+        {
+            var pending = new Stack<Control>();
+            if (_root != null)
+                pending.Push(_root);
+            while (pending.Count > 0)
+                foreach (Control child in pending.Pop().Controls)
+                {
+                    var bound = child as IRegUnregister;
+                    if (bound != null)
+                        yield return bound;
+                    else if (child != this)
+                        pending.Push(child);
+                }
+        }
+
+        public GeneralCodes Register(IAppletItemManager appletItemManager, IResource parent)
+        {
+            _root = parent as Control ?? Parent;
+            foreach (IRegUnregister control in BoundControls().ToList())
+                control.Register(appletItemManager, parent);
+            RegisterStatus = true;
+            return GeneralCodes.SUCCESS;
+        }
+
+        public void UnRegister()
+        {
+            foreach (IRegUnregister control in BoundControls().ToList())
+                control.UnRegister();
+            RegisterStatus = false;
+        }
+
+        /// <summary>Writes the controls' pending edits and takes the values as the committed ones.</summary>
+        public void CommitDataChanges()
+        {
+            foreach (IRegUnregister control in BoundControls().ToList())
+                control.CommitParameterChange();
+        }
+
+        /// <summary>Puts the values from before the edits back.</summary>
+        public void DiscardDataChanges()
+        {
+            foreach (IRegUnregister control in BoundControls().ToList())
+                control.DiscardParameterChange();
+        }
+
+        /// <summary>Invalid if a control holds a refused text, else changed if one was edited, else the controls' own state.</summary>
+        public DataState ControlDataModifiedStatus()
+        {
+            List<DataState> states = BoundControls().Select(c => c.ControlDataChanged()).ToList();
+            foreach (DataState state in new[] { DataState.Invalid, DataState.Changed, DataState.DiagnosticInvalid })
+                if (states.Contains(state))
+                    return state;
+            return DataState.Valid;
+        }
     }
 
-    /// <summary>The fixed curves of a user curve control: per curve type, parts of y = f(x) over x ranges.</summary>
+    /// <summary>The fixed curves of a user curve control: per curve type, parts of y = f(x), each from x = from to x = to in steps.</summary>
     public class UserCurveEquation
     {
-        public sealed class Part
+        sealed class Part
         {
             public string Expression;
             public double From, To, Step;
@@ -550,20 +1262,129 @@ namespace DRAVEVIO.DTM500.Library
                 _curves[curveType] = parts = new List<Part>();
             parts.Add(new Part { Expression = expression, From = from, To = to, Step = step });
         }
+
+        /// <summary>The curve's points (X row, Y row), or null if the type has no equation.</summary>
+        internal double[][] Points(int curveType)
+        {
+            List<Part> parts;
+            if (!_curves.TryGetValue(curveType, out parts))
+                return null;
+            var xs = new List<double>();
+            var ys = new List<double>();
+            foreach (Part part in parts)
+            {
+                var formula = new Formula(part.Expression);
+                foreach (double x in Steps(part))
+                {
+                    xs.Add(x);
+                    ys.Add(formula.Value(x));
+                }
+            }
+            return new[] { xs.ToArray(), ys.ToArray() };
+        }
+
+        /// <summary>From, from + step, ... up to to, and to itself.</summary>
+        static IEnumerable<double> Steps(Part part)
+        {
+            double span = part.To - part.From;
+            int steps = part.Step != 0 && Math.Sign(part.Step) == Math.Sign(span) ? (int)Math.Floor(span / part.Step + 1e-9) : 0;
+            for (int k = 0; k <= steps; k++)
+                yield return part.From + k * part.Step;
+            if (Math.Abs(part.From + steps * part.Step - part.To) > 1e-9)
+                yield return part.To;
+        }
+
+        /// <summary>A formula in x with + - * / ^, parentheses and numbers.</summary>
+        sealed class Formula
+        {
+            readonly string _text;
+            int _pos;
+            double _x;
+
+            public Formula(string text) { _text = text.Replace(" ", ""); }
+
+            public double Value(double x)
+            {
+                _x = x;
+                _pos = 0;
+                return Sum();
+            }
+
+            char Next { get { return _pos < _text.Length ? _text[_pos] : '\0'; } }
+
+            double Sum()
+            {
+                double value = Product();
+                while (Next == '+' || Next == '-')
+                    value = _text[_pos++] == '+' ? value + Product() : value - Product();
+                return value;
+            }
+
+            double Product()
+            {
+                double value = Unary();
+                while (Next == '*' || Next == '/')
+                    value = _text[_pos++] == '*' ? value * Unary() : value / Unary();
+                return value;
+            }
+
+            double Unary()
+            {
+                if (Next == '-')
+                {
+                    _pos++;
+                    return -Unary();
+                }
+                double value = Primary();
+                if (Next == '^')
+                {
+                    _pos++;
+                    value = Math.Pow(value, Unary());
+                }
+                return value;
+            }
+
+            double Primary()
+            {
+                if (Next == '(')
+                {
+                    _pos++;
+                    double value = Sum();
+                    _pos++;
+                    return value;
+                }
+                if (Next == 'x')
+                {
+                    _pos++;
+                    return _x;
+                }
+                int start = _pos;
+                while (char.IsDigit(Next) || Next == '.')
+                    _pos++;
+                return double.Parse(_text.Substring(start, _pos - start), CultureInfo.InvariantCulture);
+            }
+        }
     }
 
-    /// <summary>A user curve: a table of X/Y points (free curve) or the points of a fixed curve's equation.</summary>
-    public class DTGUserCurveNew : UserControl
+    /// <summary>
+    /// A user curve as a table of X/Y points: the points of the fixed curve (Equation) of the value of
+    /// the item ObjectNameFixedCurves, or, for a value without one, the free curve, which the user can edit.
+    /// </summary>
+    public class DTGUserCurveNew : UserControl, IRegUnregister
     {
         readonly Label _caption = new Label { Dock = DockStyle.Top, Height = 20 };
-        readonly DataGridView _grid = new DataGridView { Dock = DockStyle.Fill, AllowUserToAddRows = false, RowHeadersVisible = false };
+        readonly DataGridView _grid = new DataGridView { Dock = DockStyle.Fill, RowHeadersVisible = false, AllowUserToDeleteRows = true };
         readonly FlowLayoutPanel _commands = new FlowLayoutPanel { Dock = DockStyle.Bottom, Height = 32 };
         readonly Button _read = new Button { Text = "Read", AutoSize = true };
         readonly Button _write = new Button { Text = "Write", AutoSize = true };
         readonly UserCurveEquation _equation = new UserCurveEquation();
+        readonly ItemBinding _binding;
+        double[][] _free = { new double[0], new double[0] };
+        bool _showing;
 
         public DTGUserCurveNew()
         {
+            _binding = new ItemBinding(name => ShowCurve());
             _grid.Columns.Add("X", "X");
             _grid.Columns.Add("Y", "Y");
             _commands.Controls.Add(_read);
@@ -573,7 +1394,11 @@ namespace DRAVEVIO.DTM500.Library
             Controls.Add(_caption);
             _read.Click += delegate { if (ReadUserCurve != null) ReadUserCurve(this, EventArgs.Empty); };
             _write.Click += delegate { if (WriteUserCurve != null) WriteUserCurve(this, EventArgs.Empty); };
+            _grid.CellValidating += OnCellValidating;
+            _grid.CellEndEdit += delegate { TakeFreePoints(); };
+            _grid.UserDeletedRow += delegate { TakeFreePoints(); };
             Size = new Size(400, 300);
+            ShowCurve();
         }
 
         public event EventHandler ReadUserCurve;
@@ -591,6 +1416,7 @@ namespace DRAVEVIO.DTM500.Library
         public EnumFreeCurveStartupMode FreeCurveStartupMode { get; set; }
         public bool CurveReadyForDownload { get; set; }
         public int HelpContextID { get; set; }
+        /// <summary>Most points of the free curve.</summary>
         public int MaxNoOfRows { get; set; }
         public bool MaxNoOfRowsNeeded { get; set; }
         public string ObjectNameFixedCurves { get; set; }
@@ -603,26 +1429,106 @@ namespace DRAVEVIO.DTM500.Library
         public int Y_MaxValue { get; set; }
         public int Y_MinValue { get; set; }
 
-        /// <summary>Shows the points of a double[2][] (X row, Y row) in the table.</summary>
+        /// <summary>Takes a double[2][] (X row, Y row) as the free curve's points.</summary>
         public void DisplayUserCurve(object points)
         {
             var xy = points as double[][];
-            _grid.Rows.Clear();
             if (xy == null || xy.Length < 2)
                 return;
-            for (int i = 0; i < xy[0].Length && i < xy[1].Length; i++)
-                _grid.Rows.Add(xy[0][i], xy[1][i]);
+            int n = Math.Min(xy[0].Length, xy[1].Length);
+            _free = new[] { xy[0].Take(n).ToArray(), xy[1].Take(n).ToArray() };
+            ShowCurve();
         }
 
-        public float GetXPoint(int index) { return Point(index, 0); }
+        /// <summary>The free curve's point; past its last point the curve's end (X_MaxValue, Y_MaxValue).</summary>
+        public float GetXPoint(int index) { return index >= 0 && index < _free[0].Length ? (float)_free[0][index] : X_MaxValue; }
 
-        public float GetYPoint(int index) { return Point(index, 1); }
+        public float GetYPoint(int index) { return index >= 0 && index < _free[1].Length ? (float)_free[1][index] : Y_MaxValue; }
 
-        float Point(int index, int column)
+        /// <summary>Shows the curve again (after its equations changed).</summary>
+        public override void Refresh()
         {
-            if (index < 0 || index >= _grid.Rows.Count)
-                return 0;
-            return Convert.ToSingle(_grid.Rows[index].Cells[column].Value, System.Globalization.CultureInfo.InvariantCulture);
+            ShowCurve();
+            base.Refresh();
+        }
+
+        /// <summary>The fixed curve of the current value, or the free curve (editable) if it has none.</summary>
+        void ShowCurve()
+        {
+            double[][] points = null;
+            object type = _binding.Value(ObjectNameFixedCurves);
+            if (type != null)
+                points = _equation.Points(Convert.ToInt32(type, CultureInfo.InvariantCulture));
+            bool free = points == null;
+            _showing = true;
+            _grid.Rows.Clear();
+            foreach (int i in Enumerable.Range(0, (points ?? _free)[0].Length))
+                _grid.Rows.Add((points ?? _free)[0][i].ToString(CultureInfo.CurrentCulture), (points ?? _free)[1][i].ToString(CultureInfo.CurrentCulture));
+            _grid.ReadOnly = !free;
+            _grid.AllowUserToAddRows = free && (MaxNoOfRows <= 0 || _free[0].Length < MaxNoOfRows);
+            _showing = false;
+        }
+
+        /// <summary>Refuses a cell that is no number within the axis range, or an X that is already there.</summary>
+        void OnCellValidating(object sender, DataGridViewCellValidatingEventArgs e)
+        {
+            if (_showing || !_grid.IsCurrentCellInEditMode)
+                return;
+            double value;
+            bool x = e.ColumnIndex == 0;
+            bool valid = double.TryParse(Convert.ToString(e.FormattedValue, CultureInfo.CurrentCulture), NumberStyles.Float, CultureInfo.CurrentCulture, out value)
+                && value >= (x ? X_MinValue : Y_MinValue) && value <= (x ? X_MaxValue : Y_MaxValue);
+            if (valid && x && !X_DuplicatesAllowed)
+                valid = !_grid.Rows.Cast<DataGridViewRow>().Any(r => r.Index != e.RowIndex && !r.IsNewRow && Convert.ToString(r.Cells[0].Value, CultureInfo.CurrentCulture) == value.ToString(CultureInfo.CurrentCulture));
+            if (!valid)
+                _grid.CancelEdit();
+        }
+
+        /// <summary>Takes the table's complete rows as the free curve.</summary>
+        void TakeFreePoints()
+        {
+            if (_showing || _grid.ReadOnly)
+                return;
+            var xs = new List<double>();
+            var ys = new List<double>();
+            foreach (DataGridViewRow row in _grid.Rows)
+            {
+                double px, py;
+                if (!row.IsNewRow
+                    && double.TryParse(Convert.ToString(row.Cells[0].Value, CultureInfo.CurrentCulture), NumberStyles.Float, CultureInfo.CurrentCulture, out px)
+                    && double.TryParse(Convert.ToString(row.Cells[1].Value, CultureInfo.CurrentCulture), NumberStyles.Float, CultureInfo.CurrentCulture, out py))
+                {
+                    xs.Add(px);
+                    ys.Add(py);
+                }
+            }
+            _free = new[] { xs.ToArray(), ys.ToArray() };
+        }
+
+        GeneralCodes IRegUnregister.Register(IAppletItemManager clsAppletItemManager, IResource parent)
+        {
+            _binding.Register(clsAppletItemManager, parent);
+            _binding.Bind(ObjectNameFixedCurves, 0);
+            ShowCurve();
+            return GeneralCodes.SUCCESS;
+        }
+
+        GeneralCodes IRegUnregister.UnRegister()
+        {
+            _binding.UnRegister();
+            return GeneralCodes.SUCCESS;
+        }
+
+        bool IRegUnregister.CommitParameterChange() { return true; }
+        bool IRegUnregister.DiscardParameterChange() { return true; }
+        bool IRegUnregister.RefreshResourceString() { return true; }
+        DataState IRegUnregister.ControlDataChanged() { return DataState.Valid; }
+
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing)
+                _binding.UnRegister();
+            base.Dispose(disposing);
         }
     }
 }
