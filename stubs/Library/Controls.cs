@@ -276,7 +276,7 @@ namespace DRAVEVIO.DTM500.Library
             Controls.Add(_text);
             Controls.Add(_unit);
             Size = new Size(250, 20);
-            _text.TextChanged += delegate { if (!_showing) _typed = true; };
+            _text.TextChanged += delegate { if (!_showing && !_text.ReadOnly) _typed = true; };
             _text.KeyDown += (s, e) => { if (e.KeyCode == Keys.Enter) WriteText(); };
             _text.Leave += delegate { WriteText(); };
             foreach (Control c in Controls)
