@@ -1,6 +1,3 @@
-using Jigfdt.FDT100.xsd;
-using DORVATO.Enums;
-
 namespace DORVATO
 {
     /// <summary>

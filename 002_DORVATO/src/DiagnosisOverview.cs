@@ -2398,7 +2398,7 @@ namespace DORVATO
       {
         // Only the message condition whose value matches the reported value fills the row. If none
         // matches, the row is created with empty cells.
-        if (temp != null && temp.Value == value.ToString(ObjAlwaysView.CurrentFrameCulture))
+        if (temp.Value == value.ToString(ObjAlwaysView.CurrentFrameCulture))
         {
           // Commas are replaced by semicolons so that each text stays in one field when the list
           // is saved as comma-separated values.

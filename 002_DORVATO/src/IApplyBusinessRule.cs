@@ -1,4 +1,3 @@
-using DTGInterfaces;
 using Telerik.WinControls.UI;
 using System.Windows.Forms;
 

@@ -21,6 +21,9 @@ namespace DRAVEVIO.DTM500.Library
         public object Shadow;
         /// <summary>Registered views: view handle to user long.</summary>
         public readonly Dictionary<int, int> Views = new Dictionary<int, int>();
+        /// <summary>Cyclic registrations: view handle to cycle time in seconds; the item is read again when NextRead is past.</summary>
+        public readonly Dictionary<int, int> Cycles = new Dictionary<int, int>();
+        public DateTime NextRead;
     }
 
     public sealed partial class AppletItemManager : IAppletItemManager, ISequence
@@ -45,6 +48,7 @@ namespace DRAVEVIO.DTM500.Library
             Device = device;
             HelpFileName = helpFileName;
             _timer.Tick += delegate { RunPending(); };
+            _timer.Tick += delegate { ReadCyclic(); };
             _timer.Start();
             foreach (string seq in description.Sequences.Keys)
                 Find(seq, true).Kind = DTGSVItemType.SV_ENUM;
@@ -195,6 +199,8 @@ namespace DRAVEVIO.DTM500.Library
             item.Views[viewHandle] = userLong;
             if (cycleTime > 0 && item.Kind == DTGSVItemType.SV_OBJECT)
             {
+                item.Cycles[viewHandle] = cycleTime;
+                item.NextRead = DateTime.Now.AddSeconds(cycleTime);
                 // A cyclic registration gets the stored value first, then the device's.
                 Post(() => NotifyOne(item, viewHandle, ChangedNotify | OwnOrFirstNotify));
                 Post(() =>
@@ -217,7 +223,10 @@ namespace DRAVEVIO.DTM500.Library
         internal void UnRegister(AppletItem item, int viewHandle)
         {
             if (item != null)
+            {
                 item.Views.Remove(viewHandle);
+                item.Cycles.Remove(viewHandle);
+            }
         }
         #endregion
 
@@ -341,7 +350,7 @@ namespace DRAVEVIO.DTM500.Library
             {
                 _views.Remove(handle);
                 foreach (AppletItem item in _byName.Values)
-                    item.Views.Remove(handle);
+                    UnRegister(item, handle);
             }
         }
 

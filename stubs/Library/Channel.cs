@@ -91,6 +91,7 @@ namespace DRAVEVIO.DTM500.Library
                 foreach (string n in record.Items)
                     data[n] = Copy(Find(n, true).Value);
             int[] response = Device.Exchange(record, data);
+            PutResponse(record, response);
             bool ok = response[1] == 0 || response[1] == 8;
             if (ok)
                 foreach (string n in record.Items)
@@ -111,6 +112,43 @@ namespace DRAVEVIO.DTM500.Library
                 RecordAction(record.Name, ok ? RecordState.SUCCEEDED : RecordState.FAILED);
             else
                 Notify(state, -1);
+        }
+
+        /// <summary>The item "&amp;&amp;Record_Response&amp;&amp;" + record, if a view registered it, gets { command, response code, device status }.</summary>
+        void PutResponse(RecordDescription record, int[] response)
+        {
+            AppletItem item = Find("&&Record_Response&&" + record.Name, false);
+            if (item != null)
+                Put(item, response.Clone(), -1, true);
+        }
+
+        /// <summary>
+        /// Reads the cyclically registered items again once their cycle time is up, through the read
+        /// record that holds them (all of its items are updated), or straight from the device.
+        /// </summary>
+        void ReadCyclic()
+        {
+            if (!Connected)
+                return;
+            DateTime now = DateTime.Now;
+            foreach (AppletItem item in _byName.Values.Where(i => i.Cycles.Count > 0 && i.NextRead <= now).ToList())
+            {
+                item.NextRead = now.AddSeconds(item.Cycles.Values.Min());
+                RecordDescription record = Description.Records.Values.FirstOrDefault(r => !r.Write && r.Items.Contains(item.Name));
+                if (record == null)
+                {
+                    if (Device.Holds(item.Name))
+                        Put(item, Device[item.Name], -1, true);
+                    continue;
+                }
+                var data = new Dictionary<string, object>();
+                int[] response = Device.Exchange(record, data);
+                PutResponse(record, response);
+                if (response[1] == 0 || response[1] == 8)
+                    foreach (string n in record.Items)
+                        if (data.ContainsKey(n))
+                            Put(Find(n, true), data[n], -1, true);
+            }
         }
 
         static bool Unchanged(AppletItem item)

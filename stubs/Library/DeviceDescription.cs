@@ -99,4 +99,23 @@ namespace DRAVEVIO.DTM500.Library
             }
         }
     }
+
+    /// <summary>The description's enumerations, as the framework's device description manager hands them to views.</summary>
+    public sealed partial class AppletItemManager : IDDManager
+    {
+        public IDDManager DDManagInst { get { return this; } }
+
+        /// <summary>The enumeration's values and texts; the string holds them as "value=text" pairs separated by ';'.</summary>
+        public GeneralCodes GetEnumerationData(string enumName, out string enumString, out Dictionary<int, string> enumData)
+        {
+            SortedDictionary<int, string> values;
+            enumString = string.Empty;
+            enumData = null;
+            if (enumName == null || !Description.Enumerations.TryGetValue(enumName, out values))
+                return GeneralCodes.NAME_NOT_FOUND;
+            enumData = new Dictionary<int, string>(values);
+            enumString = string.Join(";", values.Select(v => v.Key.ToString(CultureInfo.InvariantCulture) + "=" + v.Value));
+            return GeneralCodes.SUCCESS;
+        }
+    }
 }

@@ -8,6 +8,9 @@ namespace DRAVEVIO.DTM500.Library
         DTGLIBRARY_SUCCESS = SUCCESS, SV_SUCCESS = SUCCESS, VIEW_SUCCESS = SUCCESS, vrSuccess = SUCCESS, VIEW_FUNCTION_SUCESS = SUCCESS, IVIEW_S_SUCCESS = SUCCESS, ST_OK = SUCCESS,
         FAIL = 1, VIEWFAILURE = FAIL, CheckSum_Error = FAIL, Failed = FAIL,
         Fail = FAIL, DravacAppItem = FAIL, SV_FAILURE = FAIL, ViewFailed = FAIL, Failure = FAIL, vrFailed = FAIL,
+        VIEW_RESULT_SUCCESS = SUCCESS, VIEW_RESULT_FAILURE = FAIL,
+        /// <summary>The view could not use the handle or item store it was given.</summary>
+        INVALID_HANDLE = 2, Invalid_Handle = INVALID_HANDLE,
     }
 
     public enum GeneralCodes
@@ -17,6 +20,7 @@ namespace DRAVEVIO.DTM500.Library
         NAME_NOT_FOUND = 2,
         /// <summary>A sequence start that found nothing to send.</summary>
         NoNeedToSendSequence = 3,
+        GENERAL_CODE_SUCCESS = SUCCESS,
     }
 
     /// <summary>Data types of the items; every spelling of one type is an alias.</summary>
@@ -31,6 +35,8 @@ namespace DRAVEVIO.DTM500.Library
         String = 6, Ascii = String, ascii = String, packedAscii = String, DataString = String, STRING = String, DD_ITEM_ASCII = String, Xwstring = String, AsciiString = String, Str = String,
         Array = 7, DataTypeArray = Array, UDTFAString32 = Array,
         Date = 8, date = Date, UDTDate = Date, DataTypeDate = Date,
+        DTG_TYPE_INT32 = Integer, cgcIntegerType = Integer, DIAG_READ_ONLY_RESPONSE = Integer, DIAG_CONDITION_CODES = Integer, ALARM_COUNTER = Integer, DIAG_SIMLN_DIAGSTATUS = Integer, DIAG_ALARM_BELL = Integer, PRIV_APPLETITEM_FDT_LOCKED = Integer,
+        DIAG_STATUS = Array, DIAG_SIMLN_STATE = Array, DIAG_INFO_AVAILABLE = Array, GARBAGE_WRITE = Array,
     }
 
     /// <summary>Kind of an item as the framework reports it, and the registration kinds.</summary>
@@ -41,6 +47,7 @@ namespace DRAVEVIO.DTM500.Library
         Local = 1, DTG_SVITEM_ODMINTERNAL = Local,
         SV_ENUM = 2, Ruleset = SV_ENUM,
         SV_VARIABLE = 3,
+        VOLATILE = SV_OBJECT, GARBAGE = SV_OBJECT, DTG_SVITEM_GLOBAL = SV_OBJECT, cgcIsNotUsed = SV_OBJECT,
     }
 
     /// <summary>Sequence states and actions. Both state vocabularies of the DTM meet here.</summary>
@@ -56,6 +63,7 @@ namespace DRAVEVIO.DTM500.Library
         NotStarted = 6,
         /// <summary>The channel waits for the view to confirm a request (state), or the view confirms it (action).</summary>
         SEQCONFIRM = 7, RECEIVED = SEQCONFIRM, CONFIRM = SEQCONFIRM,
+        INPUTCHECK = SEQCONFIRM, PREPARE = SEQWRITE,
     }
 
     /// <summary>State info of a notification: 0 is a notification without a change.</summary>
@@ -76,9 +84,11 @@ namespace DRAVEVIO.DTM500.Library
         MINOR = 1, LOW_PRIORITY = MINOR, warning = MINOR, SEVERITY_MINOR = MINOR,
         Info = 2, Information = Info,
         Debug = 3, DetailedInfo = Debug, SEVERITY_FLOW = Debug,
+        SEVERE = ERROR, Errortype = ERROR,
     }
 
-    public enum SeverityLevel { Error = 0, Critical = Error, High = Error, FatalExit = Error, Major_Error = Error, Warning = 1, Information = 2, Debug = 3, DebugInfo = Debug }
+    public enum SeverityLevel { Error = 0, Critical = Error, High = Error, FatalExit = Error, Major_Error = Error, Warning = 1, Information = 2, Debug = 3, DebugInfo = Debug,
+        cgcSevFatalErr = Error }
 
     /// <summary>FDT user roles.</summary>
     public enum SV4USER
@@ -86,7 +96,8 @@ namespace DRAVEVIO.DTM500.Library
         OBSERVER = 0, SV4_NONE = OBSERVER, User = OBSERVER,
         OPERATOR = 1, Operator = OPERATOR, ENM_USER_OPERATOR = OPERATOR,
         MAINTENANCE = 2, SV4_MAINTENANCE = MAINTENANCE, Maintenance = MAINTENANCE, ENM_USER_MAINTENANCE = MAINTENANCE,
-        CONFIGURATION = 3, ADMINISTRATOR = 4, AUTHORIZED = 5 }
+        CONFIGURATION = 3, ADMINISTRATOR = 4, AUTHORIZED = 5,
+        UserLevel_OPERATOR = OPERATOR, UserLevel_MAINTENANCE = MAINTENANCE, UserLevel_SPECIALIST = CONFIGURATION }
 
     public enum ReadOnlyMode
     {
@@ -193,9 +204,9 @@ namespace DRAVEVIO.DTM500.Library
     {
         None = 0,
         cgcFailure = 1,
-        cgcMaintenanceRequest = 2,
+        cgcFunctionCheck = 2,
         cgcOutOfSpec = 3,
-        cgcFunctionCheck = 4,
+        cgcMaintenanceRequest = 4,
         cgcOK = 5, ALL_OK = cgcOK, DEV_DIAG_STAT_OK = cgcOK,
     }
 

@@ -50,6 +50,7 @@ namespace DRAVEVIO.DTM500.Library
     public interface IAppletItemManager
     {
         ISequence GetISequenceInstance { get; }
+        IDDManager DDManagInst { get; }
         GeneralCodes GetItemHandle(string itemName, out int itemHandle);
         GeneralCodes GetUInt(int itemHandle, ref int value, bool shadow);
         GeneralCodes GetUIntEx(int itemHandle, ref uint value, bool shadow);
@@ -125,6 +126,7 @@ namespace DRAVEVIO.DTM500.Library
         string GetInstallationRoot { get; }
         void CleanUp();
         void DTGErrorMsg(string component, SeverityLevel severity, string message);
+        ICComDlg ComDlg { get; }
         DialogResult DTGMessageBox(string text, MessageBoxButtons buttons, MessageBoxIcon icon, MessageBoxDefaultButton defaultButton, int helpId, string caption, string detail, long timeout);
         DialogResult DTGMessageBox(string text, MessageBoxButtons buttons, MessageBoxIcon icon, MessageBoxDefaultButton defaultButton, int helpId, string caption, string detail, int timeout, bool flag, string extra);
     }
@@ -165,5 +167,22 @@ namespace DRAVEVIO.DTM500.Library
     {
         public RecordStateEventArgs(RecordState state) { State = state; }
         public RecordState State { get; private set; }
+    }
+
+    /// <summary>The device description manager: enumerations of the description.</summary>
+    public interface IDDManager
+    {
+        GeneralCodes GetEnumerationData(string enumName, out string enumString, out Dictionary<int, string> enumData);
+    }
+
+    /// <summary>The framework's common file dialog.</summary>
+    public interface ICComDlg
+    {
+        bool AddExtension { get; set; }
+        string DefaultExt { get; set; }
+        string FileName { get; set; }
+        string Filter { get; set; }
+        string Title { get; set; }
+        int ShowSaveFileDialog();
     }
 }

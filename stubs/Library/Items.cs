@@ -18,8 +18,18 @@ namespace DRAVEVIO.DTM500.Library
             GroupHandle = groupHandle;
         }
 
+        /// <summary>An item a view names before registering it with DTGSVItems.Register(DTGSVItem).</summary>
+        public DTGSVItem(string itemName, DataTypeId dataType, int groupHandle, bool shadow)
+        {
+            ItemName = itemName;
+            DataType = dataType;
+            GroupHandle = groupHandle;
+            Shadow = shadow;
+        }
+
+        internal DataTypeId DataType { get; private set; }
         public string ItemName { get; private set; }
-        public int ItemHandle { get; private set; }
+        public int ItemHandle { get; internal set; }
         public int GroupHandle { get; private set; }
         public DTGSVItemType ItemType { get; set; }
         public bool Shadow { get; internal set; }
@@ -78,6 +88,18 @@ namespace DRAVEVIO.DTM500.Library
             if (!_items.TryGetValue(itemName, out svItem))
                 _items[itemName] = svItem = new DTGSVItem(item, groupHandle) { Shadow = shadow };
             return svItem;
+        }
+
+        /// <summary>Registers this view at an item the view made itself; its notifications reach that object.</summary>
+        public bool Register(DTGSVItem svItem)
+        {
+            if (svItem == null || string.IsNullOrEmpty(svItem.ItemName))
+                return false;
+            AppletItem item = Store.Register(svItem.ItemName, ViewHandle, 0, 0);
+            Store.Declare(item, svItem.DataType);
+            svItem.ItemHandle = item.Handle;
+            _items[svItem.ItemName] = svItem;
+            return true;
         }
 
         public void UnRegister(DTGSVItem item) { UnRegister(item, false); }

@@ -24,7 +24,12 @@ namespace DRAVEVIO.DTM500.Library
         /// <summary>The texts of the message boxes shown so far.</summary>
         public static readonly List<string> Shown = new List<string>();
 
+        /// <summary>File names a test gives instead of a user in a file dialog, taken in order; none left shows a real dialog.</summary>
+        public static readonly Queue<string> FileNames = new Queue<string>();
+
         public IAppletItemManager AppletItemMngRef { get; set; }
+
+        public ICComDlg ComDlg { get { return new ComDlg(); } }
 
         /// <summary>The folder the DTM is installed in (that of the running program).</summary>
         public string GetInstallationRoot { get { return AppDomain.CurrentDomain.BaseDirectory.TrimEnd(Path.DirectorySeparatorChar) + Path.DirectorySeparatorChar; } }
@@ -182,5 +187,32 @@ namespace DRAVEVIO.DTM500.Library
         public static readonly List<string> Entries = new List<string>();
 
         public static void Log(IExposed exposed, string message) { Entries.Add(message); }
+    }
+
+    /// <summary>The common file dialog: a WinForms save dialog, or the file name a test queued in Dlg.FileNames.</summary>
+    public class ComDlg : ICComDlg
+    {
+        public bool AddExtension { get; set; }
+        public string DefaultExt { get; set; }
+        public string FileName { get; set; }
+        public string Filter { get; set; }
+        public string Title { get; set; }
+
+        /// <summary>Asks for the file to save to; returns the DialogResult as a number.</summary>
+        public int ShowSaveFileDialog()
+        {
+            Dlg.Shown.Add(Title);
+            if (Dlg.FileNames.Count > 0)
+            {
+                FileName = Dlg.FileNames.Dequeue();
+                return (int)(FileName == null ? DialogResult.Cancel : DialogResult.OK);
+            }
+            using (var dialog = new SaveFileDialog { AddExtension = AddExtension, DefaultExt = DefaultExt, FileName = FileName, Filter = Filter, Title = Title })
+            {
+                DialogResult result = dialog.ShowDialog();
+                FileName = dialog.FileName;
+                return (int)result;
+            }
+        }
     }
 }

@@ -35,6 +35,9 @@ namespace DRAVEVIO.DTM500.Library
 
         public bool Holds(string name) { return _values.ContainsKey(name); }
 
+        /// <summary>The field device status byte the device sends with every answer (0x40: configuration changed).</summary>
+        public int Status { get; set; }
+
         /// <summary>Answers the next <paramref name="times"/> exchanges of a record with this response code.</summary>
         public void AnswerWith(string record, int responseCode, int times = 1)
         {
@@ -72,7 +75,7 @@ namespace DRAVEVIO.DTM500.Library
                 foreach (string name in record.Resets)
                     _values[name] = DeviceDescription.Parse(_description.Items[name].Type, _description.Items[name].Default);
             }
-            return new[] { record.Command, code, 0 };
+            return new[] { record.Command, code, Status };
         }
     }
 }
