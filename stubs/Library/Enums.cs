@@ -8,9 +8,9 @@ namespace DRAVEVIO.DTM500.Library
         DTGLIBRARY_SUCCESS = SUCCESS, SV_SUCCESS = SUCCESS, VIEW_SUCCESS = SUCCESS, vrSuccess = SUCCESS, VIEW_FUNCTION_SUCESS = SUCCESS, IVIEW_S_SUCCESS = SUCCESS, ST_OK = SUCCESS,
         FAIL = 1, VIEWFAILURE = FAIL, CheckSum_Error = FAIL, Failed = FAIL,
         Fail = FAIL, DravacAppItem = FAIL, SV_FAILURE = FAIL, ViewFailed = FAIL, Failure = FAIL, vrFailed = FAIL,
-        OKNoRefresh = SUCCESS, VIEW_RESULT_SUCCESS = SUCCESS, Error = FAIL, NOKNoRefresh = FAIL, VIEW_RESULT_FAIL = FAIL,
+        OKNoRefresh = SUCCESS, VIEW_RESULT_SUCCESS = SUCCESS, Error = FAIL, NOKNoRefresh = FAIL, VIEW_RESULT_FAIL = FAIL, VIEW_RESULT_FAILURE = FAIL,
         /// <summary>The view could not use the handle or item store it was given.</summary>
-        INVALID_HANDLE = 2, INVALID = INVALID_HANDLE,
+        INVALID_HANDLE = 2, Invalid_Handle = INVALID_HANDLE, INVALID = INVALID_HANDLE,
     }
 
     public enum GeneralCodes
@@ -21,6 +21,7 @@ namespace DRAVEVIO.DTM500.Library
         /// <summary>A sequence start that found nothing to send.</summary>
         NoNeedToSendSequence = 3,
         NOErrors = SUCCESS,
+        GENERAL_CODE_SUCCESS = SUCCESS,
     }
 
     /// <summary>Data types of the items; every spelling of one type is an alias.</summary>
@@ -36,6 +37,8 @@ namespace DRAVEVIO.DTM500.Library
         Array = 7, DataTypeArray = Array, UDTFAString32 = Array,
         Date = 8, date = Date, UDTDate = Date, DataTypeDate = Date,
         Short = Integer, Bool = Integer, STRUCTURE = Array,
+        DTG_TYPE_INT32 = Integer, cgcIntegerType = Integer, DIAG_READ_ONLY_RESPONSE = Integer, DIAG_CONDITION_CODES = Integer, ALARM_COUNTER = Integer, DIAG_SIMLN_DIAGSTATUS = Integer, DIAG_ALARM_BELL = Integer, PRIV_APPLETITEM_FDT_LOCKED = Integer,
+        DIAG_STATUS = Array, DIAG_SIMLN_STATE = Array, DIAG_INFO_AVAILABLE = Array, GARBAGE_WRITE = Array,
     }
 
     /// <summary>Kind of an item as the framework reports it, and the registration kinds.</summary>
@@ -47,6 +50,7 @@ namespace DRAVEVIO.DTM500.Library
         SV_ENUM = 2, Ruleset = SV_ENUM,
         SV_VARIABLE = 3,
         ApplicationException = SV_OBJECT,
+        VOLATILE = SV_OBJECT, GARBAGE = SV_OBJECT, DTG_SVITEM_GLOBAL = SV_OBJECT, cgcIsNotUsed = SV_OBJECT,
     }
 
     /// <summary>Sequence states and actions. Both state vocabularies of the DTM meet here.</summary>
@@ -62,6 +66,7 @@ namespace DRAVEVIO.DTM500.Library
         NotStarted = 6,
         /// <summary>The channel waits for the view to confirm a request (state), or the view confirms it (action).</summary>
         SEQCONFIRM = 7, RECEIVED = SEQCONFIRM, CONFIRM = SEQCONFIRM,
+        INPUTCHECK = SEQCONFIRM, PREPARE = SEQWRITE,
     }
 
     /// <summary>State info of a notification: 0 is a notification without a change.</summary>
@@ -83,9 +88,11 @@ namespace DRAVEVIO.DTM500.Library
         Info = 2, Information = Info,
         Debug = 3, DetailedInfo = Debug, SEVERITY_FLOW = Debug,
         Exception = ERROR, SV1SevError = ERROR,
+        SEVERE = ERROR, Errortype = ERROR,
     }
 
-    public enum SeverityLevel { Error = 0, Critical = Error, High = Error, FatalExit = Error, Major_Error = Error, Warning = 1, Information = 2, Debug = 3, DebugInfo = Debug }
+    public enum SeverityLevel { Error = 0, Critical = Error, High = Error, FatalExit = Error, Major_Error = Error, Warning = 1, Information = 2, Debug = 3, DebugInfo = Debug,
+        cgcSevFatalErr = Error }
 
     /// <summary>FDT user roles.</summary>
     public enum SV4USER
@@ -93,7 +100,8 @@ namespace DRAVEVIO.DTM500.Library
         OBSERVER = 0, SV4_NONE = OBSERVER, User = OBSERVER,
         OPERATOR = 1, Operator = OPERATOR, ENM_USER_OPERATOR = OPERATOR,
         MAINTENANCE = 2, SV4_MAINTENANCE = MAINTENANCE, Maintenance = MAINTENANCE, ENM_USER_MAINTENANCE = MAINTENANCE,
-        CONFIGURATION = 3, ADMINISTRATOR = 4, AUTHORIZED = 5 }
+        CONFIGURATION = 3, ADMINISTRATOR = 4, AUTHORIZED = 5,
+        UserLevel_OPERATOR = OPERATOR, UserLevel_MAINTENANCE = MAINTENANCE, UserLevel_SPECIALIST = CONFIGURATION }
 
     public enum ReadOnlyMode
     {
@@ -200,9 +208,9 @@ namespace DRAVEVIO.DTM500.Library
     {
         None = 0,
         cgcFailure = 1,
-        cgcMaintenanceRequest = 2,
+        cgcFunctionCheck = 2,
         cgcOutOfSpec = 3,
-        cgcFunctionCheck = 4,
+        cgcMaintenanceRequest = 4,
         cgcOK = 5, ALL_OK = cgcOK, DEV_DIAG_STAT_OK = cgcOK,
     }
 
