@@ -15,12 +15,12 @@ namespace Tests
 
         static BurstMessages Open(FrameHost host)
         {
-            var view = (BurstMessages)host.OpenView("BurstMessages");
+            var view = (BurstHost)host.OpenView("BurstMessages");
             var window = new Form();
             window.Controls.Add(view);
             window.Show();
             Pump(host, () => !host.Store.RunPending());
-            return view;
+            return view.Page;
         }
 
         /// <summary>Runs a sequence of the DTM and waits until the always view reports it read.</summary>
@@ -78,6 +78,24 @@ namespace Tests
         }
 
         [Fact]
+        public void TriggerModeChosenInTheViewSetsLevelAndUnit()
+        {
+            var host = Online();
+            BurstMessages view = Open(host);
+            var mode = Find<DTGLblCmbUnit>(view.burstMessage11, "dtgLCUBurstMsgTriggerMode");
+            Assert.Equal("Continuous", mode.Text);
+            Assert.False(Find<DTGLabelTextUnit>(view.burstMessage11, "dtgLTUBurstTriggerLevel").Visible);
+
+            mode.Controls.OfType<ComboBox>().Single().SelectedIndex = 2;
+            Pump(host, () => !host.Store.RunPending());
+
+            Assert.Equal(2, host.Store.Get("BURST_MSG_TRIGGER_MODE_OBJ", false));
+            Assert.True(Find<DTGLabelTextUnit>(view.burstMessage11, "dtgLTUBurstTriggerLevel").Visible);
+            Assert.True(Find<DTGLabelTextUnit>(view.burstMessage11, "dtgLTUMaxUpdatePeriod").Visible);
+            Assert.Equal(host.Store.Get("deviceVariableUnitsCode_PDP", false), host.Store.Get("BURST_TRIGGER_UNITS_OBJ", false));
+        }
+
+        [Fact]
         public void SettingsAreWrittenToTheDeviceAndReadBack()
         {
             var host = Online();
@@ -94,6 +112,7 @@ namespace Tests
 
             host.Device["UPDATE_PERIOD_OBJ1"] = 160000;
             host.Device["MAX_UPDATE_PERIOD_OBJ1"] = 320000;
+            host.Device["BURST_MSG_TRIGGER_MODE_OBJ1"] = 2;
             host.Device["Mode_Selection"] = 2;
             Run(host, "BURSTSETTINGS_UPLOAD", h => host.AlwaysView.OnBurstSettingsUploadRead += h);
             Assert.Equal(5.0, host.Store.Get("UPDATE_PERIOD_OBJ_DIS1", false));

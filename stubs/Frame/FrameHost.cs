@@ -55,7 +55,7 @@ namespace Frame
             { "MeasuringTask", () => new DORVATO.MeasuringTask() },
             { "MeasuringTaskStep6", () => new DORVATO.MeasuringTaskStep6() },
             { "DiagWirelessData", () => new WirelessHost() },
-            { "BurstMessages", () => { var view = new SELTARO.Src.BurstMessages.BurstMessages(); view.SetAlwaysViewObject(Helper.AlwaysView); return view; } },
+            { "BurstMessages", () => new BurstHost() },
         };
 
         /// <summary>The easy-setup pages: the wizard's control index of each and the number of the level page it shows (Helper.EasySetupCurrentLevelGui).</summary>
