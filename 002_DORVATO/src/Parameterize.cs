@@ -139,8 +139,6 @@ namespace DORVATO
             // Must come first: every handler below attaches to controls created here.
             InitializeComponent();
 
-            dtgHeaderBar1.DataBaseButtonClick += OnDBClicked;
-            dtgHeaderBar1.DeviceButtonClick += OnDVCClicked;
             dtgHeaderBar1.IdentficationToolStripMenuItem.Click += IdentficationToolStripMenuItemClick;
             dtgHeaderBar1.NavigationToolStripMenuItem.Click += NavigationToolStripMenuItemClick;
             // Starts checked to match the header bar's CheckNavigationButton and
@@ -583,6 +581,13 @@ namespace DORVATO
                 this.remoteSeals.Visible = true;
                 remoteSeals.ApplyRules();
                 remoteSeals.Dock = DockStyle.Fill;
+            }
+            else if (controlName.Equals(_strParaCurrentOutput, StringComparison.InvariantCultureIgnoreCase)
+                     || controlName.Equals(_strParaCurrent, StringComparison.InvariantCultureIgnoreCase))
+            {
+                this.current_Output.Visible = true;
+                current_Output.ApplyRules();
+                current_Output.Dock = DockStyle.Fill;
             }
             else if (controlName.Equals(_strParaDisplay, StringComparison.InvariantCultureIgnoreCase))
             {
@@ -1249,6 +1254,7 @@ namespace DORVATO
 
             staticPressure_ProcessVariable.SetSequenceManager = _objSequenceManager;
             _objSvItems.AppletItemManager.fncRegisterView(staticPressure_ProcessVariable);
+            staticPressure_ProcessVariable.OnBusinessRuleExecution += OnBusinessRuleExecution;
             staticPressure_ProcessVariable.ApplyResources(_objAlwaysView);
 
             _objSvItems.AppletItemManager.fncRegisterView(staticPressure_Output);

@@ -611,11 +611,11 @@ namespace DORVATO
                             //Register the ReadBiasValue Sequence
                             //This sequence is started every time the 
                             //SetPVBias sequence is finished
-                            _objReadBiasValue = _objSequenceManager.GetSequenceByIdentifier("Read_PV_Bias_Value");
+                            _objReadBiasValue = _objSequenceManager.GetSequenceByIdentifier("Seq_Read_ParallelShift");
 
                             if (_objReadBiasValue == null)
                             {
-                                _objReadBiasValue = _objSequenceManager.RegisterSequence("Read_PV_Bias_Value",
+                                _objReadBiasValue = _objSequenceManager.RegisterSequence("Seq_Read_ParallelShift",
                                     (short)ComprehensionLevel.Default);
                                 _objReadBiasValue.SequenceStateChanged += ReadBiasValueSequenceStateChanged;
                             }

@@ -400,11 +400,11 @@ namespace DORVATO
                             // The same read-back sequence identifier is shared by the lower range,
                             // upper range and parallel shift writes. All three feed
                             // ReadLRVURVSequenceStateChanged.
-                            _objReadLRVURV = _objSequenceManager.GetSequenceByIdentifier("Seq_Read_ParallelShift_SP");
+                            _objReadLRVURV = _objSequenceManager.GetSequenceByIdentifier("Seq_Read_ParallelShift");
 
                             if (_objReadLRVURV == null)
                             {
-                                _objReadLRVURV = _objSequenceManager.RegisterSequence("Seq_Read_ParallelShift_SP", 0);
+                                _objReadLRVURV = _objSequenceManager.RegisterSequence("Seq_Read_ParallelShift", 0);
                                 _objReadLRVURV.SequenceStateChanged += ReadLRVURVSequenceStateChanged;
                             }
 
@@ -547,11 +547,11 @@ namespace DORVATO
                             _blnSetUrv = false;
                             _objSequenceManager.UnRegisterSequence(_objSetUpperRangeValue.Identifier);
 
-                            _objReadLRVURV = _objSequenceManager.GetSequenceByIdentifier("Seq_Read_ParallelShift_SP");
+                            _objReadLRVURV = _objSequenceManager.GetSequenceByIdentifier("Seq_Read_ParallelShift");
 
                             if (_objReadLRVURV == null)
                             {
-                                _objReadLRVURV = _objSequenceManager.RegisterSequence("Seq_Read_ParallelShift_SP", 0);
+                                _objReadLRVURV = _objSequenceManager.RegisterSequence("Seq_Read_ParallelShift", 0);
                                 _objReadLRVURV.SequenceStateChanged += ReadLRVURVSequenceStateChanged;
                             }
 
@@ -764,11 +764,11 @@ namespace DORVATO
 
                             _objSequenceManager.UnRegisterSequence(_objParallelShift.Identifier);
 
-                            _objReadLRVURV = _objSequenceManager.GetSequenceByIdentifier("Seq_Read_ParallelShift_SP");
+                            _objReadLRVURV = _objSequenceManager.GetSequenceByIdentifier("Seq_Read_ParallelShift");
 
                             if (_objReadLRVURV == null)
                             {
-                                _objReadLRVURV = _objSequenceManager.RegisterSequence("Seq_Read_ParallelShift_SP", 0);
+                                _objReadLRVURV = _objSequenceManager.RegisterSequence("Seq_Read_ParallelShift", 0);
                                 _objReadLRVURV.SequenceStateChanged += ReadLRVURVSequenceStateChanged;
                             }
 

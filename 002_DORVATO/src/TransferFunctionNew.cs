@@ -509,7 +509,7 @@ namespace DORVATO
 
         private void RegisterCyclicObjects()
         {
-            if (_blnRegistered && Convert.ToBoolean(ReadOnlyMode.intReadOnlyActive))
+            if (_blnRegistered && _objAlwaysView.GetHARTReadOnlyMode == ReadOnlyMode.intReadOnlyActive)
                 return;
             
 			// The status field is polled every 10, and it shows the first-request icon until a

@@ -3,6 +3,7 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
+using System.Linq;
 using System.Windows.Forms;
 using DRAVEVIO.DTM500.Library;
 using Jigfdt.Fdt100;
@@ -54,7 +55,14 @@ namespace Frame
         {
             { "MeasuringTask", () => new DORVATO.MeasuringTask() },
             { "MeasuringTaskStep6", () => new DORVATO.MeasuringTaskStep6() },
+            { "Parameterize", () => new DORVATO.Parameterize() },
         };
+
+        /// <summary>The open ActiveX views by invoke id.</summary>
+        readonly Dictionary<string, Control> _openViews = new Dictionary<string, Control>();
+
+        /// <summary>A view asked to be closed (CloseActivex); the frame's window closes it.</summary>
+        public event Action<Control> ViewCloseRequested;
 
         /// <summary>The easy-setup pages: the wizard's control index of each and the number of the level page it shows (Helper.EasySetupCurrentLevelGui).</summary>
         public readonly Dictionary<string, int[]> EasySetupSteps = new Dictionary<string, int[]>
@@ -96,7 +104,18 @@ namespace Frame
             Store.Put("&&private&&CountryCode", 1033);
             Store.Put("&&private&&UserLevel", (int)SV4USER.CONFIGURATION);
             Store.Put("HART_READ_ONLY_MODE", 0);
-            Store.CloseRequested += id => Log("View close requested: " + id);
+            Store.CloseRequested += id =>
+            {
+                Log("View close requested: " + id);
+                Control view;
+                if (_openViews.TryGetValue(id, out view))
+                    Store.Post(() =>
+                    {
+                        if (ViewCloseRequested != null)
+                            ViewCloseRequested(view);
+                        CloseView(view);
+                    });
+            };
             Log("DTM started");
             return true;
         }
@@ -121,8 +140,11 @@ namespace Frame
         {
             Control view = Views[name]();
             var activeX = view as IDtmActiveXControl;
+            string invokeId = Guid.NewGuid().ToString();
+            if (activeX != null)
+                _openViews[invokeId] = view;
             bool opened = activeX != null
-                ? activeX.Init(Guid.NewGuid().ToString(), name, Dtm)
+                ? activeX.Init(invokeId, name, Dtm)
                 : Store.fncRegisterView((IView)view) == GeneralCodes.SUCCESS && ((IView)view).Show() == ViewResult.SUCCESS;
             Log("View " + name + " opened: " + opened);
             return view;
@@ -153,7 +175,15 @@ namespace Frame
         {
             var activeX = view as IDtmActiveXControl;
             if (activeX != null)
+            {
+                // Released once, whether the view or the frame's window closed it.
+                string invokeId = _openViews.Where(v => v.Value == view).Select(v => v.Key).FirstOrDefault();
+                if (invokeId == null)
+                    return;
+                _openViews.Remove(invokeId);
                 activeX.PrepareToRelease();
+                Log("View closed: " + invokeId);
+            }
             else
             {
                 ((IView)view).Hide();

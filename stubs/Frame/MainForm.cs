@@ -114,6 +114,11 @@ namespace Frame
                 window.Controls.Add(next);
             }
             window.FormClosed += delegate { _host.CloseView(view); };
+            _host.ViewCloseRequested += closing =>
+            {
+                if (closing == view && !window.IsDisposed)
+                    window.Close();
+            };
             window.Show(this);
         }
 
