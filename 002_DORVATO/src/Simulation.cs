@@ -360,6 +360,8 @@ namespace DORVATO
             #endregion
             //  get handle of Record Manager 
             objRecordMgr = new DTGRecordManager(objSvItems);
+            foreach (string recordName in new[] { "HART_CMD_79_W_SLOT_0", "HART_CMD_79_W_SLOT_1", "HART_CMD_79_W_SLOT_2", "HART_CMD_79_W_SLOT_3" })
+                objRecordMgr.RegisterRecord(recordName).RecordStateChanged += new EventHandler<RecordStateEventArgs>(record_OnRecordStateChanged);
             // This needs objAppletItemManager and objDlg, so it must stay after both are assigned
             // above.
             RegisterUnregisterObjects(lViewHandle);
@@ -858,13 +860,13 @@ namespace DORVATO
             // GetObjectValue returned its fallback object.
             SimulationType simulationType = Helper.GetDiagnosisBit((int[])GetObjectValue("diagnosisDeviceStatus", DataTypeId.Bit, true, false));
 
-            // SimulationType.All returns early, before any of the per-input enable states are
+            // SimulationType.BOTH returns early, before any of the per-input enable states are
             // applied to the text boxes.
-            if (simulationType == SimulationType.All)  
+            if (simulationType == SimulationType.BOTH)  
             {
                 return;
             }
-            else if (simulationType == SimulationType.NONE || simulationType == SimulationType.ANALOG)
+            else if (simulationType == SimulationType.NONE || simulationType == SimulationType.INPUT_SIMULATION_ACTIVE)
             {
                 this.objSvItems.PutItemValue("SimulationModeEnable", true);
                 this.PutObjectValue("AllSimulationEnable", true, DataTypeId.Int16, false);
@@ -1628,14 +1630,12 @@ namespace DORVATO
             if (objAlwaysView != null)
             {
                 //For MultiSensor CM, show all controls, for the rest hide the controls
-                if (objAlwaysView.ModuleType == ModuleSensorType.MultiSensor)
+                if (objAlwaysView.ModuleType == ModuleSensorType.DifferentialLenno)
                     ShowStaticPressure(true);
                 else
                     ShowStaticPressure(false);
 
-                // The label text is used as its own resource key. A second call would look up the
-                // text that was already translated.
-                this.lblWindowName.Text = objAlwaysView.LoadResString(this.lblWindowName.Text);
+                this.lblWindowName.Text = objAlwaysView.LoadResString("DTM_SIMULATION");
                 // This culture is used by later parsing and conversion that go through
                 // ObjCurrentFrameCulture. It is null until this method runs with a non-null always
                 // view.
@@ -1936,25 +1936,25 @@ namespace DORVATO
             GeneralCodes fncState = this.PutObjectValue("pdpSimulation_value", 0, DataTypeId.Real, false);
             if (fncState != GeneralCodes.fncretOk)
             {
-                DebugTrace.LogError("Error in putting Pres val " + fncState, StrComponentName);
+                DebugTrace.LogError(StrComponentName, "Error in putting Pres val " + fncState);
             }
             fncState = this.PutObjectValue("sensorTemperatureSimulation_value", 0, DataTypeId.Real, false);
             if (fncState != GeneralCodes.fncretOk)
             {
-                DebugTrace.LogError("Error in putting Sens Temp " + fncState, StrComponentName);
+                DebugTrace.LogError(StrComponentName, "Error in putting Sens Temp " + fncState);
             }
             if (blnStaticPressureStatus)
             {
                 fncState = this.PutObjectValue("staticPressureSimulation_value", 0, DataTypeId.Real, false);
                 if (fncState != GeneralCodes.fncretOk)
                 {
-                    DebugTrace.LogError("Error in putting Static Pres val " + fncState, StrComponentName);
+                    DebugTrace.LogError(StrComponentName, "Error in putting Static Pres val " + fncState);
                 }
             }
             fncState = this.PutObjectValue("communicationScaleOut_Value", 0, DataTypeId.Real, false);
             if (fncState != GeneralCodes.fncretOk)
             {
-                DebugTrace.LogError("Error in putting Scaled Out val " + fncState, StrComponentName);
+                DebugTrace.LogError(StrComponentName, "Error in putting Scaled Out val " + fncState);
             }
 
         }
@@ -1990,7 +1990,7 @@ namespace DORVATO
             // keeps its previous value.
             if (blnStaticPressureStatus) //Write value only for MultiSensor CM, for others do not write anything
             {
-                if (this.chkStaticPressure.Checked && (objAlwaysView.ModuleType == ModuleSensorType.MultiSensor || objAlwaysView.ModuleType == ModuleSensorType.Multi))
+                if (this.chkStaticPressure.Checked && (objAlwaysView.ModuleType == ModuleSensorType.DifferentialLenno || objAlwaysView.ModuleType == ModuleSensorType.DifferentialMinden))
                 {
                     this.PutObjectValue("staticPressureSimulation_value", Double.Parse(this.txtStaticPressure.Text, ObjCurrentFrameCulture), DataTypeId.Real, false);
                     this.PutObjectValue("staticPressureUnitValueStatus", 0xb0, DataTypeId.Int16, true);
@@ -2134,8 +2134,9 @@ namespace DORVATO
         }
 
         /// <summary>
-        /// The result is fncretOk only when the request is accepted. Otherwise it stays
-        /// fncretInvalidReference, including for a null or empty name.
+        /// The result is fncretOk only when the request is accepted. A refused request gives
+        /// fncretSequenceInProgress while the DTM communicates, fncretBusy when it is idle, and
+        /// fncretInvalidReference when offline; a null or empty name gives fncretInvalidReference.
         /// </summary>
         private GeneralCodes DownloadToDevice(string sequence)
         {
@@ -2149,6 +2150,8 @@ namespace DORVATO
                 bool bufferBool = objFDTManagerRef.NormalSequenceRequest(System.Guid.NewGuid().ToString(), sequence);
                 if (bufferBool == false)
                 {
+                    if (objAlwaysView.IsConnected)
+                        fncState = objAlwaysView.CommunicationActive ? GeneralCodes.fncretSequenceInProgress : GeneralCodes.fncretBusy;
                     objAlwaysView.CommunicationActive = false;
                     if (fncState == GeneralCodes.fncretBusy)
                     {

@@ -313,5 +313,46 @@ namespace TELBEZO
         }
 
         #endregion
+
+        #region Simulation and calibration
+
+        /// <summary>
+        /// The DTM's record manager, whose HART response handling the views use for their own
+        /// records.
+        /// </summary>
+        internal static RecordMgr RecordManager { get; set; }
+
+        /// <summary>
+        /// The simulation the device reports in its diagnosis status bytes: byte 3, bit 0x40 is
+        /// "input simulation active".
+        /// </summary>
+        /// <param name="bits">diagnosis status bytes (diagnosisDeviceStatus)</param>
+        /// <returns>INPUT_SIMULATION_ACTIVE or NONE</returns>
+        public static SimulationType GetDiagnosisBit(int[] bits)
+        {
+            if (bits != null && bits.Length > 3 && (bits[3] & 0x40) != 0)
+            {
+                return SimulationType.INPUT_SIMULATION_ACTIVE;
+            }
+            return SimulationType.NONE;
+        }
+
+        /// <summary>
+        /// Evaluates the response of a view's record with the record manager's response handling.
+        /// </summary>
+        /// <param name="currentRecord">record that answered</param>
+        /// <param name="state">its record state</param>
+        /// <param name="error">true when the record ended in error or time-out</param>
+        /// <param name="resCodeReader">response code texts</param>
+        /// <param name="nextState">proposed next state of the record</param>
+        /// <param name="responseCode">response code of the device</param>
+        /// <returns>message for the user; empty when there is none</returns>
+        public static string HandleResponseHART(DTGRecord currentRecord, RecordState state, ref bool error, ResponseCodesReader resCodeReader, ref RecordState nextState, ref int responseCode)
+        {
+            bool writeProtect = false;
+            return RecordManager.ResponseHART(currentRecord, state, ref error, resCodeReader, ref nextState, ref writeProtect, ref responseCode);
+        }
+
+        #endregion
     }
 }

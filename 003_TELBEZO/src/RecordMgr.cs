@@ -143,6 +143,7 @@ namespace TELBEZO
             _objDlg.AppletItemMngRef = ((AlwaysView)Helper.AlwaysView).ObjAppletItemManager;           
             objRecordMgr.RegisterAllRecords();
             RegisterRecordEvents();
+            Helper.RecordManager = this;
         }
 
         /// <summary>
@@ -370,7 +371,7 @@ namespace TELBEZO
         /// </summary>
         /// <param name="currentRecord">current record running</param>
         /// <param name="state">record state</param>
-        private string ResponseHART(DTGRecord currentRecord, RecordState state, ref bool bCheck, ResponseCodesReader resCodeReader, ref RecordState rState, ref bool bWriteProtect, ref int responseCode)
+        internal string ResponseHART(DTGRecord currentRecord, RecordState state, ref bool bCheck, ResponseCodesReader resCodeReader, ref RecordState rState, ref bool bWriteProtect, ref int responseCode)
         {
             int intCommand;
             int intResponseCode;

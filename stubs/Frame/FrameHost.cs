@@ -38,6 +38,8 @@ namespace Frame
 
         public void OnItemListChanged(ItemListtype itemListType) { _host.Log("Item list changed: " + itemListType); }
 
+        public void ProcessAuditTrailVariableEvent(string parameterName, string changedFrom, string changedTo) { _host.Log("Audit trail: " + parameterName + " " + changedFrom + " -> " + changedTo); }
+
         public void ReleaseStartAlwaysViewRef() { _host.Log("Always view released"); }
     }
 

@@ -28,6 +28,9 @@ namespace DRAVEVIO.DTM500.Library
         /// <summary>Set on a notification that echoes the receiving view's own write, or that is the first one after a registration.</summary>
         public const int OwnOrFirstNotify = 8;
 
+        /// <summary>Set on a notification of a value another writer (a view, the device) changed.</summary>
+        public const int ChangedNotify = 1;
+
         readonly Dictionary<string, AppletItem> _byName = new Dictionary<string, AppletItem>();
         readonly Dictionary<int, AppletItem> _byHandle = new Dictionary<int, AppletItem>();
         readonly Dictionary<int, IView> _views = new Dictionary<int, IView>();
@@ -52,6 +55,15 @@ namespace DRAVEVIO.DTM500.Library
         public DeviceDescription Description { get; private set; }
         public SimulatedDevice Device { get; private set; }
         public string HelpFileName { get; private set; }
+
+        /// <summary>Raised when a view asks the frame to close the ActiveX view of an invoke id.</summary>
+        public event Action<string> CloseRequested;
+
+        internal void RequestClose(string invokeId)
+        {
+            if (CloseRequested != null)
+                CloseRequested(invokeId);
+        }
 
         /// <summary>The menus the DTM added, for the frame.</summary>
         public readonly Dictionary<string, MenuType> Menus = new Dictionary<string, MenuType>();
@@ -166,14 +178,14 @@ namespace DRAVEVIO.DTM500.Library
             return Copy(shadow ? item.Shadow : item.Value);
         }
 
-        /// <summary>Calls NotifyChanged of every view registered at the item; the writer's own echo carries bit 8.</summary>
+        /// <summary>Calls NotifyChanged of every view registered at the item; the writer's own echo carries bit 8, the others bit 1.</summary>
         public void Notify(AppletItem item, int writerView)
         {
             foreach (KeyValuePair<int, int> reg in item.Views.ToList())
             {
                 IView view;
                 if (_views.TryGetValue(reg.Key, out view))
-                    view.NotifyChanged(item.Handle, false, reg.Key == writerView ? OwnOrFirstNotify : 0, reg.Value);
+                    view.NotifyChanged(item.Handle, false, reg.Key == writerView ? OwnOrFirstNotify : ChangedNotify, reg.Value);
             }
         }
 
@@ -287,6 +299,27 @@ namespace DRAVEVIO.DTM500.Library
         }
 
         public GeneralCodes fncPutUIntValue(int itemHandle, int value)
+        {
+            return Put(Find(itemHandle), value, 0, false);
+        }
+
+        public GeneralCodes fncGetFloat(int itemHandle, ref float value, bool shadow)
+        {
+            return GetFloat(itemHandle, ref value, shadow);
+        }
+
+        /// <summary>The value before the pending edit: the one the device holds (last read or written).</summary>
+        public GeneralCodes fncGetFloatOldValue(int itemHandle, ref float value)
+        {
+            return GetFloat(itemHandle, ref value, true);
+        }
+
+        public GeneralCodes fncPutFloatValue(int itemHandle, float value)
+        {
+            return Put(Find(itemHandle), (double)value, 0, false);
+        }
+
+        public GeneralCodes fncPutStringValue(int itemHandle, string value)
         {
             return Put(Find(itemHandle), value, 0, false);
         }

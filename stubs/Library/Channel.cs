@@ -164,9 +164,17 @@ namespace DRAVEVIO.DTM500.Library
             });
         }
 
-        /// <summary>An action on a sequence: abort or fail it if it is running or queued.</summary>
+        /// <summary>True while the sequence is running or queued.</summary>
+        public bool IsPending(string name)
+        {
+            return (_current != null && _current.Name == name) || _runs.Any(r => r.Name == name);
+        }
+
+        /// <summary>An action on a sequence: abort or fail it if it is running or queued; continuing succeeds only for such a sequence (it goes on by itself).</summary>
         internal GeneralCodes SequenceAction(string name, Sequence action)
         {
+            if (action == Sequence.SEQCONTINUE)
+                return IsPending(name) ? GeneralCodes.SUCCESS : GeneralCodes.FAIL;
             if (action != Sequence.SEQABORT && action != Sequence.FAIL)
                 return GeneralCodes.FAIL;
             bool queued = _runs.Any(r => r.Name == name);

@@ -1,5 +1,5 @@
 // Stand-in for the framework's device description reader: loads the DTM's plain description file
-// (data/DeviceDescription.xml): items with type, default and enumeration, records, sequences, enums.
+// (data/DeviceDescription.xml): items with type, default and enumeration, records, sequences, enums, menus.
 using System;
 using System.Collections.Generic;
 using System.Globalization;
@@ -24,8 +24,17 @@ namespace DRAVEVIO.DTM500.Library
         public List<string> Items = new List<string>();
     }
 
+    /// <summary>A menu of the DTM's configuration: its sections (menus or pages) and the function that opens it.</summary>
+    public sealed class MenuDescription
+    {
+        public string Name;
+        public string Function;
+        public List<string> Sections = new List<string>();
+    }
+
     public sealed class DeviceDescription
     {
+        public readonly Dictionary<string, MenuDescription> Menus = new Dictionary<string, MenuDescription>();
         public readonly Dictionary<string, ItemDescription> Items = new Dictionary<string, ItemDescription>();
         public readonly Dictionary<string, RecordDescription> Records = new Dictionary<string, RecordDescription>();
         public readonly Dictionary<string, List<string>> Sequences = new Dictionary<string, List<string>>();
@@ -54,6 +63,12 @@ namespace DRAVEVIO.DTM500.Library
                 int.TryParse(e.GetAttribute("command"), NumberStyles.Integer, CultureInfo.InvariantCulture, out rec.Command);
                 rec.Items.AddRange(Split(e.GetAttribute("items")));
                 dd.Records[rec.Name] = rec;
+            }
+            foreach (XmlElement e in doc.SelectNodes("//Menu"))
+            {
+                var menu = new MenuDescription { Name = e.GetAttribute("name"), Function = e.GetAttribute("function") };
+                menu.Sections.AddRange(e.GetAttribute("sections").Split(new[] { ',' }, StringSplitOptions.RemoveEmptyEntries).Select(x => x.Trim()));
+                dd.Menus[menu.Name] = menu;
             }
             foreach (XmlElement e in doc.SelectNodes("//Sequence"))
                 dd.Sequences[e.GetAttribute("name")] = Split(e.GetAttribute("records")).ToList();

@@ -4,57 +4,69 @@ namespace DRAVEVIO.DTM500.Library
 {
     public enum ViewResult
     {
-        SUCCESS = 0, VIEWSUCCESS = SUCCESS,
-        FAIL = 1, VIEWFAILURE = FAIL,
+        SUCCESS = 0, VIEWSUCCESS = SUCCESS, Ok = SUCCESS, Success = SUCCESS, viewresultOK = SUCCESS, DTG_NOERROR = SUCCESS, VDL_OK = SUCCESS,
+        FAIL = 1, VIEWFAILURE = FAIL, CheckSum_Error = FAIL, Failed = FAIL, viewresultFailsTemporary = FAIL, DTG_ERROR = FAIL, VDL_FAIL = FAIL,
     }
 
     public enum GeneralCodes
     {
-        SUCCESS = 0, OK = SUCCESS, Success = SUCCESS, DTM_OK = SUCCESS,
-        FAIL = 1,
+        SUCCESS = 0, OK = SUCCESS, Success = SUCCESS, DTM_OK = SUCCESS, fncretOk = SUCCESS, DTG_E_NOERROR = SUCCESS,
+        FAIL = 1, E_FAIL = FAIL,
         NAME_NOT_FOUND = 2,
+        /// <summary>The frame did not take the request although the DTM is idle.</summary>
+        BUSY = 3, fncretBusy = BUSY,
+        /// <summary>The DTM is still communicating (a sequence is running).</summary>
+        SEQUENCE_IN_PROGRESS = 4, fncretSequenceInProgress = SEQUENCE_IN_PROGRESS,
+        INVALID_REFERENCE = 5, fncretInvalidReference = INVALID_REFERENCE,
     }
 
     /// <summary>Data types of the items; every spelling of one type is an alias.</summary>
     public enum DataTypeId
     {
         Auto = 0,
-        Integer = 1, Int8 = Integer, DT_INTEGER = Integer, DataInt = Integer, Index_byte = Integer, Toggle = Integer, Boolean = Integer,
-        Unsigned = 2, unsignedinteger = Unsigned, DataUnsignedShort = Unsigned, Time = Unsigned,
-        Float = 3, Floating = Float, float32 = Float, DataFloat = Float,
-        Double = 4, DataDouble = Double,
-        Enumeration = 5, Enumerated = Enumeration, enumerated = Enumeration, DataTypeEnum = Enumeration,
-        String = 6, Ascii = String, ascii = String, packedAscii = String, DataString = String,
-        Array = 7, DataTypeArray = Array, UDTFAString32 = Array,
+        Integer = 1, Int8 = Integer, DT_INTEGER = Integer, DataInt = Integer, Index_byte = Integer, Toggle = Integer, Boolean = Integer, BOOLEAN = Integer, DD_ITEM_BYTE_STRING = Integer, Int16 = Integer,
+        Unsigned = 2, unsignedinteger = Unsigned, DataUnsignedShort = Unsigned, Time = Unsigned, DATA_TYPE_UINT8 = Unsigned, UNSIGNED8 = Unsigned, UNSIGNED32 = Unsigned,
+        Float = 3, Floating = Float, float32 = Float, DataFloat = Float, DD_ITEM_FLOAT = Float, Real = Float, IEEE754Float = Float,
+        Double = 4, DataDouble = Double, DOUBLE = Double, DATA_TYPE_DOUBLE = Double,
+        Enumeration = 5, Enumerated = Enumeration, enumerated = Enumeration, DataTypeEnum = Enumeration, ENUM = Enumeration, DD_ITEM_ENUM = Enumeration,
+        String = 6, Ascii = String, ascii = String, packedAscii = String, DataString = String, STRING = String, DD_ITEM_ASCII = String,
+        Array = 7, DataTypeArray = Array, UDTFAString32 = Array, Bit = Array,
         Date = 8, date = Date, UDTDate = Date, DataTypeDate = Date,
     }
 
     /// <summary>Kind of an item as the framework reports it, and the registration kinds.</summary>
     public enum DTGSVItemType
     {
-        SV_OBJECT = 0, DTG_SV_NUMBER = SV_OBJECT, DtgWritable = SV_OBJECT, Other = SV_OBJECT, SOURCE = SV_OBJECT, Reference = SV_OBJECT, SVITEM_DEVICE = SV_OBJECT,
+        SV_OBJECT = 0, DTG_SV_NUMBER = SV_OBJECT, DtgWritable = SV_OBJECT, Other = SV_OBJECT, SOURCE = SV_OBJECT, Reference = SV_OBJECT, SVITEM_DEVICE = SV_OBJECT, FDT = SV_OBJECT, Implicit = SV_OBJECT, SVIT_NORMAL_SV = SV_OBJECT, SVITEM_TYPE_VALUE = SV_OBJECT,
         Local = 1, DTG_SVITEM_ODMINTERNAL = Local,
-        SV_ENUM = 2,
-        SV_VARIABLE = 3,
+        SV_ENUM = 2, Sequence = SV_ENUM,
+        SV_VARIABLE = 3, Record = SV_VARIABLE, SVIT_RECORD = SV_VARIABLE, SVITEM_TYPE_DATA = SV_VARIABLE,
     }
 
     /// <summary>Sequence states and actions. Both state vocabularies of the DTM meet here.</summary>
     public enum Sequence
     {
-        SEQIDLE = 0, SEQUENCE_READY = SEQIDLE,
-        SEQREAD = 1, SEQUENCE_STARTED = SEQREAD,
-        SEQWRITE = 2, SEQUENCE_WAIT_ACTION = SEQWRITE,
+        SEQIDLE = 0, SEQUENCE_READY = SEQIDLE, SEQ_ST_FINISH = SEQIDLE, SEQ_STATE_IDLE = SEQIDLE,
+        SEQREAD = 1, SEQUENCE_STARTED = SEQREAD, SEQ_STATE_READ_ORIGINALVALUES = SEQREAD,
+        SEQWRITE = 2, SEQUENCE_WAIT_ACTION = SEQWRITE, SEQ_ST_END = SEQWRITE, SEQ_STATE_WRITE = SEQWRITE,
         SEQ_ERR = 3,
-        SEQABORT = 4, Abort = SEQABORT, SEQUENCE_CANCEL = SEQABORT, Cancel = SEQABORT,
-        SEQUENCE_STOPPED = 5, FAIL = SEQUENCE_STOPPED,
+        SEQABORT = 4, Abort = SEQABORT, SEQUENCE_CANCEL = SEQABORT, Cancel = SEQABORT, SequeceAbort = SEQABORT,
+        SEQUENCE_STOPPED = 5, FAIL = SEQUENCE_STOPPED, SEQACT_FINISH = SEQUENCE_STOPPED, SEQ_ACTION_UNREGISTER = SEQUENCE_STOPPED,
+        /// <summary>State: the sequence is registered and waits to be started.</summary>
+        SEQREGISTERED = 6, SEQ_ST_INIT = SEQREGISTERED, SEQ_STATE_REGISTER = SEQREGISTERED,
+        /// <summary>Action: let a running or queued sequence go on.</summary>
+        SEQCONTINUE = 7, SEQACT_BEGIN = SEQCONTINUE, SEQ_ACTION_START = SEQCONTINUE,
     }
+
+    /// <summary>State info of a notification: 0 is a notification without a change.</summary>
+    public enum StateChange { NOT_CHANGED = 0 }
 
     public enum RecordState
     {
-        SUCCEEDED = 0,
-        FAILED = 1,
-        RUNNING = 2,
-        ERROR = 3,
+        SUCCEEDED = 0, RecordDone = SUCCEEDED,
+        FAILED = 1, RecordAbort = FAILED, RECORD_ST_UNDEFINED = FAILED, steprecord_abort_req = FAILED,
+        RUNNING = 2, RECORD_ST_NOTYET = RUNNING,
+        ERROR = 3, steprecord_cmpl_err = ERROR,
         TIMEDOUT = 4,
     }
 
@@ -66,10 +78,10 @@ namespace DRAVEVIO.DTM500.Library
         Debug = 3, DetailedInfo = Debug,
     }
 
-    public enum SeverityLevel { Error = 0, Warning = 1, Information = 2 }
+    public enum SeverityLevel { Error = 0, Critical = Error, High = Error, DTG_SEV_ERROR = Error, E_CRITICAL = Error, Warning = 1, Information = 2 }
 
     /// <summary>FDT user roles.</summary>
-    public enum SV4USER { OBSERVER = 0, OPERATOR = 1, MAINTENANCE = 2, CONFIGURATION = 3, ADMINISTRATOR = 4, AUTHORIZED = 5 }
+    public enum SV4USER { OBSERVER = 0, NOBODY = OBSERVER, OPERATOR = 1, USER_LEVEL_OPERATOR = OPERATOR, MAINTENANCE = 2, USER_LEVEL_MAINTENANCE = MAINTENANCE, CONFIGURATION = 3, ADMINISTRATOR = 4, AUTHORIZED = 5, OEM_SERVICE = 6, oem = OEM_SERVICE }
 
     public enum ReadOnlyMode
     {
@@ -78,7 +90,7 @@ namespace DRAVEVIO.DTM500.Library
     }
 
     /// <summary>Value of the &amp;&amp;private&amp;&amp;Connect item.</summary>
-    public enum ConnectState { NOT_CONNECTED = 0, CONNECTED = 1, Online = CONNECTED }
+    public enum ConnectState { NOT_CONNECTED = 0, CONNECTED = 1, Online = CONNECTED, Connected = CONNECTED }
 
     /// <summary>Bits of a &amp;&amp;Menu_State&amp;&amp; item: 1 enabled, 2 modal.</summary>
     public enum MenuState { READ_ONLY = 1, MODAL = 2 }

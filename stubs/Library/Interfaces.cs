@@ -17,6 +17,12 @@ namespace DRAVEVIO.DTM500.Library
         ViewResult SetAppletItemManagRef(int lViewHandle, IAppletItemManager clsAppletItemManager);
     }
 
+    /// <summary>A view's topic in the DTM's help file.</summary>
+    public interface IContextHelp
+    {
+        int ContextHelpID { get; }
+    }
+
     public interface IResource
     {
         Icon GetIconFromResource(string resourceId);
@@ -52,6 +58,10 @@ namespace DRAVEVIO.DTM500.Library
         GeneralCodes fncPutValueAsString(int itemHandle, string value);
         GeneralCodes fncGetHartDate(int itemHandle, ref int[] value, bool shadow);
         GeneralCodes fncPutUIntValue(int itemHandle, int value);
+        GeneralCodes fncGetFloat(int itemHandle, ref float value, bool shadow);
+        GeneralCodes fncGetFloatOldValue(int itemHandle, ref float value);
+        GeneralCodes fncPutFloatValue(int itemHandle, float value);
+        GeneralCodes fncPutStringValue(int itemHandle, string value);
         GeneralCodes fncRegisterView(IView view);
         GeneralCodes fncStartFormbyRef(ref IView view, string formName);
         void fncUnRegisterView(IView view);
@@ -96,6 +106,7 @@ namespace DRAVEVIO.DTM500.Library
         bool InvokeSVAppletRegisterView(ref IView view, string invokeId, string functionCall);
         bool NormalSequenceRequest(string requestId, string sequenceName);
         void OnItemListChanged(ItemListtype itemListType);
+        void ProcessAuditTrailVariableEvent(string parameterName, string changedFrom, string changedTo);
         void ReleaseStartAlwaysViewRef();
     }
 
@@ -116,8 +127,10 @@ namespace DRAVEVIO.DTM500.Library
         IAppletItemManager AppletItemMngRef { get; set; }
         string GetInstallationRoot { get; }
         void CleanUp();
-        DialogResult DTGMessageBox(string text, MessageBoxButtons buttons, MessageBoxIcon icon, MessageBoxDefaultButton defaultButton, int helpId, string caption, string detail, int timeout);
+        void DTGErrorMsg(string component, SeverityLevel severity, string message);
+        DialogResult DTGMessageBox(string text, MessageBoxButtons buttons, MessageBoxIcon icon, MessageBoxDefaultButton defaultButton, int helpId, string caption, string detail, long timeout);
         DialogResult DTGMessageBox(string text, MessageBoxButtons buttons, MessageBoxIcon icon, MessageBoxDefaultButton defaultButton, int helpId, string caption, string detail, int timeout, bool flag, string extra);
+        DialogResult DTGMessageBox(string text, MessageBoxButtons buttons, MessageBoxIcon icon, MessageBoxDefaultButton defaultButton, MessageBoxOptions options, string caption, string detail, long timeout);
     }
 
     public class OnlineParameterizeResponsibilities

@@ -107,6 +107,9 @@ namespace DRAVEVIO.DTM500.Library
 
         public object GetItemCurrentValue(DTGSVItem item) { return item == null ? null : Store.Get(item.ItemName, item.Shadow); }
 
+        /// <summary>The value before the pending edits: the one the device holds (last read or written).</summary>
+        public object GetItemOldValue(string itemName) { return Store.Get(itemName, true); }
+
         public GeneralCodes GetItemCurrentUIntValue(string itemName, ref uint value)
         {
             value = Convert.ToUInt32(Store.Get(itemName, false), CultureInfo.InvariantCulture);
@@ -130,6 +133,42 @@ namespace DRAVEVIO.DTM500.Library
         public GeneralCodes ForceSequence(string sequenceName) { return Store.StartSequence(sequenceName, true); }
 
         public string FetchHelpFileName() { return Store.HelpFileName; }
+
+        /// <summary>Registers the view at the items of its ActiveX exchange with the frame (invoke id, view name, operation).</summary>
+        public bool RegisterFDTItems()
+        {
+            foreach (string name in new[] { "&&private_FDT&&FDT_InvokeId", "&&private_FDT&&ActiveX_Viewname", "&&private_FDT&&FDT_Operation" })
+                if (Register(DataTypeId.String, name, false) == null)
+                    return false;
+            return true;
+        }
+
+        /// <summary>Asks the frame to close the ActiveX view of this invoke id.</summary>
+        public void CloseActivex(string invokeId)
+        {
+            PutItemValue("&&private_FDT&&FDT_InvokeId", invokeId);
+            PutItemValue("&&private_FDT&&FDT_Operation", "IFdtActiveX::CloseActiveXControlRequest");
+            Store.RequestClose(invokeId);
+        }
+
+        /// <summary>A menu of the description: "Sections" (comma separated) and "FunctionName"; empty for an unknown menu.</summary>
+        public System.Collections.Hashtable GetNormalMenuData(string section)
+        {
+            var data = new System.Collections.Hashtable();
+            MenuDescription menu;
+            if (section != null && Store.Description.Menus.TryGetValue(section, out menu))
+            {
+                data["Sections"] = string.Join(",", menu.Sections);
+                data["FunctionName"] = menu.Function;
+            }
+            return data;
+        }
+
+        /// <summary>True if the name is a menu of the description (not a page).</summary>
+        public bool CheckForMenuItem(string sectionName)
+        {
+            return sectionName != null && Store.Description.Menus.ContainsKey(sectionName.Trim());
+        }
 
         /// <summary>A description enumeration as "value=text" pairs separated by ';' (read by DTGHelper).</summary>
         public string FncEnumFromDdm2String(string enumName)
@@ -212,6 +251,13 @@ namespace DRAVEVIO.DTM500.Library
             DTGSequence seq;
             return identifier != null && _sequences.TryGetValue(identifier, out seq) ? seq : null;
         }
+
+        /// <summary>Unregisters the view from the sequence's state item; the sequence itself runs on.</summary>
+        public void UnRegisterSequence(string identifier)
+        {
+            if (identifier != null && _sequences.Remove(identifier))
+                _items.UnRegister(_items.GetItemByName(identifier));
+        }
     }
 
     public class DTGRecord
@@ -258,6 +304,18 @@ namespace DRAVEVIO.DTM500.Library
                     _items.Register(DataTypeId.Integer, name, false, 0, 0, DTGSVItemType.SV_VARIABLE);
                     _records[name] = new DTGRecord(_items, name);
                 }
+        }
+
+        /// <summary>Registers the view at the record's state item; null if the description has no such record.</summary>
+        public DTGRecord RegisterRecord(string identifier)
+        {
+            DTGRecord rec;
+            if (_records.TryGetValue(identifier, out rec))
+                return rec;
+            if (!_items.Store.Description.Records.ContainsKey(identifier))
+                return null;
+            _items.Register(DataTypeId.Integer, identifier, false, 0, 0, DTGSVItemType.SV_VARIABLE);
+            return _records[identifier] = new DTGRecord(_items, identifier);
         }
 
         public void UnRegisterAllRecords()

@@ -1,6 +1,6 @@
 // Stand-in for the framework's services: message boxes (Dlg), resource texts and images
 // (ResourceServer, texts from the DTM's data/ResourceString.xml, images as blank placeholders),
-// tracing and the user action log.
+// the print view, tracing and the user action log.
 using System;
 using System.Collections.Generic;
 using System.Diagnostics;
@@ -31,7 +31,7 @@ namespace DRAVEVIO.DTM500.Library
 
         public void CleanUp() { AppletItemMngRef = null; }
 
-        public DialogResult DTGMessageBox(string text, MessageBoxButtons buttons, MessageBoxIcon icon, MessageBoxDefaultButton defaultButton, int helpId, string caption, string detail, int timeout)
+        public DialogResult DTGMessageBox(string text, MessageBoxButtons buttons, MessageBoxIcon icon, MessageBoxDefaultButton defaultButton, int helpId, string caption, string detail, long timeout)
         {
             Shown.Add(text);
             if (Answers.Count > 0)
@@ -39,9 +39,20 @@ namespace DRAVEVIO.DTM500.Library
             return MessageBox.Show(text, caption, buttons, icon, defaultButton);
         }
 
+        /// <summary>An error message of a component, shown like any other message box.</summary>
+        public void DTGErrorMsg(string component, SeverityLevel severity, string message)
+        {
+            DTGMessageBox(message, MessageBoxButtons.OK, severity == SeverityLevel.Error ? MessageBoxIcon.Error : MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1, 0, component, "", 0);
+        }
+
         public DialogResult DTGMessageBox(string text, MessageBoxButtons buttons, MessageBoxIcon icon, MessageBoxDefaultButton defaultButton, int helpId, string caption, string detail, int timeout, bool flag, string extra)
         {
             return DTGMessageBox(text, buttons, icon, defaultButton, helpId, caption, detail, timeout);
+        }
+
+        public DialogResult DTGMessageBox(string text, MessageBoxButtons buttons, MessageBoxIcon icon, MessageBoxDefaultButton defaultButton, MessageBoxOptions options, string caption, string detail, long timeout)
+        {
+            return DTGMessageBox(text, buttons, icon, defaultButton, 0, caption, detail, timeout);
         }
     }
 
@@ -94,6 +105,27 @@ namespace DRAVEVIO.DTM500.Library
         public Image GetImageFromFile(string resourceId, string dtmName) { return new Bitmap(16, 16); }
     }
 
+    public interface IDlgHelp
+    {
+        void ShowHelp(Control owner, int countryCode, string helpFile);
+    }
+
+    /// <summary>F1 help: opens the help file at the owner's topic (IContextHelp); a missing file is only traced.</summary>
+    public class DlgHelp : IDlgHelp
+    {
+        public void ShowHelp(Control owner, int countryCode, string helpFile)
+        {
+            string path = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, (helpFile ?? "").Replace('\\', Path.DirectorySeparatorChar));
+            if (!File.Exists(path))
+            {
+                DebugTrace.LogError("Help", "help file not found: " + path);
+                return;
+            }
+            var topic = owner as IContextHelp;
+            Help.ShowHelp(owner, path, HelpNavigator.TopicId, topic != null ? topic.ContextHelpID.ToString(CultureInfo.InvariantCulture) : null);
+        }
+    }
+
     public static class DebugTrace
     {
         public static void LogError(string component, string message) { Trace.WriteLine(component + ": " + message); }
@@ -108,6 +140,70 @@ namespace DRAVEVIO.DTM500.Library
         public static DTGDebuggerHelper GetInstance { get { return _instance; } }
 
         public void DTGTraceMessage(string component, Severity severity, string message) { DebugTrace.LogError(component, severity, message); }
+    }
+
+    /// <summary>Bits of a notification's state info a view may skip: the first notification after a registration or an echo of its own write (the value is not new), and one of a shed update.</summary>
+    public static class UPD_STATE
+    {
+        public const int UPD_NOT_AVAIL = AppletItemManager.OwnOrFirstNotify;
+        public const int UPD_SHED = 16;
+    }
+
+    /// <summary>The print view: the DTM's device parameters with their values, in a window to print from.</summary>
+    public class DTMPrintView : IView
+    {
+        AppletItemManager _store;
+        Form _window;
+
+        public ViewResult SetAppletItemManagRef(int lViewHandle, IAppletItemManager clsAppletItemManager)
+        {
+            _store = clsAppletItemManager as AppletItemManager;
+            return _store != null ? ViewResult.SUCCESS : ViewResult.FAIL;
+        }
+
+        public ViewResult Show()
+        {
+            if (_store == null)
+                return ViewResult.FAIL;
+            var lines = new List<string>();
+            foreach (string name in _store.Description.Items.Keys)
+            {
+                object value = _store.Get(name, false);
+                var array = value as int[];
+                lines.Add(name + " = " + (array != null ? string.Join(",", array) : Convert.ToString(value, CultureInfo.InvariantCulture)));
+            }
+            var text = new TextBox { Multiline = true, ReadOnly = true, ScrollBars = ScrollBars.Both, Dock = DockStyle.Fill, Text = string.Join(Environment.NewLine, lines) };
+            var print = new Button { Text = "Print", Dock = DockStyle.Bottom };
+            print.Click += delegate
+            {
+                var document = new System.Drawing.Printing.PrintDocument();
+                document.PrintPage += (s, e) => e.Graphics.DrawString(text.Text, text.Font, Brushes.Black, e.MarginBounds);
+                using (var dialog = new PrintDialog { Document = document })
+                    if (dialog.ShowDialog() == DialogResult.OK)
+                        document.Print();
+            };
+            _window = new Form { Text = "Print", Width = 500, Height = 600 };
+            _window.Controls.Add(text);
+            _window.Controls.Add(print);
+            _window.Show();
+            return ViewResult.SUCCESS;
+        }
+
+        public ViewResult Hide()
+        {
+            if (_window != null)
+                _window.Hide();
+            return ViewResult.SUCCESS;
+        }
+
+        public ViewResult Destroy()
+        {
+            if (_window != null)
+                _window.Close();
+            return ViewResult.SUCCESS;
+        }
+
+        public ViewResult NotifyChanged(int lAppletItemHandle, bool bShadowValue, int lStateInfo, int lUserlong) { return ViewResult.SUCCESS; }
     }
 
     /// <summary>The user action log of the frame.</summary>
