@@ -28,11 +28,19 @@ namespace Frame
             return view != null;
         }
 
-        /// <summary>Queues a sequence; the frame runs it later.</summary>
+        readonly HashSet<string> _waiting = new HashSet<string>();
+
+        /// <summary>Queues a sequence; the frame runs it later. Refused while offline or while the same sequence still waits to start.</summary>
         public bool NormalSequenceRequest(string requestId, string sequenceName)
         {
             _host.Log("Sequence requested: " + sequenceName);
-            _host.Store.Post(() => _host.Store.StartSequence(sequenceName, false));
+            if (!_host.Store.Connected || _waiting.Contains(sequenceName) || _host.Store.IsQueued(sequenceName))
+            {
+                _host.Log("Sequence request refused: " + sequenceName);
+                return false;
+            }
+            _waiting.Add(sequenceName);
+            _host.Store.Post(() => { _waiting.Remove(sequenceName); _host.Store.StartSequence(sequenceName, false); });
             return true;
         }
 
@@ -52,7 +60,19 @@ namespace Frame
         /// <summary>The DTM's views the frame offers, by name: ActiveX views and the framework's IView pages.</summary>
         public readonly Dictionary<string, Func<Control>> Views = new Dictionary<string, Func<Control>>
         {
+            { "Simulation", () => new DORVATO.Simulation() },
+            { "PressureSensor", () => (Control)Activator.CreateInstance(typeof(DORVATO.StaticPressure).Assembly.GetType("DORVATO.PressureSensor"), true) },
+            { "StaticPressure", () => new DORVATO.StaticPressure() },
         };
+
+        /// <summary>The views the framework's calibration menu opens (see CalibrationMenu).</summary>
+        public readonly HashSet<string> CalibrationPages = new HashSet<string> { "PressureSensor", "StaticPressure" };
+
+        /// <summary>The open views and the invoke id each was opened with.</summary>
+        readonly Dictionary<Control, string> _open = new Dictionary<Control, string>();
+
+        /// <summary>Raised when the frame closed a view on the view's own request (CloseActivex).</summary>
+        public event Action<Control> ViewClosed;
         public event Action<string> Logged;
 
         public DeviceDescription Description { get; private set; }
@@ -87,6 +107,8 @@ namespace Frame
             Store.Put("&&private&&CountryCode", 1033);
             Store.Put("&&private&&UserLevel", (int)SV4USER.CONFIGURATION);
             Store.Put("HART_READ_ONLY_MODE", 0);
+            Store.CloseRequested += id => Log("View close requested: " + id);
+            Store.CloseRequested += id => Store.Post(() => CloseRequestedView(id));
             Log("DTM started");
             return true;
         }
@@ -111,16 +133,22 @@ namespace Frame
         {
             Control view = Views[name]();
             var activeX = view as IDtmActiveXControl;
+            string invokeId = Guid.NewGuid().ToString();
+            _open[view] = invokeId;
             bool opened = activeX != null
-                ? activeX.Init(Guid.NewGuid().ToString(), name, Dtm)
-                : Store.fncRegisterView((IView)view) == GeneralCodes.SUCCESS && ((IView)view).Show() == ViewResult.SUCCESS;
+                ? activeX.Init(invokeId, name, Dtm)
+                : CalibrationPages.Contains(name)
+                    ? CalibrationMenu.Open(this, view)
+                    : Store.fncRegisterView((IView)view) == GeneralCodes.SUCCESS && ((IView)view).Show() == ViewResult.SUCCESS;
             Log("View " + name + " opened: " + opened);
             return view;
         }
 
-        /// <summary>Closes a view: an ActiveX view is asked to release, a page is hidden and destroyed.</summary>
+        /// <summary>Closes a view once: an ActiveX view is asked to release, a page is hidden and destroyed.</summary>
         public void CloseView(Control view)
         {
+            if (!_open.Remove(view))
+                return;
             var activeX = view as IDtmActiveXControl;
             if (activeX != null)
                 activeX.PrepareToRelease();
@@ -128,8 +156,24 @@ namespace Frame
             {
                 ((IView)view).Hide();
                 ((IView)view).Destroy();
-                Store.fncUnRegisterView((IView)view);
+                if (CalibrationMenu.IsPage(view))
+                    CalibrationMenu.Close(view);
+                else
+                    Store.fncUnRegisterView((IView)view);
             }
+            Log("View closed");
+        }
+
+        /// <summary>A view asked the frame to close it: the frame releases it and closes its window.</summary>
+        void CloseRequestedView(string invokeId)
+        {
+            foreach (KeyValuePair<Control, string> open in new List<KeyValuePair<Control, string>>(_open))
+                if (open.Value == invokeId)
+                {
+                    CloseView(open.Key);
+                    if (ViewClosed != null)
+                        ViewClosed(open.Key);
+                }
         }
 
         IDTMStartAlwaysCallback Services { get { return AlwaysView; } }

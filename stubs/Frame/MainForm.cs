@@ -105,6 +105,7 @@ namespace Frame
             view.Visible = true;
             window.Controls.Add(view);
             window.FormClosed += delegate { _host.CloseView(view); };
+            _host.ViewClosed += closed => { if (closed == view) window.Close(); };
             window.Show(this);
         }
 

@@ -164,6 +164,12 @@ namespace DRAVEVIO.DTM500.Library
             });
         }
 
+        /// <summary>True while the sequence waits in the queue (not yet running).</summary>
+        public bool IsQueued(string name)
+        {
+            return _runs.Any(r => r.Name == name);
+        }
+
         /// <summary>True while the sequence is running or queued.</summary>
         public bool IsPending(string name)
         {
