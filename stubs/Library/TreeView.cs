@@ -431,6 +431,13 @@ namespace Telerik.WinControls.UI
 
         public string ThemeName { get; set; }
 
+        /// <summary>A transparent colour (which a WinForms tree can't draw) shows the window colour.</summary>
+        public override System.Drawing.Color BackColor
+        {
+            get { return base.BackColor; }
+            set { base.BackColor = value.A < 255 ? System.Drawing.SystemColors.Window : value; }
+        }
+
         /// <summary>Checking a node checks or unchecks its children too.</summary>
         public bool TriStateMode { get; set; }
 
