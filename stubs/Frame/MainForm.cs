@@ -114,11 +114,7 @@ namespace Frame
                 window.Controls.Add(next);
             }
             window.FormClosed += delegate { _host.CloseView(view); };
-            _host.ViewCloseRequested += closing =>
-            {
-                if (closing == view && !window.IsDisposed)
-                    window.Close();
-            };
+            _host.ViewClosed += closed => { if (closed == view) window.Close(); };
             window.Show(this);
         }
 

@@ -354,6 +354,22 @@ namespace DRAVEVIO.DTM500.Library
             return Put(Find(itemHandle), value, 0, false);
         }
 
+        public GeneralCodes fncGetFloat(int itemHandle, ref float value, bool shadow)
+        {
+            return GetFloat(itemHandle, ref value, shadow);
+        }
+
+        /// <summary>The value before the pending edit: the one the device holds (last read or written).</summary>
+        public GeneralCodes fncGetFloatOldValue(int itemHandle, ref float value)
+        {
+            return GetFloat(itemHandle, ref value, true);
+        }
+
+        public GeneralCodes fncPutFloatValue(int itemHandle, float value)
+        {
+            return Put(Find(itemHandle), (double)value, 0, false);
+        }
+
         /// <summary>Gives the view a handle and hands it this store, as the framework does when it opens a view.</summary>
         public GeneralCodes fncRegisterView(IView view)
         {

@@ -1,5 +1,5 @@
 // Stand-in for the framework's device description reader: loads the DTM's plain description file
-// (data/DeviceDescription.xml): items with type, default and enumeration, records, sequences, enums.
+// (data/DeviceDescription.xml): items with type, default and enumeration, records, sequences, enums, menus.
 using System;
 using System.Collections.Generic;
 using System.Globalization;
@@ -67,14 +67,14 @@ namespace DRAVEVIO.DTM500.Library
                 rec.Resets.AddRange(Split(e.GetAttribute("resets")));
                 dd.Records[rec.Name] = rec;
             }
-            foreach (XmlElement e in doc.SelectNodes("//Sequence"))
-                dd.Sequences[e.GetAttribute("name")] = Split(e.GetAttribute("records")).ToList();
             foreach (XmlElement e in doc.SelectNodes("//Menu"))
             {
                 var menu = new MenuDescription { Name = e.GetAttribute("name"), Function = e.GetAttribute("function") };
                 menu.Sections.AddRange(e.GetAttribute("sections").Split(new[] { ',' }, StringSplitOptions.RemoveEmptyEntries).Select(x => x.Trim()));
                 dd.Menus[menu.Name] = menu;
             }
+            foreach (XmlElement e in doc.SelectNodes("//Sequence"))
+                dd.Sequences[e.GetAttribute("name")] = Split(e.GetAttribute("records")).ToList();
             return dd;
         }
 

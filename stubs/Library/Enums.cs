@@ -11,6 +11,7 @@ namespace DRAVEVIO.DTM500.Library
         OKNoRefresh = SUCCESS, VIEW_RESULT_SUCCESS = SUCCESS, Error = FAIL, NOKNoRefresh = FAIL, VIEW_RESULT_FAIL = FAIL, VIEW_RESULT_FAILURE = FAIL,
         /// <summary>The view could not use the handle or item store it was given.</summary>
         INVALID_HANDLE = 2, Invalid_Handle = INVALID_HANDLE, INVALID = INVALID_HANDLE,
+        viewresultOK = SUCCESS, DTG_NOERROR = SUCCESS, VDL_OK = SUCCESS, viewresultFailsTemporary = FAIL, DTG_ERROR = FAIL, VDL_FAIL = FAIL,
     }
 
     public enum GeneralCodes
@@ -22,6 +23,12 @@ namespace DRAVEVIO.DTM500.Library
         NoNeedToSendSequence = 3,
         NOErrors = SUCCESS,
         GENERAL_CODE_SUCCESS = SUCCESS,
+        fncretOk = SUCCESS, DTG_E_NOERROR = SUCCESS, E_FAIL = FAIL,
+        /// <summary>The frame did not take the request although the DTM is idle.</summary>
+        BUSY = 7, fncretBusy = BUSY,
+        /// <summary>The DTM is still communicating (a sequence is running).</summary>
+        SEQUENCE_IN_PROGRESS = 8, fncretSequenceInProgress = SEQUENCE_IN_PROGRESS,
+        INVALID_REFERENCE = 9, fncretInvalidReference = INVALID_REFERENCE,
     }
 
     /// <summary>Data types of the items; every spelling of one type is an alias.</summary>
@@ -35,6 +42,7 @@ namespace DRAVEVIO.DTM500.Library
         Enumeration = 5, Enumerated = Enumeration, enumerated = Enumeration, DataTypeEnum = Enumeration, ENUM = Enumeration, DD_ITEM_ENUM = Enumeration, SV_LOCAL_ENUM = Enumeration, dtgEnumerated = Enumeration,
         String = 6, Ascii = String, ascii = String, packedAscii = String, DataString = String, STRING = String, DD_ITEM_ASCII = String, Xwstring = String, AsciiString = String, Str = String,
         Array = 7, DataTypeArray = Array, UDTFAString32 = Array,
+        Int16 = Integer, DATA_TYPE_UINT8 = Unsigned, UNSIGNED8 = Unsigned, UNSIGNED32 = Unsigned, Real = Float, IEEE754Float = Float, DATA_TYPE_DOUBLE = Double, Bit = Array,
         Date = 8, date = Date, UDTDate = Date, DataTypeDate = Date,
         Short = Integer, Bool = Integer, STRUCTURE = Array,
         DTG_TYPE_INT32 = Integer, cgcIntegerType = Integer, DIAG_READ_ONLY_RESPONSE = Integer, DIAG_CONDITION_CODES = Integer, ALARM_COUNTER = Integer, DIAG_SIMLN_DIAGSTATUS = Integer, DIAG_ALARM_BELL = Integer, PRIV_APPLETITEM_FDT_LOCKED = Integer,
@@ -51,6 +59,7 @@ namespace DRAVEVIO.DTM500.Library
         SV_VARIABLE = 3,
         ApplicationException = SV_OBJECT,
         VOLATILE = SV_OBJECT, GARBAGE = SV_OBJECT, DTG_SVITEM_GLOBAL = SV_OBJECT, cgcIsNotUsed = SV_OBJECT,
+        SVIT_NORMAL_SV = SV_OBJECT, SVITEM_TYPE_VALUE = SV_OBJECT, Sequence = SV_ENUM, Record = SV_VARIABLE, SVIT_RECORD = SV_VARIABLE, SVITEM_TYPE_DATA = SV_VARIABLE,
     }
 
     /// <summary>Sequence states and actions. Both state vocabularies of the DTM meet here.</summary>
@@ -67,6 +76,10 @@ namespace DRAVEVIO.DTM500.Library
         /// <summary>The channel waits for the view to confirm a request (state), or the view confirms it (action).</summary>
         SEQCONFIRM = 7, RECEIVED = SEQCONFIRM, CONFIRM = SEQCONFIRM,
         INPUTCHECK = SEQCONFIRM, PREPARE = SEQWRITE,
+        SEQ_ST_FINISH = SEQIDLE, SEQ_STATE_IDLE = SEQIDLE, SEQ_STATE_READ_ORIGINALVALUES = SEQREAD, SEQ_ST_END = SEQWRITE, SEQ_STATE_WRITE = SEQWRITE,
+        SequeceAbort = SEQABORT, SEQACT_FINISH = SEQUENCE_STOPPED, SEQ_ACTION_UNREGISTER = SEQUENCE_STOPPED,
+        SEQREGISTERED = NotStarted, SEQ_ST_INIT = NotStarted, SEQ_STATE_REGISTER = NotStarted,
+        SEQCONTINUE = SEQCONFIRM, SEQACT_BEGIN = SEQCONFIRM, SEQ_ACTION_START = SEQCONFIRM,
     }
 
     /// <summary>State info of a notification: 0 is a notification without a change.</summary>
@@ -74,10 +87,10 @@ namespace DRAVEVIO.DTM500.Library
 
     public enum RecordState
     {
-        SUCCEEDED = 0,
-        FAILED = 1,
-        RUNNING = 2,
-        ERROR = 3,
+        SUCCEEDED = 0, RecordDone = SUCCEEDED,
+        FAILED = 1, RecordAbort = FAILED, RECORD_ST_UNDEFINED = FAILED, steprecord_abort_req = FAILED,
+        RUNNING = 2, RECORD_ST_NOTYET = RUNNING,
+        ERROR = 3, steprecord_cmpl_err = ERROR,
         TIMEDOUT = 4,
     }
 
@@ -92,7 +105,7 @@ namespace DRAVEVIO.DTM500.Library
     }
 
     public enum SeverityLevel { Error = 0, Critical = Error, High = Error, FatalExit = Error, Major_Error = Error, Warning = 1, Information = 2, Debug = 3, DebugInfo = Debug,
-        cgcSevFatalErr = Error }
+        cgcSevFatalErr = Error, DTG_SEV_ERROR = Error, E_CRITICAL = Error }
 
     /// <summary>FDT user roles.</summary>
     public enum SV4USER
@@ -101,7 +114,8 @@ namespace DRAVEVIO.DTM500.Library
         OPERATOR = 1, Operator = OPERATOR, ENM_USER_OPERATOR = OPERATOR,
         MAINTENANCE = 2, SV4_MAINTENANCE = MAINTENANCE, Maintenance = MAINTENANCE, ENM_USER_MAINTENANCE = MAINTENANCE,
         CONFIGURATION = 3, ADMINISTRATOR = 4, AUTHORIZED = 5,
-        UserLevel_OPERATOR = OPERATOR, UserLevel_MAINTENANCE = MAINTENANCE, UserLevel_SPECIALIST = CONFIGURATION }
+        UserLevel_OPERATOR = OPERATOR, UserLevel_MAINTENANCE = MAINTENANCE, UserLevel_SPECIALIST = CONFIGURATION,
+        NOBODY = OBSERVER, USER_LEVEL_OPERATOR = OPERATOR, USER_LEVEL_MAINTENANCE = MAINTENANCE, OEM_SERVICE = 6, oem = OEM_SERVICE }
 
     public enum ReadOnlyMode
     {

@@ -59,6 +59,9 @@ namespace DRAVEVIO.DTM500.Library
         GeneralCodes fncPutValueAsString(int itemHandle, string value);
         GeneralCodes fncGetHartDate(int itemHandle, ref int[] value, bool shadow);
         GeneralCodes fncPutUIntValue(int itemHandle, int value);
+        GeneralCodes fncGetFloat(int itemHandle, ref float value, bool shadow);
+        GeneralCodes fncGetFloatOldValue(int itemHandle, ref float value);
+        GeneralCodes fncPutFloatValue(int itemHandle, float value);
         GeneralCodes fncPutStringValue(int itemHandle, string value);
         GeneralCodes fncRegisterView(IView view);
         GeneralCodes fncStartFormbyRef(ref IView view, string formName);
@@ -134,6 +137,7 @@ namespace DRAVEVIO.DTM500.Library
         ICComDlg ComDlg { get; }
         DialogResult DTGMessageBox(string text, MessageBoxButtons buttons, MessageBoxIcon icon, MessageBoxDefaultButton defaultButton, int helpId, string caption, string detail, long timeout);
         DialogResult DTGMessageBox(string text, MessageBoxButtons buttons, MessageBoxIcon icon, MessageBoxDefaultButton defaultButton, int helpId, string caption, string detail, int timeout, bool flag, string extra);
+        DialogResult DTGMessageBox(string text, MessageBoxButtons buttons, MessageBoxIcon icon, MessageBoxDefaultButton defaultButton, MessageBoxOptions options, string caption, string detail, long timeout);
     }
 
     public class OnlineParameterizeResponsibilities

@@ -129,6 +129,9 @@ namespace DRAVEVIO.DTM500.Library
 
         public object GetItemCurrentValue(DTGSVItem item) { return item == null ? null : Store.Get(item.ItemName, item.Shadow); }
 
+        /// <summary>The value before the pending edits: the one the device holds (last read or written).</summary>
+        public object GetItemOldValue(string itemName) { return Store.Get(itemName, true); }
+
         public GeneralCodes GetItemCurrentUIntValue(string itemName, ref uint value)
         {
             value = Convert.ToUInt32(Store.Get(itemName, false), CultureInfo.InvariantCulture);
@@ -291,6 +294,8 @@ namespace DRAVEVIO.DTM500.Library
             DTGSequence seq;
             return identifier != null && _sequences.TryGetValue(identifier, out seq) ? seq : null;
         }
+
+        /// <summary>Unregisters the view from the sequence's state item; the sequence itself runs on.</summary>
     }
 
     public class DTGRecord
@@ -337,6 +342,18 @@ namespace DRAVEVIO.DTM500.Library
                     _items.Register(DataTypeId.Integer, name, false, 0, 0, DTGSVItemType.SV_VARIABLE);
                     _records[name] = new DTGRecord(_items, name);
                 }
+        }
+
+        /// <summary>Registers the view at the record's state item; null if the description has no such record.</summary>
+        public DTGRecord RegisterRecord(string identifier)
+        {
+            DTGRecord rec;
+            if (_records.TryGetValue(identifier, out rec))
+                return rec;
+            if (!_items.Store.Description.Records.ContainsKey(identifier))
+                return null;
+            _items.Register(DataTypeId.Integer, identifier, false, 0, 0, DTGSVItemType.SV_VARIABLE);
+            return _records[identifier] = new DTGRecord(_items, identifier);
         }
 
         public void UnRegisterAllRecords()

@@ -1,6 +1,6 @@
 // Stand-in for the framework's services: message boxes (Dlg), resource texts and images
 // (ResourceServer, texts from the DTM's data/ResourceString.xml, images as blank placeholders),
-// tracing and the user action log.
+// the print view, tracing and the user action log.
 using System;
 using System.Collections.Generic;
 using System.Diagnostics;
@@ -59,39 +59,10 @@ namespace DRAVEVIO.DTM500.Library
         {
             return DTGMessageBox(text, buttons, icon, defaultButton, helpId, caption, detail, timeout);
         }
-    }
 
-    /// <summary>The framework's print view: on Show it lists the device parameters with the data set's values.</summary>
-    public class DTMPrintView : IView
-    {
-        AppletItemManager _store;
-
-        /// <summary>The text last printed.</summary>
-        public string Printed { get; private set; }
-
-        public ViewResult Destroy() { return ViewResult.SUCCESS; }
-
-        public ViewResult Hide() { return ViewResult.SUCCESS; }
-
-        public ViewResult Show()
+        public DialogResult DTGMessageBox(string text, MessageBoxButtons buttons, MessageBoxIcon icon, MessageBoxDefaultButton defaultButton, MessageBoxOptions options, string caption, string detail, long timeout)
         {
-            if (_store == null)
-                return ViewResult.FAIL;
-            var text = new System.Text.StringBuilder();
-            foreach (string name in _store.Description.Items.Keys)
-                if (_store.Device.Holds(name))
-                    text.AppendLine(name + "\t" + Convert.ToString(_store.Get(name, false), CultureInfo.InvariantCulture));
-            Printed = text.ToString();
-            DebugTrace.LogError("DTMPrintView", Printed);
-            return ViewResult.SUCCESS;
-        }
-
-        public ViewResult NotifyChanged(int lAppletItemHandle, bool bShadowValue, int lStateInfo, int lUserlong) { return ViewResult.SUCCESS; }
-
-        public ViewResult SetAppletItemManagRef(int lViewHandle, IAppletItemManager clsAppletItemManager)
-        {
-            _store = clsAppletItemManager as AppletItemManager;
-            return ViewResult.SUCCESS;
+            return DTGMessageBox(text, buttons, icon, defaultButton, 0, caption, detail, timeout);
         }
     }
 
@@ -179,6 +150,70 @@ namespace DRAVEVIO.DTM500.Library
         public static DTGDebuggerHelper GetInstance { get { return _instance; } }
 
         public void DTGTraceMessage(string component, Severity severity, string message) { DebugTrace.LogError(component, severity, message); }
+    }
+
+    /// <summary>Bits of a notification's state info a view may skip: the first notification after a registration or an echo of its own write (the value is not new), and one of a shed update.</summary>
+    public static class UPD_STATE
+    {
+        public const int UPD_NOT_AVAIL = AppletItemManager.OwnOrFirstNotify;
+        public const int UPD_SHED = 16;
+    }
+
+    /// <summary>The print view: the DTM's device parameters with their values, in a window to print from.</summary>
+    public class DTMPrintView : IView
+    {
+        AppletItemManager _store;
+        Form _window;
+
+        public ViewResult SetAppletItemManagRef(int lViewHandle, IAppletItemManager clsAppletItemManager)
+        {
+            _store = clsAppletItemManager as AppletItemManager;
+            return _store != null ? ViewResult.SUCCESS : ViewResult.FAIL;
+        }
+
+        public ViewResult Show()
+        {
+            if (_store == null)
+                return ViewResult.FAIL;
+            var lines = new List<string>();
+            foreach (string name in _store.Description.Items.Keys)
+            {
+                object value = _store.Get(name, false);
+                var array = value as int[];
+                lines.Add(name + " = " + (array != null ? string.Join(",", array) : Convert.ToString(value, CultureInfo.InvariantCulture)));
+            }
+            var text = new TextBox { Multiline = true, ReadOnly = true, ScrollBars = ScrollBars.Both, Dock = DockStyle.Fill, Text = string.Join(Environment.NewLine, lines) };
+            var print = new Button { Text = "Print", Dock = DockStyle.Bottom };
+            print.Click += delegate
+            {
+                var document = new System.Drawing.Printing.PrintDocument();
+                document.PrintPage += (s, e) => e.Graphics.DrawString(text.Text, text.Font, Brushes.Black, e.MarginBounds);
+                using (var dialog = new PrintDialog { Document = document })
+                    if (dialog.ShowDialog() == DialogResult.OK)
+                        document.Print();
+            };
+            _window = new Form { Text = "Print", Width = 500, Height = 600 };
+            _window.Controls.Add(text);
+            _window.Controls.Add(print);
+            _window.Show();
+            return ViewResult.SUCCESS;
+        }
+
+        public ViewResult Hide()
+        {
+            if (_window != null)
+                _window.Hide();
+            return ViewResult.SUCCESS;
+        }
+
+        public ViewResult Destroy()
+        {
+            if (_window != null)
+                _window.Close();
+            return ViewResult.SUCCESS;
+        }
+
+        public ViewResult NotifyChanged(int lAppletItemHandle, bool bShadowValue, int lStateInfo, int lUserlong) { return ViewResult.SUCCESS; }
     }
 
     /// <summary>The user action log of the frame.</summary>
