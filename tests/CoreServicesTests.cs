@@ -66,10 +66,10 @@ namespace Tests
             Pump(host, () => Logged(host, "Upload completed: True"));
 
             Assert.Equal(DeviceStatusFlag.Fail, host.OnlineDeviceStatus());
-            Assert.Contains("Alarm detetced in Sensor failure; Alarm detetced in Sensor out of range", host.Messages.Last());
+            Assert.Contains("Alarm detetced in PDP_SENSOR_FAIL; Alarm detetced in SENSOR_TEMP_FAIL", host.Messages.Last());
 
             // A bit without a text in Diagnosis_Bit_Def is no alarm.
-            host.Store.Put("diagnosisDeviceStatus", new[] { 0x40, 0x00, 0x00, 0x00 });
+            host.Store.Put("diagnosisDeviceStatus", new[] { 0x08, 0x00, 0x00, 0x00 });
             Assert.Equal(DeviceStatusFlag.Success, host.OnlineDeviceStatus());
         }
 

@@ -357,7 +357,7 @@ namespace DORVATO
     {
      
       // Suppresses device notifications while the trees are rebuilt. It is cleared in both
-      // confirmed branches, but not when the user declines.
+      // confirmed branches, and below when the user declines.
       this._blnInitializing = true;
       if (chkSimOffOn.Checked)
       {
@@ -420,6 +420,8 @@ namespace DORVATO
         }
       }
 
+      this._blnInitializing = false;
+
       // the diagnosis state machine must be called, otherwise there is no change
       this.diagOverviewTree.FireTimerEvent();
       this.diagnosisTreeSimln.FireTimerEvent();
@@ -471,18 +473,20 @@ namespace DORVATO
           stringRecord = string.Empty;
           ListViewItem lstItem = this.prntlstviewDiagnosisRec.Items[line];
           StringBuilder buffer = new StringBuilder();
-          // Exactly the first five sub-items are written, matching the five header fields. The
-          // same loop also adds a comma before every field except the first.
+          // Severity, condition, cause, action and the latest timestamp (sub-item 6) are written,
+          // matching the five header fields. The same loop also adds a comma before every field
+          // except the first.
           for (int index = 0; index < 5; index++)
           {
+            int column = index < 4 ? index : 6;
             if (string.IsNullOrEmpty(buffer.ToString()))
             {
-              buffer.Append(lstItem.SubItems[index].Text);
+              buffer.Append(lstItem.SubItems[column].Text);
             }
             else
             {
               buffer.Append(",");
-              buffer.Append(lstItem.SubItems[index].Text);
+              buffer.Append(lstItem.SubItems[column].Text);
             }
           }
 
@@ -1458,14 +1462,14 @@ namespace DORVATO
                 this._enumDiagData = new Dictionary<int, string>();
               }
 
-              // Walks keys 0 to 13 of the enumeration dictionary. A missing key or empty text
-              // leaves that position without a flag write.
+              // Looks up each of the 14 reported codes in the enumeration dictionary. A code without
+              // a text leaves that position without a flag write.
               for (intCount = 0; intCount < 14; intCount++)
               {
                 tempString = string.Empty;
-                if (this._enumDiagData.ContainsKey(intCount))
+                if (this._enumDiagData.ContainsKey((int)this.dblarrConditionCodes10[intCount]))
                 {
-                  tempString = this._enumDiagData[intCount];
+                  tempString = this._enumDiagData[(int)this.dblarrConditionCodes10[intCount]];
                 }
 
                 if (!string.IsNullOrEmpty(tempString))
@@ -2076,6 +2080,12 @@ namespace DORVATO
           isRegisterSuccess = false;
         }
 
+        // Codes 1 to 13 of the 10 list are read together with diagnosisConditionDetailsCodes_0_10.
+        for (int code = 1; code < 14; code++)
+        {
+          this._objDtgItems.Register(DataTypeId.DIAG_CONDITION_CODES, "diagnosisConditionDetailsCodes_" + code.ToString(CultureInfo.InvariantCulture) + "_10", false, DTGSVItemType.VOLATILE);
+        }
+
         this.RegisterCyclicObjects();
 
         this.CheckAcess();
@@ -2359,9 +2369,12 @@ namespace DORVATO
         // ignored.
         if (item.Tag != null && !(Convert.ToBoolean(item.Tag, ObjAlwaysView.CurrentFrameCulture)))
         {
-          // The count text is parsed with the frame culture. A non-numeric count throws here and
-          // ends up in the handler's general catch.
-          count = (int.Parse(item.SubItems[4].Text, ObjAlwaysView.CurrentFrameCulture)) + 1;
+          // The count text is parsed with the frame culture. Rows of the out-of-limit alarms keep
+          // no count and are not parsed.
+          if (item.SubItems[4].Text.Length > 0)
+          {
+            count = (int.Parse(item.SubItems[4].Text, ObjAlwaysView.CurrentFrameCulture)) + 1;
+          }
         }
         else
         {

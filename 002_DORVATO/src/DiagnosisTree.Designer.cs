@@ -764,10 +764,6 @@ namespace DORVATO
         /// <returns></returns>
         DRAVEVIO.DTM500.Library.ViewResult DRAVEVIO.DTM500.Library.IView.Hide()
         {
-            if (_objDtgItems != null)
-            {
-                _objDtgItems.Dispose();
-            }
             return DRAVEVIO.DTM500.Library.ViewResult.VIEW_RESULT_SUCCESS;
         }
 

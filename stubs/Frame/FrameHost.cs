@@ -54,6 +54,8 @@ namespace Frame
         {
             { "MeasuringTask", () => new DORVATO.MeasuringTask() },
             { "MeasuringTaskStep6", () => new DORVATO.MeasuringTaskStep6() },
+            { "DiagnosisOverview", () => new DiagnosisHost() },
+            { "DiagnosisTree", () => new DiagnosisSettingsHost() },
         };
 
         /// <summary>The easy-setup pages: the wizard's control index of each and the number of the level page it shows (Helper.EasySetupCurrentLevelGui).</summary>
