@@ -69,6 +69,8 @@ namespace Frame
             { "Simulation", () => new DORVATO.Simulation() },
             { "PressureSensor", () => (Control)Activator.CreateInstance(typeof(DORVATO.StaticPressure).Assembly.GetType("DORVATO.PressureSensor"), true) },
             { "StaticPressure", () => new DORVATO.StaticPressure() },
+            { "DiagnosisOverview", () => new DiagnosisHost() },
+            { "DiagnosisTree", () => new DiagnosisSettingsHost() },
         };
 
         /// <summary>The easy-setup pages: the wizard's control index of each and the number of the level page it shows (Helper.EasySetupCurrentLevelGui).</summary>
