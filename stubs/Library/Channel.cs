@@ -80,7 +80,8 @@ namespace DRAVEVIO.DTM500.Library
                 return;
             }
             RecordDescription record = Description.Records[run.Records[run.Index]];
-            if (record.Write && !run.Force && record.Items.All(n => Unchanged(Find(n, true))))
+            // Start skips a write whose values are all unchanged; a command without data is always sent.
+            if (record.Write && !run.Force && record.Items.Count > 0 && record.Items.All(n => Unchanged(Find(n, true))))
             {
                 run.Index++;
                 Post(Next);
