@@ -36,6 +36,18 @@ namespace Tests
             }
         }
 
+        /// <summary>Opens a page as the wizard does and lets the easy-setup upload finish.</summary>
+        static Control Open(FrameHost host, string name)
+        {
+            Control page = host.OpenEasySetupStep(name);
+            for (int idle = 0; idle < 5; )
+            {
+                Application.DoEvents();
+                idle = host.Store.RunPending() || host.Store.RunningSequence != null ? 0 : idle + 1;
+            }
+            return page;
+        }
+
         /// <summary>A value typed into the page: the item the control is bound to changes.</summary>
         static void Type(FrameHost host, string item, object value) { host.Store.Put(item, value); }
 
@@ -64,7 +76,9 @@ namespace Tests
         {
             var host = Online();
             host.Device["pdpBias_value"] = 1.5;
-            Control page = host.OpenEasySetupStep("MeasuringTask");
+            host.Device["pdpScaleIn_hiLim"] = 250.0;
+            Control page = Open(host, "MeasuringTask");
+            Assert.Equal(250, Number(Shown(page, "txtUpperRangeValue")), 1e-4);
             Type(host, "pdpScaleIn_loLim", -100.0);
             Type(host, "pdpScaleIn_hiLim", 300.0);
             Type(host, "pdpCommunicationScaleOut_unit", 57);
@@ -89,7 +103,7 @@ namespace Tests
         public void SteamDrumLevelShowsTheComputedRangeAndWritesBothValues()
         {
             var host = Online();
-            Control page = host.OpenEasySetupStep("MeasuringTaskStep6");
+            Control page = Open(host, "MeasuringTaskStep6");
             SteamDrum(host);
 
             Assert.Equal(SteamLrv, Value(host, "LowerRangeTemp"), 1e-3);
@@ -111,7 +125,7 @@ namespace Tests
         public void ValueOutsideTheSensorRangeStaysOnThePage()
         {
             var host = Online();
-            Control page = host.OpenEasySetupStep("MeasuringTask");
+            Control page = Open(host, "MeasuringTask");
             Type(host, "pdpScaleIn_loLim", -500.0);
             Dlg.Answers.Enqueue(DialogResult.OK);
             Dlg.Answers.Enqueue(DialogResult.OK);
@@ -120,7 +134,7 @@ namespace Tests
             Assert.Equal(5, next);
             host.CloseView(page);
 
-            page = host.OpenEasySetupStep("MeasuringTaskStep6");
+            page = Open(host, "MeasuringTaskStep6");
             SteamDrum(host);
             Type(host, "Height", 5.0);
             Assert.False(host.NextInEasySetup(page, "MeasuringTaskStep6", out next));

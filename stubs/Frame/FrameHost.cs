@@ -126,9 +126,11 @@ namespace Frame
             return view;
         }
 
-        /// <summary>Shows an easy-setup page as the wizard does: the level page number set, the view opened and told it runs in easy setup.</summary>
+        /// <summary>Shows an easy-setup page as the wizard does: online the device's range read (Easysetup_Upload), the level page number set, the view opened and told it runs in easy setup.</summary>
         public Control OpenEasySetupStep(string name)
         {
+            if (Store.Connected)
+                Store.StartSequence("Easysetup_Upload", false);
             Helper.EasySetupCurrentLevelGui = EasySetupSteps[name][1];
             Control view = OpenView(name);
             ((IResource)view).IsLaunchedFromEasySetUp();
