@@ -4,14 +4,11 @@ using System.Drawing;
 using System.Windows.Forms;
 using DRAVEVIO.DTM500.Library;
 using Jigfdt.Fdt100;
-using Telerik.WinControls.Primitives;
 using Telerik.WinControls.UI;
 using TELBEZO;
 using System.Collections.Generic;
 using System.Linq;
 using System.Resources;
-using Telerik.WinControls.RenderComponents;
-using Telerik.WinControls.Data;
 
 
 namespace DORVATO
@@ -142,8 +139,6 @@ namespace DORVATO
             // Must come first: every handler below attaches to controls created here.
             InitializeComponent();
 
-            dtgHeaderBar1.DataBaseButtonClick += OnDBClicked;
-            dtgHeaderBar1.DeviceButtonClick += OnDVCClicked;
             dtgHeaderBar1.IdentficationToolStripMenuItem.Click += IdentficationToolStripMenuItemClick;
             dtgHeaderBar1.NavigationToolStripMenuItem.Click += NavigationToolStripMenuItemClick;
             // Starts checked to match the header bar's CheckNavigationButton and
@@ -417,7 +412,7 @@ namespace DORVATO
             // done so.
             GeneralCodes lRet;
             AssignUnitsBeforeDownload();
-            string strSequnceName = _objAlwaysView.ModuleType == ModuleSensorType.PressureStatic ?
+            string strSequnceName = _objAlwaysView.ModuleType == ModuleSensorType.GaugePressure ?
                 "Parameterize_Download_NoWrite_PStat" : "Parameterize_Download_NoWrite";
             // Set before the start so the running sequence can be identified. It is cleared on
             // failure, but kept when the sequence reports it is not needed.
@@ -587,6 +582,13 @@ namespace DORVATO
                 remoteSeals.ApplyRules();
                 remoteSeals.Dock = DockStyle.Fill;
             }
+            else if (controlName.Equals(_strParaCurrentOutput, StringComparison.InvariantCultureIgnoreCase)
+                     || controlName.Equals(_strParaCurrent, StringComparison.InvariantCultureIgnoreCase))
+            {
+                this.current_Output.Visible = true;
+                current_Output.ApplyRules();
+                current_Output.Dock = DockStyle.Fill;
+            }
             else if (controlName.Equals(_strParaDisplay, StringComparison.InvariantCultureIgnoreCase))
             {
                 _intHelpIndex = 1129;
@@ -746,9 +748,9 @@ namespace DORVATO
 
                 ShowHideTreeNode(_strParaGeneral, false);
                 overview.EnableDisableGeneralButton = false;
-                // With SlaveDcs mapping, read-only mode also hides the static pressure branch and
+                // With the PV mapped to PDP, read-only mode also hides the static pressure branch and
                 // its config nodes.
-                if (_objAlwaysView.PrimaryHartMapping == HartMappingEnm.SlaveDcs)
+                if (_objAlwaysView.PrimaryHartMapping == HartMappingEnm.PvPDp)
                 {
                     // Show / Hide Config node of Parameterize
                     ShowHideConfigTreeNode(_strParaProcessVariables, _strStaticPressure, false);
@@ -1252,6 +1254,7 @@ namespace DORVATO
 
             staticPressure_ProcessVariable.SetSequenceManager = _objSequenceManager;
             _objSvItems.AppletItemManager.fncRegisterView(staticPressure_ProcessVariable);
+            staticPressure_ProcessVariable.OnBusinessRuleExecution += OnBusinessRuleExecution;
             staticPressure_ProcessVariable.ApplyResources(_objAlwaysView);
 
             _objSvItems.AppletItemManager.fncRegisterView(staticPressure_Output);
@@ -1911,7 +1914,7 @@ namespace DORVATO
             // Unit codes are copied first because the save may download.
             if (!_blnDontSave)
             {
-                string strSequnceName = _objAlwaysView.ModuleType == ModuleSensorType.PressureStatic ? 
+                string strSequnceName = _objAlwaysView.ModuleType == ModuleSensorType.GaugePressure ? 
                     "Parameterize_Download_NoWrite_PStat" : "Parameterize_Download_NoWrite";
                 AssignUnitsBeforeDownload();
                 SaveChanges(EnumCaller.CloseGUI, strSequnceName);
@@ -2303,7 +2306,7 @@ namespace DORVATO
             {
                 // Cleared so a later PrepareToRelease may still save.
                 _blnDontSave = false;
-                string strSequnceName = _objAlwaysView.ModuleType == ModuleSensorType.PressureStatic ?
+                string strSequnceName = _objAlwaysView.ModuleType == ModuleSensorType.GaugePressure ?
                     "Parameterize_Download_NoWrite_PStat" : "Parameterize_Download_NoWrite";
                 AssignUnitsBeforeDownload();
                 SaveChanges(EnumCaller.OK, strSequnceName);
@@ -2322,7 +2325,7 @@ namespace DORVATO
             try
             {
                 _blnDontSave = false;
-                string strSequnceName = _objAlwaysView.ModuleType == ModuleSensorType.PressureStatic ? 
+                string strSequnceName = _objAlwaysView.ModuleType == ModuleSensorType.GaugePressure ? 
                     "Parameterize_Download_NoWrite_PStat" : "Parameterize_Download_NoWrite";
                 AssignUnitsBeforeDownload();
                 SaveChanges(EnumCaller.Apply, strSequnceName);

@@ -611,11 +611,11 @@ namespace DORVATO
                             //Register the ReadBiasValue Sequence
                             //This sequence is started every time the 
                             //SetPVBias sequence is finished
-                            _objReadBiasValue = _objSequenceManager.GetSequenceByIdentifier("Read_PV_Bias_Value");
+                            _objReadBiasValue = _objSequenceManager.GetSequenceByIdentifier("Seq_Read_ParallelShift");
 
                             if (_objReadBiasValue == null)
                             {
-                                _objReadBiasValue = _objSequenceManager.RegisterSequence("Read_PV_Bias_Value",
+                                _objReadBiasValue = _objSequenceManager.RegisterSequence("Seq_Read_ParallelShift",
                                     (short)ComprehensionLevel.Default);
                                 _objReadBiasValue.SequenceStateChanged += ReadBiasValueSequenceStateChanged;
                             }
@@ -1286,7 +1286,7 @@ namespace DORVATO
             // is registered and _blnRegistered stays false.
             if (_objAlwaysView.GetHARTReadOnlyMode == ReadOnlyMode.ReadOnly)
             {
-                if (_objAlwaysView.PrimaryHartMapping == HartMappingEnm.Primary)
+                if (_objAlwaysView.PrimaryHartMapping == HartMappingEnm.PvPDp)
                 {
                     txtPV.ObjectNameText = "primaryValue";
                     txtPV.ObjectNameUnit = "pdpScaleIn_unit";

@@ -3,6 +3,7 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
+using System.Linq;
 using System.Windows.Forms;
 using DRAVEVIO.DTM500.Library;
 using Jigfdt.Fdt100;
@@ -54,7 +55,16 @@ namespace Frame
         {
             { "MeasuringTask", () => new DORVATO.MeasuringTask() },
             { "MeasuringTaskStep6", () => new DORVATO.MeasuringTaskStep6() },
+            { "DiagWirelessData", () => new WirelessHost() },
+            { "BurstMessages", () => new BurstHost() },
+            { "Parameterize", () => new DORVATO.Parameterize() },
         };
+
+        /// <summary>The open ActiveX views by invoke id.</summary>
+        readonly Dictionary<string, Control> _openViews = new Dictionary<string, Control>();
+
+        /// <summary>A view asked to be closed (CloseActivex); the frame's window closes it.</summary>
+        public event Action<Control> ViewCloseRequested;
 
         /// <summary>The easy-setup pages: the wizard's control index of each and the number of the level page it shows (Helper.EasySetupCurrentLevelGui).</summary>
         public readonly Dictionary<string, int[]> EasySetupSteps = new Dictionary<string, int[]>
@@ -88,13 +98,26 @@ namespace Frame
             AlwaysView = new AlwaysView();
             if (!((IDTMStartAlwaysCallback)AlwaysView).Initialize(Dtm))
                 return false;
+            // The frame's own tag of this DTM instance, kept in step with the device's tag by the DTM.
+            Store.Put("&&private_PM&&TagName", "Device 1");
             if (Store.fncRegisterView(AlwaysView) != GeneralCodes.SUCCESS)
                 return false;
             ((IView)AlwaysView).Show();
             Store.Put("&&private&&CountryCode", 1033);
             Store.Put("&&private&&UserLevel", (int)SV4USER.CONFIGURATION);
             Store.Put("HART_READ_ONLY_MODE", 0);
-            Store.CloseRequested += id => Log("View close requested: " + id);
+            Store.CloseRequested += id =>
+            {
+                Log("View close requested: " + id);
+                Control view;
+                if (_openViews.TryGetValue(id, out view))
+                    Store.Post(() =>
+                    {
+                        if (ViewCloseRequested != null)
+                            ViewCloseRequested(view);
+                        CloseView(view);
+                    });
+            };
             Log("DTM started");
             return true;
         }
@@ -119,8 +142,11 @@ namespace Frame
         {
             Control view = Views[name]();
             var activeX = view as IDtmActiveXControl;
+            string invokeId = Guid.NewGuid().ToString();
+            if (activeX != null)
+                _openViews[invokeId] = view;
             bool opened = activeX != null
-                ? activeX.Init(Guid.NewGuid().ToString(), name, Dtm)
+                ? activeX.Init(invokeId, name, Dtm)
                 : Store.fncRegisterView((IView)view) == GeneralCodes.SUCCESS && ((IView)view).Show() == ViewResult.SUCCESS;
             Log("View " + name + " opened: " + opened);
             return view;
@@ -153,13 +179,74 @@ namespace Frame
         {
             var activeX = view as IDtmActiveXControl;
             if (activeX != null)
+            {
+                // Released once, whether the view or the frame's window closed it.
+                string invokeId = _openViews.Where(v => v.Value == view).Select(v => v.Key).FirstOrDefault();
+                if (invokeId == null)
+                    return;
+                _openViews.Remove(invokeId);
                 activeX.PrepareToRelease();
+                Log("View closed: " + invokeId);
+            }
             else
             {
                 ((IView)view).Hide();
                 ((IView)view).Destroy();
                 Store.fncUnRegisterView((IView)view);
             }
+        }
+
+        IDTMStartAlwaysCallback Services { get { return AlwaysView; } }
+
+        /// <summary>The frame's range check of the data set before it is written or saved.</summary>
+        public bool VerifyDataset()
+        {
+            bool valid = Services.VerifyDataset();
+            Log("Dataset valid: " + valid);
+            return valid;
+        }
+
+        /// <summary>Asks the DTM for the device's status, as a frame's status column does.</summary>
+        public DeviceStatusFlag OnlineDeviceStatus()
+        {
+            var status = DeviceStatusFlag.Fail;
+            StatusInformation[] info = null;
+            bool done = Services.GetOnlineDeviceStatus(ref status, ref info);
+            Log("Device status: " + status + (done ? "" : " (not read)") + Entries(info));
+            return status;
+        }
+
+        /// <summary>Single data access: the DTM lists the parameters, the frame hands them back to be checked and taken.</summary>
+        public DatasetItem[] SingleDataAccess(SingleDataAccessType type)
+        {
+            DatasetItem[] dataset = null;
+            StatusInformation[] info = null;
+            bool fetched = Services.FetchDatasetforSingleDataAccess(ref dataset, type);
+            bool verified = fetched && Services.VerifyDatasetandUpdateforSingleDataAccess(ref dataset, ref info, type);
+            Log("Single data access " + type + ": " + (dataset == null ? 0 : dataset.Length) + " parameters, fetched " + fetched + ", verified " + verified + Entries(info));
+            return dataset;
+        }
+
+        /// <summary>Compares the DTM's data set with the device's (online compare) and fetches it for the frame.</summary>
+        public DatasetComparisonStatusFlag CompareDataset()
+        {
+            var status = DatasetComparisonStatusFlag.DatasetMismatched;
+            StatusInformation[] info = null;
+            DatasetItem[] dataset = null;
+            bool compared = Services.CompareOnlineDiagnosisDataset(ref status, ref info);
+            bool fetched = Services.FetchDatasetforDiagnosisComparison(ref dataset);
+            Log("Dataset comparison: " + status + (compared ? "" : " (not compared)") + ", fetched " + fetched + Entries(info));
+            return status;
+        }
+
+        static string Entries(StatusInformation[] info)
+        {
+            var names = new List<string>();
+            if (info != null)
+                foreach (StatusInformation entry in info)
+                    if (!string.IsNullOrEmpty(entry.name))
+                        names.Add(entry.description);
+            return names.Count == 0 ? "" : ": " + string.Join("; ", names);
         }
 
         public void Upload() { Request(OnlineParameterizeRequest.Upload); }

@@ -5,48 +5,68 @@ namespace DRAVEVIO.DTM500.Library
     public enum ViewResult
     {
         SUCCESS = 0, VIEWSUCCESS = SUCCESS, Ok = SUCCESS, Success = SUCCESS,
+        DTGLIBRARY_SUCCESS = SUCCESS, SV_SUCCESS = SUCCESS, VIEW_SUCCESS = SUCCESS, vrSuccess = SUCCESS, VIEW_FUNCTION_SUCESS = SUCCESS, IVIEW_S_SUCCESS = SUCCESS, ST_OK = SUCCESS,
         FAIL = 1, VIEWFAILURE = FAIL, CheckSum_Error = FAIL, Failed = FAIL,
+        Fail = FAIL, DravacAppItem = FAIL, SV_FAILURE = FAIL, ViewFailed = FAIL, Failure = FAIL, vrFailed = FAIL,
+        OKNoRefresh = SUCCESS, VIEW_RESULT_SUCCESS = SUCCESS, Error = FAIL, NOKNoRefresh = FAIL, VIEW_RESULT_FAIL = FAIL, VIEW_RESULT_FAILURE = FAIL,
+        /// <summary>The view could not use the handle or item store it was given.</summary>
+        INVALID_HANDLE = 2, Invalid_Handle = INVALID_HANDLE, INVALID = INVALID_HANDLE,
     }
 
     public enum GeneralCodes
     {
-        SUCCESS = 0, OK = SUCCESS, Success = SUCCESS, DTM_OK = SUCCESS,
-        FAIL = 1,
+        SUCCESS = 0, OK = SUCCESS, Success = SUCCESS, DTM_OK = SUCCESS, ST_OK = SUCCESS,
+        FAIL = 1, DTM_ERR_FAIL = FAIL, StartSequenceFailure = FAIL,
         NAME_NOT_FOUND = 2,
+        /// <summary>A sequence start that found nothing to send.</summary>
+        NoNeedToSendSequence = 3,
+        NOErrors = SUCCESS,
+        GENERAL_CODE_SUCCESS = SUCCESS,
     }
 
     /// <summary>Data types of the items; every spelling of one type is an alias.</summary>
     public enum DataTypeId
     {
         Auto = 0,
-        Integer = 1, Int8 = Integer, DT_INTEGER = Integer, DataInt = Integer, Index_byte = Integer, Toggle = Integer, Boolean = Integer, BOOLEAN = Integer, DD_ITEM_BYTE_STRING = Integer,
-        Unsigned = 2, unsignedinteger = Unsigned, DataUnsignedShort = Unsigned, Time = Unsigned,
-        Float = 3, Floating = Float, float32 = Float, DataFloat = Float, DD_ITEM_FLOAT = Float,
+        Integer = 1, Int8 = Integer, DT_INTEGER = Integer, DataInt = Integer, Index_byte = Integer, Toggle = Integer, Boolean = Integer, BOOLEAN = Integer, DD_ITEM_BYTE_STRING = Integer, Int32 = Integer, DTM_INT64 = Integer,
+        Unsigned = 2, unsignedinteger = Unsigned, DataUnsignedShort = Unsigned, Time = Unsigned, dtByte = Unsigned, dtgUnsignedByte = Unsigned,
+        Float = 3, Floating = Float, float32 = Float, DataFloat = Float, DD_ITEM_FLOAT = Float, dtFloat = Float, FloatingPoint = Float, dtgFloat = Float,
         Double = 4, DataDouble = Double, DOUBLE = Double,
-        Enumeration = 5, Enumerated = Enumeration, enumerated = Enumeration, DataTypeEnum = Enumeration, ENUM = Enumeration, DD_ITEM_ENUM = Enumeration,
-        String = 6, Ascii = String, ascii = String, packedAscii = String, DataString = String, STRING = String, DD_ITEM_ASCII = String,
+        Enumeration = 5, Enumerated = Enumeration, enumerated = Enumeration, DataTypeEnum = Enumeration, ENUM = Enumeration, DD_ITEM_ENUM = Enumeration, SV_LOCAL_ENUM = Enumeration, dtgEnumerated = Enumeration,
+        String = 6, Ascii = String, ascii = String, packedAscii = String, DataString = String, STRING = String, DD_ITEM_ASCII = String, Xwstring = String, AsciiString = String, Str = String,
         Array = 7, DataTypeArray = Array, UDTFAString32 = Array,
         Date = 8, date = Date, UDTDate = Date, DataTypeDate = Date,
+        Short = Integer, Bool = Integer, STRUCTURE = Array,
+        DTG_TYPE_INT32 = Integer, cgcIntegerType = Integer, DIAG_READ_ONLY_RESPONSE = Integer, DIAG_CONDITION_CODES = Integer, ALARM_COUNTER = Integer, DIAG_SIMLN_DIAGSTATUS = Integer, DIAG_ALARM_BELL = Integer, PRIV_APPLETITEM_FDT_LOCKED = Integer,
+        DIAG_STATUS = Array, DIAG_SIMLN_STATE = Array, DIAG_INFO_AVAILABLE = Array, GARBAGE_WRITE = Array,
     }
 
     /// <summary>Kind of an item as the framework reports it, and the registration kinds.</summary>
     public enum DTGSVItemType
     {
         SV_OBJECT = 0, DTG_SV_NUMBER = SV_OBJECT, DtgWritable = SV_OBJECT, Other = SV_OBJECT, SOURCE = SV_OBJECT, Reference = SV_OBJECT, SVITEM_DEVICE = SV_OBJECT, FDT = SV_OBJECT, Implicit = SV_OBJECT,
+        AppletItem = SV_OBJECT, DEVICE = SV_OBJECT, ItemTypeAppletVariable = SV_OBJECT, Global = SV_OBJECT, SVITEM_PARAMETER = SV_OBJECT, Standard = SV_OBJECT, dtgUpdate = SV_OBJECT, CONTROLLABLE = SV_OBJECT, APPLETITEM_PARAMETER = SV_OBJECT, ReadCommandItem = SV_OBJECT,
         Local = 1, DTG_SVITEM_ODMINTERNAL = Local,
-        SV_ENUM = 2,
+        SV_ENUM = 2, Ruleset = SV_ENUM,
         SV_VARIABLE = 3,
+        ApplicationException = SV_OBJECT,
+        VOLATILE = SV_OBJECT, GARBAGE = SV_OBJECT, DTG_SVITEM_GLOBAL = SV_OBJECT, cgcIsNotUsed = SV_OBJECT,
     }
 
     /// <summary>Sequence states and actions. Both state vocabularies of the DTM meet here.</summary>
     public enum Sequence
     {
-        SEQIDLE = 0, SEQUENCE_READY = SEQIDLE,
-        SEQREAD = 1, SEQUENCE_STARTED = SEQREAD,
-        SEQWRITE = 2, SEQUENCE_WAIT_ACTION = SEQWRITE,
-        SEQ_ERR = 3,
-        SEQABORT = 4, Abort = SEQABORT, SEQUENCE_CANCEL = SEQABORT, Cancel = SEQABORT,
-        SEQUENCE_STOPPED = 5, FAIL = SEQUENCE_STOPPED,
+        SEQIDLE = 0, SEQUENCE_READY = SEQIDLE, SeqOk = SEQIDLE, Complete = SEQIDLE, IDLE = SEQIDLE,
+        SEQREAD = 1, SEQUENCE_STARTED = SEQREAD, SeqActive = SEQREAD, Retry = SEQREAD, EXECUTION_STARTED = SEQREAD,
+        SEQWRITE = 2, SEQUENCE_WAIT_ACTION = SEQWRITE, SeqWaitingForResponse = SEQWRITE, Start = SEQWRITE, FORCE_STARTED = SEQWRITE,
+        SEQ_ERR = 3, SeqError = SEQ_ERR, Error = SEQ_ERR,
+        SEQABORT = 4, Abort = SEQABORT, SeqAbort = SEQABORT, SEQUENCE_CANCEL = SEQABORT, Cancel = SEQABORT,
+        SEQUENCE_STOPPED = 5, FAIL = SEQUENCE_STOPPED, SeqCommError = SEQUENCE_STOPPED,
+        /// <summary>The sequence has not run yet.</summary>
+        NotStarted = 6,
+        /// <summary>The channel waits for the view to confirm a request (state), or the view confirms it (action).</summary>
+        SEQCONFIRM = 7, RECEIVED = SEQCONFIRM, CONFIRM = SEQCONFIRM,
+        INPUTCHECK = SEQCONFIRM, PREPARE = SEQWRITE,
     }
 
     /// <summary>State info of a notification: 0 is a notification without a change.</summary>
@@ -63,25 +83,36 @@ namespace DRAVEVIO.DTM500.Library
 
     public enum Severity
     {
-        ERROR = 0, Error = ERROR, HIGH_PRIORITY = ERROR,
-        MINOR = 1, LOW_PRIORITY = MINOR,
+        ERROR = 0, Error = ERROR, HIGH_PRIORITY = ERROR, SV_ERROR = ERROR, TRACE_ERROR = ERROR, Critical = ERROR, CeFatalInformation = ERROR,
+        MINOR = 1, LOW_PRIORITY = MINOR, warning = MINOR, SEVERITY_MINOR = MINOR,
         Info = 2, Information = Info,
-        Debug = 3, DetailedInfo = Debug,
+        Debug = 3, DetailedInfo = Debug, SEVERITY_FLOW = Debug,
+        Exception = ERROR, SV1SevError = ERROR,
+        SEVERE = ERROR, Errortype = ERROR,
     }
 
-    public enum SeverityLevel { Error = 0, Critical = Error, High = Error, Warning = 1, Information = 2 }
+    public enum SeverityLevel { Error = 0, Critical = Error, High = Error, FatalExit = Error, Major_Error = Error, Warning = 1, Information = 2, Debug = 3, DebugInfo = Debug,
+        cgcSevFatalErr = Error }
 
     /// <summary>FDT user roles.</summary>
-    public enum SV4USER { OBSERVER = 0, OPERATOR = 1, MAINTENANCE = 2, CONFIGURATION = 3, ADMINISTRATOR = 4, AUTHORIZED = 5 }
+    public enum SV4USER
+    {
+        OBSERVER = 0, SV4_NONE = OBSERVER, User = OBSERVER,
+        OPERATOR = 1, Operator = OPERATOR, ENM_USER_OPERATOR = OPERATOR,
+        MAINTENANCE = 2, SV4_MAINTENANCE = MAINTENANCE, Maintenance = MAINTENANCE, ENM_USER_MAINTENANCE = MAINTENANCE,
+        CONFIGURATION = 3, ADMINISTRATOR = 4, AUTHORIZED = 5,
+        UserLevel_OPERATOR = OPERATOR, UserLevel_MAINTENANCE = MAINTENANCE, UserLevel_SPECIALIST = CONFIGURATION }
 
     public enum ReadOnlyMode
     {
         HARTReadOnlyModeOff = 0, NORMAL = HARTReadOnlyModeOff,
+        ReadWriteMode = HARTReadOnlyModeOff, None = HARTReadOnlyModeOff, EditStatic = HARTReadOnlyModeOff, HART_RW = HARTReadOnlyModeOff, intReadOnlyDeactive = HARTReadOnlyModeOff,
         HARTReadOnlyModeOn = 1, HART_RD_ONLY = HARTReadOnlyModeOn, On = HARTReadOnlyModeOn,
+        ReadOnly = HARTReadOnlyModeOn, NormalWarnings = HARTReadOnlyModeOn, ReadOnlyHARTMode = HARTReadOnlyModeOn, HART_LIMITED_RW = HARTReadOnlyModeOn, EasyBurstMode = HARTReadOnlyModeOn, intReadOnlyActive = HARTReadOnlyModeOn,
     }
 
-    /// <summary>Value of the &amp;&amp;private&amp;&amp;Connect item.</summary>
-    public enum ConnectState { NOT_CONNECTED = 0, CONNECTED = 1, Online = CONNECTED }
+    /// <summary>Value of the &amp;&amp;private&amp;&amp;Connect item (2 connected, as DiagWirelessData reads it).</summary>
+    public enum ConnectState { NOT_CONNECTED = 0, Disconnected = NOT_CONNECTED, NoConnect = NOT_CONNECTED, CONNECTED = 2, Online = CONNECTED, Connected = CONNECTED }
 
     /// <summary>Bits of a &amp;&amp;Menu_State&amp;&amp; item: 1 enabled, 2 modal.</summary>
     public enum MenuState { READ_ONLY = 1, MODAL = 2 }
@@ -117,6 +148,21 @@ namespace DRAVEVIO.DTM500.Library
         Undefined = 0x01, BufferOverflow = 0x02, Reserved = 0x04, CheckSumErr = 0x08,
         FramingErr = 0x10, OverrunErr = 0x20, Parity = 0x40, ErrorNotIdentified = 0,
     }
+
+    /// <summary>Bits of a notification's state info (besides AppletItemManager's own ones).</summary>
+    public enum AppletItemState { UserHasAccessDeniedRight = 64 }
+
+    /// <summary>Notifications that only enable or disable an item; 0 carries no change.</summary>
+    public enum FlagTypeNew { INFO_NONE = 0, INFO_ENABLE = 128, INFO_DISABLE = 256 }
+
+    /// <summary>State info 0: a notification without a cause.</summary>
+    public enum CallFlags { CallCauseUndefined = 0 }
+
+    /// <summary>Cycle times of cyclic reads, in seconds.</summary>
+    public enum CycleTimeSetting { Cyc_10S = 10 }
+
+    /// <summary>User long of a sequence registration.</summary>
+    public enum ComprehensionLevel { Default = 0 }
 
     /// <summary>Icon beside a text control (shown as nothing by the stand-in).</summary>
     public enum ParameterIcon
@@ -162,9 +208,9 @@ namespace DRAVEVIO.DTM500.Library
     {
         None = 0,
         cgcFailure = 1,
-        cgcMaintenanceRequest = 2,
+        cgcFunctionCheck = 2,
         cgcOutOfSpec = 3,
-        cgcFunctionCheck = 4,
+        cgcMaintenanceRequest = 4,
         cgcOK = 5, ALL_OK = cgcOK, DEV_DIAG_STAT_OK = cgcOK,
     }
 
@@ -176,4 +222,13 @@ namespace DRAVEVIO.DTM500.Library
 
     /// <summary>Data sets of the DTM instance, for the status bar.</summary>
     public enum InstanceDataSet { None = 0, NotPresent = None, TwoDataSets = 2 }
+
+    /// <summary>Bit of a notification's state info: an update the store lost (the stand-in loses none).</summary>
+    public enum NotifyType { SVNTfLostUpdate = 32 }
+
+    /// <summary>Bit of a notification's state info: the value was changed by the notified view itself.</summary>
+    public enum DTGNotifyStateInfo { NSI_VALUE_CHANGED_DTM = AppletItemManager.OwnOrFirstNotify }
+
+    /// <summary>How a view is registered at an item (the cycle time argument): on change only, read from the device once, or by default.</summary>
+    public enum EnRegister { regChanged = 0, regSmart = 1, regDefault = 2 }
 }

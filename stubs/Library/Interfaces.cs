@@ -50,6 +50,7 @@ namespace DRAVEVIO.DTM500.Library
     public interface IAppletItemManager
     {
         ISequence GetISequenceInstance { get; }
+        IDDManager DDManagInst { get; }
         GeneralCodes GetItemHandle(string itemName, out int itemHandle);
         GeneralCodes GetUInt(int itemHandle, ref int value, bool shadow);
         GeneralCodes GetUIntEx(int itemHandle, ref uint value, bool shadow);
@@ -58,11 +59,17 @@ namespace DRAVEVIO.DTM500.Library
         GeneralCodes fncPutValueAsString(int itemHandle, string value);
         GeneralCodes fncGetHartDate(int itemHandle, ref int[] value, bool shadow);
         GeneralCodes fncPutUIntValue(int itemHandle, int value);
+        GeneralCodes fncPutStringValue(int itemHandle, string value);
         GeneralCodes fncRegisterView(IView view);
         GeneralCodes fncStartFormbyRef(ref IView view, string formName);
         void fncUnRegisterView(IView view);
         GeneralCodes fncRegisterViewAtAppletItem(string itemName, bool shadow, int viewHandle, ref int itemHandle, int userLong, int cycleTime);
         void fncUnRegisterViewAtAppletItem(int viewHandle, int itemHandle, bool shadow);
+        void GetItemName(int itemHandle, out string itemName);
+        GeneralCodes fncGetBooleanValue(int itemHandle, ref bool value);
+        GeneralCodes fncGetUIntEx(int itemHandle, ref uint value, bool shadow);
+        GeneralCodes fncGetUIntValueEx(int itemHandle, ref uint value);
+        GeneralCodes fncPutUIntValueEx(int itemHandle, uint value);
     }
 
     /// <summary>Edits the record lists of the device description's sequences.</summary>
@@ -124,6 +131,7 @@ namespace DRAVEVIO.DTM500.Library
         string GetInstallationRoot { get; }
         void CleanUp();
         void DTGErrorMsg(string component, SeverityLevel severity, string message);
+        ICComDlg ComDlg { get; }
         DialogResult DTGMessageBox(string text, MessageBoxButtons buttons, MessageBoxIcon icon, MessageBoxDefaultButton defaultButton, int helpId, string caption, string detail, long timeout);
         DialogResult DTGMessageBox(string text, MessageBoxButtons buttons, MessageBoxIcon icon, MessageBoxDefaultButton defaultButton, int helpId, string caption, string detail, int timeout, bool flag, string extra);
     }
@@ -164,5 +172,22 @@ namespace DRAVEVIO.DTM500.Library
     {
         public RecordStateEventArgs(RecordState state) { State = state; }
         public RecordState State { get; private set; }
+    }
+
+    /// <summary>The device description manager: enumerations of the description.</summary>
+    public interface IDDManager
+    {
+        GeneralCodes GetEnumerationData(string enumName, out string enumString, out Dictionary<int, string> enumData);
+    }
+
+    /// <summary>The framework's common file dialog.</summary>
+    public interface ICComDlg
+    {
+        bool AddExtension { get; set; }
+        string DefaultExt { get; set; }
+        string FileName { get; set; }
+        string Filter { get; set; }
+        string Title { get; set; }
+        int ShowSaveFileDialog();
     }
 }

@@ -18,8 +18,18 @@ namespace DRAVEVIO.DTM500.Library
             GroupHandle = groupHandle;
         }
 
+        /// <summary>An item a view names before registering it with DTGSVItems.Register(DTGSVItem).</summary>
+        public DTGSVItem(string itemName, DataTypeId dataType, int groupHandle, bool shadow)
+        {
+            ItemName = itemName;
+            DataType = dataType;
+            GroupHandle = groupHandle;
+            Shadow = shadow;
+        }
+
+        internal DataTypeId DataType { get; private set; }
         public string ItemName { get; private set; }
-        public int ItemHandle { get; private set; }
+        public int ItemHandle { get; internal set; }
         public int GroupHandle { get; private set; }
         public DTGSVItemType ItemType { get; set; }
         public bool Shadow { get; internal set; }
@@ -78,6 +88,18 @@ namespace DRAVEVIO.DTM500.Library
             if (!_items.TryGetValue(itemName, out svItem))
                 _items[itemName] = svItem = new DTGSVItem(item, groupHandle) { Shadow = shadow };
             return svItem;
+        }
+
+        /// <summary>Registers this view at an item the view made itself; its notifications reach that object.</summary>
+        public bool Register(DTGSVItem svItem)
+        {
+            if (svItem == null || string.IsNullOrEmpty(svItem.ItemName))
+                return false;
+            AppletItem item = Store.Register(svItem.ItemName, ViewHandle, 0, 0);
+            Store.Declare(item, svItem.DataType);
+            svItem.ItemHandle = item.Handle;
+            _items[svItem.ItemName] = svItem;
+            return true;
         }
 
         public void UnRegister(DTGSVItem item) { UnRegister(item, false); }
@@ -146,6 +168,39 @@ namespace DRAVEVIO.DTM500.Library
             PutItemValue("&&private_FDT&&FDT_InvokeId", invokeId);
             PutItemValue("&&private_FDT&&FDT_Operation", "IFdtActiveX::CloseActiveXControlRequest");
             Store.RequestClose(invokeId);
+        }
+
+        /// <summary>Saves the instance data set to the frame's database.</summary>
+        public GeneralCodes SaveToDatabase(string name)
+        {
+            Store.SaveDataset();
+            return GeneralCodes.SUCCESS;
+        }
+
+        /// <summary>Traces each device parameter whose value in the data set differs from the device's.</summary>
+        public void CompareDeviceAndInstanceDataset()
+        {
+            foreach (string name in Store.Description.Items.Keys)
+                if (Store.Device.Holds(name) && !Equals(Store.Get(name, false), Store.Device[name]))
+                    DebugTrace.LogError("DTGSVItems", "Data set and device differ: " + name);
+        }
+
+        /// <summary>A menu of the description: "Sections" (comma list) and "FunctionName"; null if there is none.</summary>
+        public System.Collections.Hashtable GetNormalMenuData(string section)
+        {
+            MenuDescription menu;
+            if (section == null || !Store.Description.Menus.TryGetValue(section.Trim(), out menu))
+                return null;
+            var data = new System.Collections.Hashtable();
+            data["Sections"] = string.Join(",", menu.Sections);
+            data["FunctionName"] = menu.Function;
+            return data;
+        }
+
+        /// <summary>True if the description has a menu of this name (a section that has sections itself).</summary>
+        public bool CheckForMenuItem(string sectionName)
+        {
+            return sectionName != null && Store.Description.Menus.ContainsKey(sectionName.Trim());
         }
 
         /// <summary>A description enumeration as "value=text" pairs separated by ';' (read by DTGHelper).</summary>
@@ -222,6 +277,13 @@ namespace DRAVEVIO.DTM500.Library
                 return null;
             _items.Register(DataTypeId.Integer, identifier, false, userLong, 0, DTGSVItemType.SV_ENUM);
             return _sequences[identifier] = new DTGSequence(_items, identifier);
+        }
+
+        /// <summary>Unregisters the view from the sequence's state item.</summary>
+        public void UnRegisterSequence(string identifier)
+        {
+            if (identifier != null && _sequences.Remove(identifier))
+                _items.UnRegister(_items.GetItemByName(identifier));
         }
 
         public DTGSequence GetSequenceByIdentifier(string identifier)

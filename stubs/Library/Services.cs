@@ -24,7 +24,12 @@ namespace DRAVEVIO.DTM500.Library
         /// <summary>The texts of the message boxes shown so far.</summary>
         public static readonly List<string> Shown = new List<string>();
 
+        /// <summary>File names a test gives instead of a user in a file dialog, taken in order; none left shows a real dialog.</summary>
+        public static readonly Queue<string> FileNames = new Queue<string>();
+
         public IAppletItemManager AppletItemMngRef { get; set; }
+
+        public ICComDlg ComDlg { get { return new ComDlg(); } }
 
         /// <summary>The folder the DTM is installed in (that of the running program).</summary>
         public string GetInstallationRoot { get { return AppDomain.CurrentDomain.BaseDirectory.TrimEnd(Path.DirectorySeparatorChar) + Path.DirectorySeparatorChar; } }
@@ -39,15 +44,54 @@ namespace DRAVEVIO.DTM500.Library
             return MessageBox.Show(text, caption, buttons, icon, defaultButton);
         }
 
-        /// <summary>An error message of a component, shown like any other message box.</summary>
+        /// <summary>An error message of a component, shown like any other message box; debug messages are only traced.</summary>
         public void DTGErrorMsg(string component, SeverityLevel severity, string message)
         {
+            if (severity == SeverityLevel.Debug)
+            {
+                DebugTrace.LogError(component, message);
+                return;
+            }
             DTGMessageBox(message, MessageBoxButtons.OK, severity == SeverityLevel.Error ? MessageBoxIcon.Error : MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1, 0, component, "", 0);
         }
 
         public DialogResult DTGMessageBox(string text, MessageBoxButtons buttons, MessageBoxIcon icon, MessageBoxDefaultButton defaultButton, int helpId, string caption, string detail, int timeout, bool flag, string extra)
         {
             return DTGMessageBox(text, buttons, icon, defaultButton, helpId, caption, detail, timeout);
+        }
+    }
+
+    /// <summary>The framework's print view: on Show it lists the device parameters with the data set's values.</summary>
+    public class DTMPrintView : IView
+    {
+        AppletItemManager _store;
+
+        /// <summary>The text last printed.</summary>
+        public string Printed { get; private set; }
+
+        public ViewResult Destroy() { return ViewResult.SUCCESS; }
+
+        public ViewResult Hide() { return ViewResult.SUCCESS; }
+
+        public ViewResult Show()
+        {
+            if (_store == null)
+                return ViewResult.FAIL;
+            var text = new System.Text.StringBuilder();
+            foreach (string name in _store.Description.Items.Keys)
+                if (_store.Device.Holds(name))
+                    text.AppendLine(name + "\t" + Convert.ToString(_store.Get(name, false), CultureInfo.InvariantCulture));
+            Printed = text.ToString();
+            DebugTrace.LogError("DTMPrintView", Printed);
+            return ViewResult.SUCCESS;
+        }
+
+        public ViewResult NotifyChanged(int lAppletItemHandle, bool bShadowValue, int lStateInfo, int lUserlong) { return ViewResult.SUCCESS; }
+
+        public ViewResult SetAppletItemManagRef(int lViewHandle, IAppletItemManager clsAppletItemManager)
+        {
+            _store = clsAppletItemManager as AppletItemManager;
+            return ViewResult.SUCCESS;
         }
     }
 
@@ -143,5 +187,32 @@ namespace DRAVEVIO.DTM500.Library
         public static readonly List<string> Entries = new List<string>();
 
         public static void Log(IExposed exposed, string message) { Entries.Add(message); }
+    }
+
+    /// <summary>The common file dialog: a WinForms save dialog, or the file name a test queued in Dlg.FileNames.</summary>
+    public class ComDlg : ICComDlg
+    {
+        public bool AddExtension { get; set; }
+        public string DefaultExt { get; set; }
+        public string FileName { get; set; }
+        public string Filter { get; set; }
+        public string Title { get; set; }
+
+        /// <summary>Asks for the file to save to; returns the DialogResult as a number.</summary>
+        public int ShowSaveFileDialog()
+        {
+            Dlg.Shown.Add(Title);
+            if (Dlg.FileNames.Count > 0)
+            {
+                FileName = Dlg.FileNames.Dequeue();
+                return (int)(FileName == null ? DialogResult.Cancel : DialogResult.OK);
+            }
+            using (var dialog = new SaveFileDialog { AddExtension = AddExtension, DefaultExt = DefaultExt, FileName = FileName, Filter = Filter, Title = Title })
+            {
+                DialogResult result = dialog.ShowDialog();
+                FileName = dialog.FileName;
+                return (int)result;
+            }
+        }
     }
 }
