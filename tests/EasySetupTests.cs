@@ -13,29 +13,6 @@ namespace Tests
     {
         const string OutsideLower = "The lower range value is outside the sensor limits.";
 
-        static FrameHost Online()
-        {
-            Dlg.Answers.Clear();
-            Dlg.Shown.Clear();
-            var host = new FrameHost();
-            Assert.True(host.Start());
-            host.Connect();
-            for (int i = 0; i < 100; i++)
-                host.Store.RunPending();
-            return host;
-        }
-
-        static void Pump(FrameHost host, Func<bool> done)
-        {
-            DateTime end = DateTime.Now.AddSeconds(20);
-            while (DateTime.Now < end && !done())
-            {
-                Application.DoEvents();
-                host.Store.RunPending();
-                System.Threading.Thread.Sleep(1);
-            }
-        }
-
         /// <summary>Opens a page as the wizard does and lets the easy-setup upload finish.</summary>
         static Control Open(FrameHost host, string name)
         {
@@ -74,26 +51,30 @@ namespace Tests
         [Fact]
         public void LevelWithoutCalculationIsWrittenOnNextAndResetsTheBias()
         {
-            var host = Online();
+            var host = TestFrame.Online();
             host.Device["pdpBias_value"] = 1.5;
             host.Device["pdpScaleIn_hiLim"] = 250.0;
             Control page = Open(host, "MeasuringTask");
             Assert.Equal(250, Number(Shown(page, "txtUpperRangeValue")), 1e-4);
             Type(host, "pdpScaleIn_loLim", -100.0);
             Type(host, "pdpScaleIn_hiLim", 300.0);
-            Type(host, "pdpCommunicationScaleOut_unit", 57);
+            Type(host, "pdpCommunicationScaleOut_unit", 253);
+            Type(host, "pdpCommunicationScaleOutFreeUnitText", "m3");
             Type(host, "pdpCommunicationScaleOut_hiLim", 80.0);
             Assert.Equal(400, Number(Shown(page, "txt26Span")), 1e-4);
+            Assert.True(page.Controls.Find("txtCustomUnit", true)[0].Enabled);
+            Assert.Equal("m3", host.Store.Get("pdpCommunicationScaleOutFreeUnitText_Display", false));
 
             int next;
             Assert.True(host.NextInEasySetup(page, "MeasuringTask", out next));
-            Pump(host, () => 0.0.Equals(host.Device["pdpBias_value"]));
+            TestFrame.Pump(host, () => 0.0.Equals(host.Device["pdpBias_value"]));
 
             Assert.Equal(12, next);
             Assert.Empty(Dlg.Shown);
             Assert.Equal(-100.0, host.Device["pdpScaleIn_loLim"]);
             Assert.Equal(300.0, host.Device["pdpScaleIn_hiLim"]);
-            Assert.Equal(57, host.Device["pdpCommunicationScaleOut_unit"]);
+            Assert.Equal(253, host.Device["pdpCommunicationScaleOut_unit"]);
+            Assert.Equal("m3", host.Device["pdpCommunicationScaleOutFreeUnitText"]);
             Assert.Equal(80.0, host.Device["pdpCommunicationScaleOut_hiLim"]);
             Assert.Equal(0.0, host.Device["pdpBias_value"]);
             host.CloseView(page);
@@ -102,7 +83,7 @@ namespace Tests
         [Fact]
         public void SteamDrumLevelShowsTheComputedRangeAndWritesBothValues()
         {
-            var host = Online();
+            var host = TestFrame.Online();
             Control page = Open(host, "MeasuringTaskStep6");
             SteamDrum(host);
 
@@ -113,7 +94,7 @@ namespace Tests
 
             int next;
             Assert.True(host.NextInEasySetup(page, "MeasuringTaskStep6", out next));
-            Pump(host, () => host.Store.RunningSequence == null && Equals(host.Device["pdpScaleIn_hiLim"], host.Store.Get("pdpScaleIn_hiLim", false)));
+            TestFrame.Pump(host, () => host.Store.RunningSequence == null && Equals(host.Device["pdpScaleIn_hiLim"], host.Store.Get("pdpScaleIn_hiLim", false)));
 
             Assert.Equal(12, next);
             Assert.Equal(SteamLrv, (double)host.Device["pdpScaleIn_loLim"], 1e-3);
@@ -124,7 +105,7 @@ namespace Tests
         [Fact]
         public void ValueOutsideTheSensorRangeStaysOnThePage()
         {
-            var host = Online();
+            var host = TestFrame.Online();
             Control page = Open(host, "MeasuringTask");
             Type(host, "pdpScaleIn_loLim", -500.0);
             Dlg.Answers.Enqueue(DialogResult.OK);
@@ -158,7 +139,7 @@ namespace Tests
         [InlineData(LevelCalculationType.SteamDrumLevelMeasurement, -92.67284, 92.67284)]
         public void EachCalculationTypeGivesItsRange(LevelCalculationType type, double lrv, double urv)
         {
-            var host = Online();
+            var host = TestFrame.Online();
             Type(host, "Height", 1.0);
             Type(host, "LowerLevel", 0.0);
             Type(host, "UpperLevel", 2.0);
@@ -173,7 +154,7 @@ namespace Tests
         [Fact]
         public void InputsInOtherUnitsGiveTheSameRange()
         {
-            var host = Online();
+            var host = TestFrame.Online();
             var view = (IAlwaysView)host.AlwaysView;
             SteamDrum(host);
             Type(host, "DensityUnit", 91);
@@ -208,7 +189,7 @@ namespace Tests
         [InlineData(400, -400, "")]
         public void TypedRangeIsValidatedAgainstSensorLimitsAndSpan(double lrv, double urv, string message)
         {
-            var host = Online();
+            var host = TestFrame.Online();
             Type(host, "pdpScaleIn_loLim", lrv);
             Type(host, "pdpScaleIn_hiLim", urv);
 
@@ -218,7 +199,7 @@ namespace Tests
         [Fact]
         public void LevelTypesValidateTheComputedRangeInTheCurrentUnit()
         {
-            var host = Online();
+            var host = TestFrame.Online();
             var view = (IAlwaysView)host.AlwaysView;
             Type(host, "pdpScaleIn_loLim", -500.0);
             Type(host, "LowerRangeTemp", -100.0);
