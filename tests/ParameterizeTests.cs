@@ -58,6 +58,43 @@ namespace Tests
             Call(view, "ParameterizeTreeNodeMouseUp", view, new RadTreeViewMouseEventArgs(node, new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0)));
         }
 
+        /// <summary>The page's pending edits go To device; then a value changed in the device comes back with From device.</summary>
+        void ToDeviceAndBack(string item, double edited, double inDevice)
+        {
+            Call(_view, "DTGHeaderBar1ToDeviceButtonClick", null, EventArgs.Empty);
+            TestFrame.Pump(_host, () => edited == Convert.ToDouble(_host.Device[item]));
+            Assert.Equal(edited, Convert.ToDouble(_host.Device[item]));
+
+            _host.Device[item] = _host.Device[item] is int ? (object)(int)inDevice : inDevice;
+            Call(_view, "DTGHeaderBar1FromDeviceClick", null, EventArgs.Empty);
+            TestFrame.Pump(_host, () => inDevice == Convert.ToDouble(_host.Store.Get(item, false)));
+            Assert.Equal(inDevice, Convert.ToDouble(_host.Store.Get(item, false)));
+        }
+
+        /// <summary>Shows the page of the tree node and returns it.</summary>
+        Control Page(string node, string field)
+        {
+            ClickNode(_view, Node(_view, node));
+            return Field<Control>(_view, field);
+        }
+
+        /// <summary>Types a value into a text box of a page and leaves it.</summary>
+        static void Type(Control page, string box, string text)
+        {
+            var control = Field<DTGLabelTextUnit>(page, box);
+            control.Text = text;
+            control.CommitParameterChange();
+        }
+
+        /// <summary>Picks an entry by its text in a combo box of a page.</summary>
+        static DTGLblCmbUnit Pick(Control page, string combo, string text)
+        {
+            var control = Field<DTGLblCmbUnit>(page, combo);
+            control.SelectedItem = text;
+            Assert.Equal(text, control.Text);
+            return control;
+        }
+
         [Fact]
         public void OpensWithTheTreeOfPagesAndTheOverview()
         {
@@ -69,6 +106,8 @@ namespace Tests
             Assert.Equal(new[] { "Overview", "General", "Sensor setup", "Sensor material", "Remote seal", "Differential pressure", "Static pressure", "Current output", "Display", "Variable assignment" },
                 root.Nodes.Cast<RadTreeNode>().Select(n => n.Text).ToArray());
             Assert.True(Field<Control>(view, "overview").Visible);
+            // Without remote seals (code 0) their node is hidden.
+            Assert.False(Node(view, "Remote seal").Visible);
         }
 
         [Fact]
@@ -118,6 +157,142 @@ namespace Tests
             Call(view, "DTGHeaderBar1FromDeviceClick", null, EventArgs.Empty);
             TestFrame.Pump(host, () => "PT-777".Equals(host.Store.Get("tag", false)));
             Assert.Equal("PT-777", host.Store.Get("tag", false));
+        }
+
+        [Fact]
+        public void SensorSetupDampingGoesToTheDeviceAndFromDeviceReadsItBack()
+        {
+            Open(TestFrame.Online());
+            Control page = Page("Sensor setup", "sensorSetup");
+
+            Type(page, "txtDamping", "2.5");
+            ToDeviceAndBack("pdpDamping", 2.5, 8);
+
+            Assert.Equal("8.00", Field<DTGLabelTextUnit>(page, "txtDamping").Text);
+        }
+
+        [Fact]
+        public void SensorMaterialDiaphragmGoesToTheDeviceAndFromDeviceReadsItBack()
+        {
+            Open(TestFrame.Online());
+            Control page = Page("Sensor material", "sensorMaterial");
+
+            DTGLblCmbUnit diaphragm = Pick(page, "cboDiaphragmMaterial", "Tantalum");
+            ToDeviceAndBack("isolatingDiaphragmMaterial", 4, 2);
+
+            Assert.Equal("Hastelloy C-276", diaphragm.Text);
+        }
+
+        [Fact]
+        public void RemoteSealTypeGoesToTheDeviceAndFromDeviceReadsItBack()
+        {
+            var host = TestFrame.Online();
+            host.Device["remoteSealNumber"] = 4;
+            host.Store.Put("remoteSealNumber", 4);
+            Open(host);
+            Control page = Page("Remote seal", "remoteSeals");
+
+            DTGLblCmbUnit type = Pick(page, "cboRemoteSealType", "Sanitary");
+            ToDeviceAndBack("remoteSealType", 4, 3);
+
+            Assert.Equal("Threaded", type.Text);
+        }
+
+        [Fact]
+        public void CurrentOutputAlarmCurrentGoesToTheDeviceAndFromDeviceReadsItBack()
+        {
+            Open(TestFrame.Online());
+            Control page = Page("Current output", "current_Output");
+
+            Type(page, "txtHighAlarm", "22");
+            ToDeviceAndBack("alarmHighValue", 22, 21.5);
+
+            Assert.Equal(21.5, double.Parse(Field<DTGLabelTextUnit>(page, "txtHighAlarm").Text, System.Globalization.CultureInfo.InvariantCulture));
+        }
+
+        [Fact]
+        public void DisplayLineOneViewGoesToTheDeviceAndFromDeviceReadsItBack()
+        {
+            Open(TestFrame.Online());
+            Control page = Page("Display", "display");
+
+            DTGLblCmbUnit line1 = Pick(page, "cboLine1View", "Output in mA");
+            ToDeviceAndBack("mainOperatorView_1_1", 2, 3);
+
+            Assert.Equal("Sensor temperature", line1.Text);
+        }
+
+        [Fact]
+        public void HartMappingSecondaryVariableGoesToTheDeviceAndFromDeviceReadsItBack()
+        {
+            Open(TestFrame.Online());
+            Control page = Page("Variable assignment", "hartMapping");
+
+            DTGLblCmbUnit secondary = Pick(page, "cboSecValueMapping", "Output in mA");
+            ToDeviceAndBack("secondaryValueMapping", 5, 2);
+
+            Assert.Equal("Sensor temperature", secondary.Text);
+        }
+
+        [Fact]
+        public void FailSafeTypeLastValueHidesTheFailSafeLevelWhileConnected()
+        {
+            var host = TestFrame.Online();
+            host.Store.Put("currentOutFailSafeType", 1);
+            Open(host);
+            Control page = Page("Current output", "current_Output");
+            Assert.False(Field<Control>(page, "cboFailSafe").Visible);
+
+            host.Disconnect();
+            TestFrame.Pump(host, () => false == host.Store.RunPending());
+            page = Page("Current output", "current_Output");
+            Assert.True(Field<Control>(page, "cboFailSafe").Visible);
+        }
+
+        [Fact]
+        public void RemoteSealsShowTheRemoteSealNodeAndTakeOverTheFillingFluid()
+        {
+            var host = TestFrame.Online();
+            host.Store.Put("remoteSealNumber", 4);
+            Open(host);
+
+            Assert.True(Node(_view, "Remote seal").Visible);
+            Assert.True(Field<Control>(Page("Remote seal", "remoteSeals"), "cboRemoteSealType").Visible);
+            Assert.False(Field<Control>(Page("Sensor material", "sensorMaterial"), "grpFillingFluid").Visible);
+        }
+
+        [Fact]
+        public void FdtLockWithholdsToDeviceSavingOkApplyAndTheDisplaysCustomUnit()
+        {
+            var host = TestFrame.Online();
+            host.Store.Put("mainOperatorView_1_1", 9);
+            host.Store.Put("primaryValueHmiScaleOut_unit", 253);
+            Open(host);
+            var header = Field<DTGHeaderBar>(_view, "dtgHeaderBar1");
+            Assert.True(Field<Control>(Page("Display", "display"), "txtCustomUnit").Enabled);
+
+            host.Lock(true);
+            TestFrame.Pump(host, () => false == host.Store.RunPending());
+
+            Assert.False(header.EnableToDeviceButton);
+            Assert.False(header.SaveToDatabaseToolStripMenuItem.Enabled);
+            var buttons = Field<DTGButtonControl>(_view, "dtgButtonControl1");
+            Assert.False(buttons.ShowButton1);
+            Assert.False(buttons.ShowButton3);
+            Assert.False(Field<Control>(Page("Display", "display"), "txtCustomUnit").Enabled);
+        }
+
+        [Fact]
+        public void HartMappingShowsThePrimaryVariableReadOnlyAndOffersOnlyTheModulesVariables()
+        {
+            Open(TestFrame.Online());
+            Control page = Page("Variable assignment", "hartMapping");
+
+            Assert.False(Field<DTGLblCmbUnit>(page, "cboHARTPV").Editable && Field<Control>(page, "cboHARTPV").Enabled);
+            var secondary = Field<DTGLblCmbUnit>(page, "cboSecValueMapping");
+            Assert.Equal("Output in %", secondary.Text);
+            secondary.SelectedItem = "Static pressure";
+            Assert.NotEqual("Static pressure", secondary.Text);
         }
 
         [Fact]

@@ -279,7 +279,7 @@ namespace DORVATO
             // SV4_NONE allows nothing but Close: print, save and all device buttons are off.
             // SV4_MAINTENANCE may select the device and read from it, but may not write or save.
             // Any other level keeps the first-pass values and, when connected and not read-only,
-            // turns all three device buttons on.
+            // turns the device buttons on (To Device only while the DTM is not locked).
             switch (_objAlwaysView.UserLevel)
             {
                 case SV4USER.SV4_NONE:
@@ -310,7 +310,7 @@ namespace DORVATO
                     if (!blnReadOnly && _objAlwaysView.IsConnected)
                     {
                         dtgHeaderBar1.EnableButtonDevice = true;
-                        dtgHeaderBar1.EnableToDeviceButton = true;
+                        dtgHeaderBar1.EnableToDeviceButton = !_blnFdtLocked;
                         dtgHeaderBar1.EnableFromDeviceButton = true;
                     }
                     break;

@@ -137,6 +137,13 @@ namespace Frame
             Log("Disconnected");
         }
 
+        /// <summary>Locks or unlocks the DTM's data set, as a frame does for another user's session: the framework's lock item changes.</summary>
+        public void Lock(bool locked)
+        {
+            Store.Put("&&private_Fdt&&Locked", locked);
+            Log(locked ? "Locked" : "Unlocked");
+        }
+
         /// <summary>Opens a view as a frame does: an ActiveX view through Init, an IView page through the store.</summary>
         public Control OpenView(string name)
         {

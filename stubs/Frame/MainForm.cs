@@ -42,6 +42,8 @@ namespace Frame
             AddCommand("Upload", _host.Upload);
             AddCommand("Download", _host.Download);
             AddCommand("Abort", _host.Abort);
+            AddCommand("Lock", () => _host.Lock(true));
+            AddCommand("Unlock", () => _host.Lock(false));
             AddCommand("Device status", () => _host.OnlineDeviceStatus());
             AddCommand("Verify dataset", () => _host.VerifyDataset());
             AddCommand("Compare dataset", () => _host.CompareDataset());
