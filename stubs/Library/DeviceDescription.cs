@@ -24,6 +24,10 @@ namespace DRAVEVIO.DTM500.Library
         public List<string> Items = new List<string>();
         /// <summary>Items the device sets back to their default when it executes the command.</summary>
         public List<string> Resets = new List<string>();
+        /// <summary>"target=source": the device sets the target to its own value of the source (e.g. a range value to the applied pressure).</summary>
+        public List<string> Takes = new List<string>();
+        /// <summary>"target=a-b": the device adds a minus b to the target (e.g. a bias by a desired value and the measured one).</summary>
+        public List<string> Adds = new List<string>();
     }
 
     /// <summary>A menu: its sections (pages or menus) and the function that shows it.</summary>
@@ -65,6 +69,8 @@ namespace DRAVEVIO.DTM500.Library
                 int.TryParse(e.GetAttribute("command"), NumberStyles.Integer, CultureInfo.InvariantCulture, out rec.Command);
                 rec.Items.AddRange(Split(e.GetAttribute("items")));
                 rec.Resets.AddRange(Split(e.GetAttribute("resets")));
+                rec.Takes.AddRange(Split(e.GetAttribute("takes")));
+                rec.Adds.AddRange(Split(e.GetAttribute("adds")));
                 dd.Records[rec.Name] = rec;
             }
             foreach (XmlElement e in doc.SelectNodes("//Sequence"))

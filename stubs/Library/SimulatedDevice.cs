@@ -1,6 +1,7 @@
 // Stand-in for the HART device: holds the parameter values (from the device description's
 // defaults), answers read records with them and stores written ones; a command that resets items
-// sets them back to their defaults. It can be told to answer a record with a given response code
+// sets them back to their defaults, one that acts on the measured values adds to or sets items from
+// other values it holds. It can be told to answer a record with a given response code
 // (busy, delayed response, errors).
 using System;
 using System.Collections.Generic;
@@ -74,8 +75,14 @@ namespace DRAVEVIO.DTM500.Library
                 }
                 foreach (string name in record.Resets)
                     _values[name] = DeviceDescription.Parse(_description.Items[name].Type, _description.Items[name].Default);
+                foreach (string[] rule in record.Adds.Select(r => r.Split('=', '-')))
+                    _values[rule[0]] = Number(rule[0]) + Number(rule[1]) - Number(rule[2]);
+                foreach (string[] rule in record.Takes.Select(r => r.Split('=')))
+                    _values[rule[0]] = Number(rule[1]);
             }
             return new[] { record.Command, code, Status };
         }
+
+        double Number(string name) { return Convert.ToDouble(this[name], System.Globalization.CultureInfo.InvariantCulture); }
     }
 }
