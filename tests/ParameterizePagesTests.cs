@@ -149,6 +149,118 @@ namespace Tests
             Assert.True(StoreHas("pdpScaleIn_loLim", 100));
         }
 
+        [Fact]
+        public void StaticPressureRangeByValueInputAndBiasGoToTheDevice()
+        {
+            var host = TestFrame.Online();
+            Control sp = Page(host, "Static pressure", "Process variable", "staticPressure_ProcessVariable");
+
+            Type(sp, "txtLowerRangeValue", "10");
+            Type(sp, "txtUpperRangeValue", "150");
+            ToDevice();
+            Until(() => DeviceHas("staticPressureScaleIn_hiLim", 150));
+            Type(sp, "txtNewPV", "52");
+            Call(sp, "BtnExecute1Click1", null, EventArgs.Empty);
+            Until(() => DeviceHas("staticPressureBias_value", 2));
+
+            Assert.True(DeviceHas("staticPressureScaleIn_loLim", 10));
+            Assert.True(DeviceHas("staticPressureScaleIn_hiLim", 150));
+            Assert.True(DeviceHas("setStaticPressureValueToInputValue_value", 52));
+            Assert.True(DeviceHas("staticPressureBias_value", 2));
+        }
+
+        [Fact]
+        public void OutputScalingWithACustomUnitGoesToTheDevice()
+        {
+            var host = TestFrame.Online();
+            Control output = Page(host, "Differential pressure", "Output", "output");
+
+            Field<DTGLblCmbUnit>(output, "cboUnit").Text = "Custom unit";
+            Settle();
+            Assert.True(Field<Control>(output, "txtCustomUnit").Enabled);
+            Type(output, "txtCustomUnit", "kg/h");
+            Type(output, "txtLowerWarningLimit", "5");
+            Type(output, "txtAlarmHysteresis", "250");
+            ToDevice();
+            Until(() => "kg/h".Equals(host.Device["pdpCommunicationScaleOutFreeUnitText"]));
+
+            Assert.Equal(253, Convert.ToInt32(host.Device["pdpCommunicationScaleOut_unit"]));
+            Assert.Equal("kg/h", host.Device["pdpCommunicationScaleOutFreeUnitText"]);
+            Assert.True(DeviceHas("pdpCommunicationScaleOut_loLim", 5));
+            Assert.True(DeviceHas("pdpCommunicationScaleOut_hiLim", 250));
+        }
+
+        [Fact]
+        public void StaticPressureOutputGoesToTheDevice()
+        {
+            var host = TestFrame.Online();
+            Control output = Page(host, "Static pressure", "Output", "staticPressure_Output");
+
+            Field<DTGLblCmbUnit>(output, "cboUnit").Text = "psi";
+            Type(output, "txtLowerWarningLimit", "2");
+            Type(output, "txtAlarmHysteresis", "120");
+            Type(output, "txtDamping", "3");
+            ToDevice();
+            Until(() => 6.Equals(Convert.ToInt32(host.Device["staticPressureCommunicationScaleOut_unit"])));
+
+            Assert.Equal(6, Convert.ToInt32(host.Device["staticPressureCommunicationScaleOut_unit"]));
+            Assert.True(DeviceHas("staticPressureCommunicationScaleOut_loLim", 2));
+            Assert.True(DeviceHas("staticPressureCommunicationScaleOut_hiLim", 120));
+            Assert.True(DeviceHas("staticPressureDamping", 3));
+        }
+
+        [Fact]
+        public void TransferFunctionSquareRootThenLinearGoToTheDevice()
+        {
+            var host = TestFrame.Online();
+            Control tf = Page(host, "Differential pressure", "Transfer function", "transferFunction");
+            var type = Field<DTGLblCmbUnit>(tf, "dtgLblCmbUnit1");
+
+            type.Text = "Square root";
+            Settle();
+            Assert.True(Field<Control>(tf, "grpsqrtSetting").Visible);
+            Type(tf, "txtLowerAlarmLimit", "10");
+            ToDevice();
+            Until(() => DeviceHas("cutOffPoint", 10));
+            Assert.Equal(1, Convert.ToInt32(host.Device["pdpCommunicationTransferFunction"]));
+
+            type.Text = "Linear";
+            Settle();
+            ToDevice();
+            Until(() => 0.Equals(Convert.ToInt32(host.Device["pdpCommunicationTransferFunction"])));
+            Assert.Equal(0, Convert.ToInt32(host.Device["pdpCommunicationTransferFunction"]));
+            Assert.False(Field<Control>(tf, "grpsqrtSetting").Visible);
+        }
+
+        [Fact]
+        public void UserCurvePointsAreWrittenToAndReadFromTheDevice()
+        {
+            var host = TestFrame.Online();
+            Control tf = Page(host, "Differential pressure", "Transfer function", "transferFunction");
+            Field<DTGLblCmbUnit>(tf, "dtgLblCmbUnit1").Text = "Custom table (22 points)";
+            Settle();
+            var curve = Field<DTGUserCurveNew>(tf, "userCurve");
+            Assert.True(curve.VisibleReadWriteCmdItems);
+
+            curve.DisplayUserCurve(new[] { new double[] { 0, 20, 50, 100 }, new double[] { 0, 10, 40, 100 } });
+            Call(tf, "UserCurveWriteUserCurve", null, EventArgs.Empty);
+            Until(() => 2.Equals(host.Device["tableOperationalCode"]) && host.Store.RunningSequence == null);
+            Assert.True(DeviceHas("tableXValue_01", 0.2) && DeviceHas("tableYValue_01", 0.1));
+            Assert.True(DeviceHas("tableXValue_02", 0.5) && DeviceHas("tableYValue_02", 0.4));
+            // The point (100, 100) ends the table: it and every later entry go as the float maximum.
+            Assert.Equal(float.MaxValue, (float)Number(host.Device["tableXValue_03"]));
+
+            host.Device["tableXValue_03"] = 1.0;
+            host.Device["tableYValue_03"] = 1.0;
+            host.Device["tableYValue_02"] = 0.45;
+            Call(tf, "UserCurveReadUserCurve", null, EventArgs.Empty);
+            Until(() => Math.Abs(curve.GetYPoint(2) - 45) < 1e-3);
+
+            Assert.Equal(new float[] { 0, 20, 50, 100 }, Enumerable.Range(0, 4).Select(i => (float)Math.Round(curve.GetXPoint(i), 3)).ToArray());
+            Assert.Equal(new float[] { 0, 10, 45, 100 }, Enumerable.Range(0, 4).Select(i => (float)Math.Round(curve.GetYPoint(i), 3)).ToArray());
+            Assert.False(host.AlwaysView.CommunicationActive);
+        }
+
         #endregion
     }
 }

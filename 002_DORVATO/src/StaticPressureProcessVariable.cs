@@ -380,15 +380,15 @@ namespace DORVATO
             {
                 switch (e.SeqState)
                 {
-                    case Sequence.Start:
-                    case Sequence.Retry:
+                    case Sequence.Error:
+                    case Sequence.Abort:
                         {
                             _objSetLowerRangeValue.DOAction(Sequence.Start);
                             break;
                         }
 
                     case Sequence.Complete:
-                        // Only a completion seen after an earlier Error or Abort (which sets the
+                        // Only a completion seen after the write ran (Start or Retry sets the
                         // flag) unregisters the sequence and starts the read-back.
                         if (_blnSetLrv)
                         {
@@ -417,9 +417,9 @@ namespace DORVATO
                         }
 
                         break;
-                    case Sequence.Error:
-                    case Sequence.Abort:
-                        // Error and Abort only raise the flag. No retry is issued here.
+                    case Sequence.Start:
+                    case Sequence.Retry:
+                        // Start and Retry only raise the flag.
                         _blnSetLrv = true;
                         break;
                     default:
@@ -450,8 +450,8 @@ namespace DORVATO
             {
                 switch (e.SeqState)
                 {
-                    case Sequence.Start:
-                    case Sequence.Retry:
+                    case Sequence.Error:
+                    case Sequence.Abort:
                         {
                             _objReadLRVURV.DOAction(Sequence.Start);
                             break;
@@ -479,8 +479,8 @@ namespace DORVATO
                             _objSequenceManager.UnRegisterSequence(_objReadLRVURV.Identifier);
                         }
                         break;
-                    case Sequence.Error:
-                    case Sequence.Abort:
+                    case Sequence.Start:
+                    case Sequence.Retry:
                         _blnReadLRVURV = true;
                         break;
                     default:
@@ -532,16 +532,16 @@ namespace DORVATO
             {
                 switch (e.SeqState)
                 {
-                    case Sequence.Start:
-                    case Sequence.Retry:
+                    case Sequence.Error:
+                    case Sequence.Abort:
                         {
                             _objSetUpperRangeValue.DOAction(Sequence.Start);
                             break;
                         }
 
                     case Sequence.Complete:
-                        // This mirrors the lower range handling: only a completion following an
-                        // Error or Abort moves on to the read-back.
+                        // This mirrors the lower range handling: only a completion following
+                        // Start or Retry moves on to the read-back.
                         if (_blnSetUrv)
                         {
                             _blnSetUrv = false;
@@ -564,8 +564,8 @@ namespace DORVATO
                         }
 
                         break;
-                    case Sequence.Error:
-                    case Sequence.Abort:
+                    case Sequence.Start:
+                    case Sequence.Retry:
                         _blnSetUrv = true;
                         break;
                     default:
@@ -748,15 +748,15 @@ namespace DORVATO
             {
                 switch (e.SeqState)
                 {
-                    case Sequence.Start:
-                    case Sequence.Retry:
+                    case Sequence.Error:
+                    case Sequence.Abort:
                         {
                             _objParallelShift.DOAction(Sequence.Start);
                             break;
                         }
 
                     case Sequence.Complete:
-                        // A completion after an earlier Error or Abort unregisters the shift and
+                        // A completion after Start or Retry unregisters the shift and
                         // refreshes the range values through the shared read-back.
                         if (_blnParallelShift)
                         {
@@ -781,8 +781,8 @@ namespace DORVATO
                         }
 
                         break;
-                    case Sequence.Error:
-                    case Sequence.Abort:
+                    case Sequence.Start:
+                    case Sequence.Retry:
                         _blnParallelShift = true;
                         break;
                     default:
