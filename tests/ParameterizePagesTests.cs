@@ -117,6 +117,7 @@ namespace Tests
 
             Assert.True(DeviceHas("setPdpValueToInputValue_value", 205));
             Assert.True(StoreHas("pdpBias_value", 5));
+            Assert.Equal(5.0, double.Parse(Field<DTGLabelTextUnit>(pv, "txtBiasValue").Text));
         }
 
         [Fact]
@@ -259,6 +260,113 @@ namespace Tests
             Assert.Equal(new float[] { 0, 20, 50, 100 }, Enumerable.Range(0, 4).Select(i => (float)Math.Round(curve.GetXPoint(i), 3)).ToArray());
             Assert.Equal(new float[] { 0, 10, 45, 100 }, Enumerable.Range(0, 4).Select(i => (float)Math.Round(curve.GetYPoint(i), 3)).ToArray());
             Assert.False(host.AlwaysView.CommunicationActive);
+        }
+
+        #endregion
+
+        #region Rules and sequence states
+
+        [Fact]
+        public void StaticPressureCleanRangeWriteIsReadBack()
+        {
+            var host = TestFrame.Online();
+            host.Store.Put("primaryValueMapping", 1.0);
+            Control sp = Page(host, "Static pressure", "Process variable", "staticPressure_ProcessVariable");
+            Field<RadioButton>(sp, "radioProcessPressureTransfer").Checked = true;
+            Assert.True(Field<Control>(sp, "btnSetLowerRangeValue").Enabled);
+
+            // The static pressure range the device holds after the write is what the page shows then.
+            host.Device["staticPressureScaleIn_loLim"] = 30.0;
+            Call(sp, "BtnSetLowerRangeValueClick", null, EventArgs.Empty);
+            Until(() => StoreHas("staticPressureScaleIn_loLim", 30) && !host.AlwaysView.CommunicationActive);
+
+            Assert.True(StoreHas("staticPressureScaleIn_loLim", 30));
+            Assert.False(host.AlwaysView.CommunicationActive);
+        }
+
+        [Fact]
+        public void FailedRangeWriteIsAbortedWithoutReadBack()
+        {
+            var host = TestFrame.Online();
+            Control pv = Page(host, "Differential pressure", "Process variable", "processVariable");
+            host.Device.AnswerWith("HART_CMD_037_W", 9);
+            host.Device["pdpScaleIn_hiLim"] = 333.0;
+            Dlg.Answers.Enqueue(DialogResult.Abort);
+
+            Call(pv, "BtnSetLowerRangeValueClick", null, EventArgs.Empty);
+            Until(() => Dlg.Shown.Count > 0 && host.Store.RunningSequence == null);
+            Settle();
+
+            Assert.NotEmpty(Dlg.Shown);
+            Assert.True(StoreHas("pdpScaleIn_hiLim", 400));
+            Assert.True(DeviceHas("pdpScaleIn_loLim", 0));
+        }
+
+        [Fact]
+        public void HartReadOnlyModeHidesBiasShiftAndOutputScaling()
+        {
+            var host = TestFrame.Online();
+            Control pv = Page(host, "Differential pressure", "Process variable", "processVariable");
+
+            host.Store.Put("HART_READ_ONLY_MODE", 1);
+            Settle();
+
+            Assert.False(Field<Control>(pv, "grpPVBias").Visible);
+            Assert.False(Field<Control>(pv, "grpParallelShift").Visible);
+            RadTreeNode processVariable = Field<RadTreeView>(_view, "parameterizeTree").Nodes[0].Nodes["Differential pressure"].Nodes[0];
+            Assert.True(processVariable.Nodes.Cast<RadTreeNode>().All(n => !n.Visible));
+            Assert.False(Field<Control>(Field<Control>(_view, "output"), "grpOutputParameter").Visible);
+        }
+
+        [Fact]
+        public void StaticPressureMappingTurnsOffTheDifferentialPressureShiftAndTransfer()
+        {
+            var host = TestFrame.Online();
+            Control pv = Page(host, "Differential pressure", "Process variable", "processVariable");
+            Assert.True(Field<Control>(pv, "grpParallelShift").Enabled);
+
+            host.Store.Put("primaryValueMapping", 1.0);
+            Settle();
+
+            Assert.False(Field<Control>(pv, "txtOutput_Percent").Visible);
+            Assert.False(Field<Control>(pv, "grpParallelShift").Enabled);
+            Assert.False(Field<Control>(pv, "radioProcessPressureTransfer").Enabled);
+        }
+
+        [Fact]
+        public void SquareRootTypesSetTheLowestLinearizationPoint()
+        {
+            var host = TestFrame.Online();
+            Control tf = Page(host, "Differential pressure", "Transfer function", "transferFunction");
+            var type = Field<DTGLblCmbUnit>(tf, "dtgLblCmbUnit1");
+
+            type.Text = "Square root (linear below)";
+            Settle();
+            Assert.Equal(5.0, Number(host.Store.Get("&&CurrentLimitMin&&linearizationPoint", false)));
+            type.Text = "Square root";
+            Settle();
+            Assert.Equal(0.0, Number(host.Store.Get("&&CurrentLimitMin&&linearizationPoint", false)));
+            Assert.False(Field<DTGUserCurveNew>(tf, "userCurve").VisibleReadWriteCmdItems);
+        }
+
+        [Fact]
+        public void CustomUnitIsShownBesideTheRangeValues()
+        {
+            var host = TestFrame.Online();
+            Control output = Page(host, "Differential pressure", "Output", "output");
+
+            Field<DTGLblCmbUnit>(output, "cboUnit").Text = "Custom unit";
+            Settle();
+            Type(output, "txtCustomUnit", "kg/h");
+            Call(output, "ApplyRules");
+
+            Assert.Equal("kg/h", host.Store.Get("pdpCommunicationScaleOutFreeUnitText_Display", false));
+            Assert.True(Field<Control>(output, "txtAlarmHysteresis").Visible);
+            Assert.False(Field<Control>(output, "txtAlarmHysteresis_Unit").Visible);
+            Field<DTGLblCmbUnit>(output, "cboUnit").Text = "bar";
+            Settle();
+            Assert.Equal("bar", host.Store.Get("pdpCommunicationScaleOutFreeUnitText_Display", false));
+            Assert.False(Field<Control>(output, "txtCustomUnit").Enabled);
         }
 
         #endregion

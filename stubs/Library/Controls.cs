@@ -363,6 +363,8 @@ namespace DRAVEVIO.DTM500.Library
             }
             RegisterStatusUnit = _binding.IsItem(ObjectNameUnit) && _binding.Bind(ObjectNameUnit, CycleTimeUnit);
             RefreshResourceString();
+            // Text set before registration (the designer's Lines) is no user edit: the item's value is shown.
+            _typed = false;
             ShowText();
             ShowUnit();
             return GeneralCodes.SUCCESS;
