@@ -59,6 +59,9 @@ namespace Tests
             box.CommitParameterChange();
         }
 
+        /// <summary>The curve type the user picks in the user curve control.</summary>
+        static DTGLblCmbUnit CurveType(Control tf) { return Field<DTGLblCmbUnit>(Field<DTGUserCurveNew>(tf, "userCurve"), "_type"); }
+
         void ToDevice() { Call(_view, "DTGHeaderBar1ToDeviceButtonClick", null, EventArgs.Empty); }
 
         void Until(Func<bool> done) { TestFrame.Pump(_host, done); }
@@ -215,7 +218,7 @@ namespace Tests
         {
             var host = TestFrame.Online();
             Control tf = Page(host, "Differential pressure", "Transfer function", "transferFunction");
-            var type = Field<DTGLblCmbUnit>(tf, "dtgLblCmbUnit1");
+            var type = CurveType(tf);
 
             type.Text = "Square root";
             Settle();
@@ -238,7 +241,7 @@ namespace Tests
         {
             var host = TestFrame.Online();
             Control tf = Page(host, "Differential pressure", "Transfer function", "transferFunction");
-            Field<DTGLblCmbUnit>(tf, "dtgLblCmbUnit1").Text = "Custom table (22 points)";
+            CurveType(tf).Text = "Custom table (22 points)";
             Settle();
             var curve = Field<DTGUserCurveNew>(tf, "userCurve");
             Assert.True(curve.VisibleReadWriteCmdItems);
@@ -338,7 +341,7 @@ namespace Tests
         {
             var host = TestFrame.Online();
             Control tf = Page(host, "Differential pressure", "Transfer function", "transferFunction");
-            var type = Field<DTGLblCmbUnit>(tf, "dtgLblCmbUnit1");
+            var type = CurveType(tf);
 
             type.Text = "Square root (linear below)";
             Settle();

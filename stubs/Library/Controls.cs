@@ -1375,6 +1375,8 @@ namespace DRAVEVIO.DTM500.Library
     public class DTGUserCurveNew : UserControl, IRegUnregister
     {
         readonly Label _caption = new Label { Dock = DockStyle.Top, Height = 20 };
+        /// <summary>The curve type (the item ObjectNameFixedCurves): a fixed curve or the free one.</summary>
+        readonly DTGLblCmbUnit _type = new DTGLblCmbUnit { Dock = DockStyle.Top, VisibleLabel = false, VisibleUnit = false, LeftCombo = 0, ComboWidth = 250 };
         readonly DataGridView _grid = new DataGridView { Dock = DockStyle.Fill, RowHeadersVisible = false, AllowUserToDeleteRows = true };
         readonly FlowLayoutPanel _commands = new FlowLayoutPanel { Dock = DockStyle.Bottom, Height = 32 };
         readonly Button _read = new Button { Text = "Read", AutoSize = true };
@@ -1393,6 +1395,7 @@ namespace DRAVEVIO.DTM500.Library
             _commands.Controls.Add(_write);
             Controls.Add(_grid);
             Controls.Add(_commands);
+            Controls.Add(_type);
             Controls.Add(_caption);
             _read.Click += delegate { if (ReadUserCurve != null) ReadUserCurve(this, EventArgs.Empty); };
             _write.Click += delegate { if (WriteUserCurve != null) WriteUserCurve(this, EventArgs.Empty); };
@@ -1511,6 +1514,8 @@ namespace DRAVEVIO.DTM500.Library
         {
             _binding.Register(clsAppletItemManager, parent);
             _binding.Bind(ObjectNameFixedCurves, 0);
+            _type.ObjectNameCombo = ObjectNameFixedCurves;
+            _type.Register(clsAppletItemManager, parent);
             ShowCurve();
             return GeneralCodes.SUCCESS;
         }
@@ -1518,13 +1523,14 @@ namespace DRAVEVIO.DTM500.Library
         GeneralCodes IRegUnregister.UnRegister()
         {
             _binding.UnRegister();
+            _type.UnRegister();
             return GeneralCodes.SUCCESS;
         }
 
-        bool IRegUnregister.CommitParameterChange() { return true; }
-        bool IRegUnregister.DiscardParameterChange() { return true; }
+        bool IRegUnregister.CommitParameterChange() { return _type.CommitParameterChange(); }
+        bool IRegUnregister.DiscardParameterChange() { return _type.DiscardParameterChange(); }
         bool IRegUnregister.RefreshResourceString() { return true; }
-        DataState IRegUnregister.ControlDataChanged() { return DataState.Valid; }
+        DataState IRegUnregister.ControlDataChanged() { return _type.ControlDataChanged(); }
 
         protected override void Dispose(bool disposing)
         {
