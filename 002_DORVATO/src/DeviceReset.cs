@@ -162,8 +162,8 @@ namespace DORVATO
         /// </summary>
         private void DownloadToDevice(String sequence)
         {
-            // The flag is raised while the sequence is registered and forced, and every path
-            // through this method lowers it again before returning.
+            // The flag is raised while the sequence is registered and forced; a failed start lowers
+            // it again, otherwise the state handler lowers it once the write finishes.
             _objAlwaysView.CommunicationActive = true;
             if (!String.IsNullOrEmpty(sequence))
             {
@@ -185,9 +185,6 @@ namespace DORVATO
                     DebugTrace.LogError(this.Name, "Unable to start sequence:" + sequence);
                 }
             }
-            // This runs on success too, so the flag is down while the sequence may still be
-            // running; the state handler lowers it again once the write finishes.
-            _objAlwaysView.CommunicationActive = false;
         }
         private void Cleanup()
         {

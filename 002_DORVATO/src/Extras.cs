@@ -107,6 +107,7 @@ namespace DORVATO {
             lblWindowName.Text = _objAlwaysView.LoadResString(lblWindowName.Text);
             objDeviceReset1.ApplyResources(_objAlwaysView);
             objLoadFactorySettings1.ApplyResources(_objAlwaysView);
+            objExtrasTotalizer1.ApplyResources(_objAlwaysView);
         }
 
         private void ApplyUserAccess() {
@@ -128,6 +129,7 @@ namespace DORVATO {
             }
             objDeviceReset1.ApplyUserAccess(_blnFdtLocked);
             objLoadFactorySettings1.ApplyUserAccess(_blnFdtLocked);
+            objExtrasTotalizer1.ApplyUserAccess(_blnFdtLocked);
         }
 
 
@@ -240,6 +242,7 @@ namespace DORVATO {
                 if (_objSvItems != null) {
                     _objAppletItemManager.fncUnRegisterView(objDeviceReset1);
                     _objAppletItemManager.fncUnRegisterView(objLoadFactorySettings1);
+                    _objAppletItemManager.fncUnRegisterView(objExtrasTotalizer1);
                     _objSvItems.AppletItemManager.fncUnRegisterView(this);
                     _objSvItems.Dispose();
                     _objSvItems = null;
@@ -256,6 +259,7 @@ namespace DORVATO {
                 if (_objSvItems != null) {
                     _objAppletItemManager.fncUnRegisterView(objDeviceReset1);
                     _objAppletItemManager.fncUnRegisterView(objLoadFactorySettings1);
+                    _objAppletItemManager.fncUnRegisterView(objExtrasTotalizer1);
                     _objSvItems.AppletItemManager.fncUnRegisterView(this);
                     _objSvItems.Dispose();
                     _objSvItems = null;
@@ -268,6 +272,7 @@ namespace DORVATO {
             try {
                 objDeviceReset1.Visible = false;
                 objLoadFactorySettings1.Visible = false;
+                objExtrasTotalizer1.Visible = false;
                 string strHeader = _objAlwaysView.LoadResString("DTM_RESET") + " " + _objAlwaysView.LoadResString("DTM_SEPERATOR");
 
                 if (resourceID.Equals("DTM_EXTRAS_RESET_DEVICE")) {
@@ -278,6 +283,10 @@ namespace DORVATO {
                     strHeader += _objAlwaysView.LoadResString("DTM_EXTRAS_LOAD_FACTORY_SETTINGS");
                     objLoadFactorySettings1.Visible = true;
                     _intContextHelpId = 1180;
+                } else if (resourceID.Equals("PRM_TOTALIZER")) {
+                    strHeader += _objAlwaysView.LoadResString("PRM_TOTALIZER");
+                    objExtrasTotalizer1.Visible = true;
+                    _intContextHelpId = 1173;
                 }
                 lblWindowName.Text = strHeader;
 
@@ -558,6 +567,9 @@ namespace DORVATO {
 
             objLoadFactorySettings1.SetSequenceManager = _objSequenceManager;
             _objAppletItemManager.fncRegisterView(objLoadFactorySettings1);
+
+            objExtrasTotalizer1.SetSequenceManager = _objSequenceManager;
+            _objAppletItemManager.fncRegisterView(objExtrasTotalizer1);
             if (!_objSvItems.RegisterFDTItems()) {
                 return lRetCode;
             }
@@ -738,6 +750,7 @@ namespace DORVATO {
             this.pnlControls = new System.Windows.Forms.Panel();
             this.objLoadFactorySettings1 = new DORVATO.LoadFactorySettings();
             this.objDeviceReset1 = new DORVATO.DeviceReset();
+            this.objExtrasTotalizer1 = new DORVATO.ExtrasTotalizer();
             this.panel2 = new System.Windows.Forms.Panel();
             this.lblWindowName = new System.Windows.Forms.Label();
             this.splitContainer1.Panel1.SuspendLayout();
@@ -963,6 +976,7 @@ namespace DORVATO {
             this.pnlControls.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
             this.pnlControls.Controls.Add(this.objLoadFactorySettings1);
             this.pnlControls.Controls.Add(this.objDeviceReset1);
+            this.pnlControls.Controls.Add(this.objExtrasTotalizer1);
             this.pnlControls.Location = new System.Drawing.Point(0, 29);
             this.pnlControls.Margin = new System.Windows.Forms.Padding(4, 0, 0, 4);
             this.pnlControls.Name = "pnlControls";
@@ -986,6 +1000,15 @@ namespace DORVATO {
             this.objDeviceReset1.Name = "objDeviceReset1";
             this.objDeviceReset1.Size = new System.Drawing.Size(457, 394);
             this.objDeviceReset1.TabIndex = 0;
+            // 
+            // objExtrasTotalizer1
+            // 
+            this.objExtrasTotalizer1.AutoScroll = true;
+            this.objExtrasTotalizer1.BackColor = Color.FromArgb(240, 240, 240);
+            this.objExtrasTotalizer1.Location = new System.Drawing.Point(0, 0);
+            this.objExtrasTotalizer1.Name = "objExtrasTotalizer1";
+            this.objExtrasTotalizer1.TabIndex = 3;
+            this.objExtrasTotalizer1.Visible = false;
             // 
             // panel2
             // 
@@ -1047,6 +1070,7 @@ namespace DORVATO {
         private Panel panel2;
         private Label lblWindowName;
         private LoadFactorySettings objLoadFactorySettings1;
+        private ExtrasTotalizer objExtrasTotalizer1;
 
     }
 }

@@ -204,8 +204,7 @@ namespace DORVATO
         /// <summary>
         /// Confirmation is required before any reset. Each reset button writes a different code to
         /// the same "totalizerReset" item: 0 for totalizer 1, 1 for totalizer 2 and 2 for the batch
-        /// totalizer. The value is only put into the item store here; no download sequence is
-        /// started.
+        /// totalizer. The value is put into the item store and sent with RESET_TOT_234.
         /// </summary>
         private void BtnResetTot1Click(Object sender, EventArgs e)
         {
@@ -214,6 +213,7 @@ namespace DORVATO
                 MessageBoxButtons.OKCancel, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1, 0))
             {
                 PutObjectValue("totalizerReset", 0, DataTypeId.SHORT, false);
+                DownloadToDevice("RESET_TOT_234");
             }
         }
         #endregion
@@ -227,6 +227,7 @@ namespace DORVATO
                 MessageBoxButtons.OKCancel, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1, 0))
             {
                 PutObjectValue("totalizerReset", 1, DataTypeId.SHORT, false);
+                DownloadToDevice("RESET_TOT_234");
             }
         }
         #endregion
@@ -240,6 +241,7 @@ namespace DORVATO
                 MessageBoxButtons.OKCancel, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1, 0))
             {
                 PutObjectValue("totalizerReset", 2, DataTypeId.SHORT, false);
+                DownloadToDevice("RESET_TOT_234");
             }
         }
 
@@ -547,10 +549,10 @@ namespace DORVATO
                     DebugTrace.LogError(Name, "Unable to register totalizerProtectionStatus");
                 }
                 /*Add totalizer protect passwords to exception list*/
-                if (_objSvItems.Register(DataTypeId.STRING,txtNewPassword.ObjectNameText, false, DTGSVItemType.PARAMETER) == null)
+                if (_objSvItems.Register(DataTypeId.STRING, "totalizerPassWord", false, DTGSVItemType.PARAMETER) == null)
                 {
                     /* Inform the user that we were unable to identify the item. */
-                    DebugTrace.LogError(Name, "Unable to register " + txtNewPassword.ObjectNameText);
+                    DebugTrace.LogError(Name, "Unable to register totalizerPassWord");
                 }
                 return ViewResult.OK;
             }

@@ -68,9 +68,6 @@ namespace DORVATO
                 // does nothing.
                 if (MessageBox.Show(_objAlwaysView.LoadResString("RST_SNSR_TRIM_TEXT"), _objAlwaysView.LoadResString("RST_SNSR_TRIM_CAPTN"), MessageBoxButtons.OKCancel, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1, 0) == DialogResult.OK)
                 {
-                    // The sequence is registered here and again inside DownloadToDevice, which
-                    // keeps the second registration as the one it forces and listens to.
-                    _objSeqManager.RegisterSequence("RESET_DEVICE_VAR_TRIM_83", 0);
                     DownloadToDevice("RESET_DEVICE_VAR_TRIM_83");
                 }
             }
@@ -173,7 +170,7 @@ namespace DORVATO
         private void ReadCalibration(string sequence)
         {
             // The communication flag is raised before the readback is registered and is lowered on
-            // every early exit.
+            // every early exit; otherwise the state handler lowers it when the readback ends.
             _objAlwaysView.CommunicationActive = true;
             if (!String.IsNullOrEmpty(sequence))
             {
@@ -191,10 +188,6 @@ namespace DORVATO
                     DebugTrace.LogError(Name, "Unable to start sequence: " + sequence);
                 }
             }
-            // This runs whether or not the readback started, so the communication flag is cleared
-            // as soon as Force returns, not when the readback ends; the state handler clears it
-            // again on completion.
-            _objAlwaysView.CommunicationActive = false;
         }
 
         /// <summary>

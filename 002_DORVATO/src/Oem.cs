@@ -404,6 +404,7 @@ namespace DORVATO
 
                 if (_objSvItems != null)
                 {
+                    _objSvItems.AppletItemManager.fncUnRegisterView(objHistoric_Info_Extras1);
                     _objSvItems.AppletItemManager.fncUnRegisterView(this);
                     _objSvItems.Dispose();
                     _objSvItems = null;
@@ -649,7 +650,7 @@ namespace DORVATO
         /// <summary>
         /// Nodes are found by name across the whole tree. When more than one node matches, index 0
         /// is used for sensor material and index 1 for history, which relies on the order in which
-        /// MakeTree builds the nodes. If no node matches, indexing radTreeNodes[0] throws.
+        /// MakeTree builds the nodes. If no node matches, no node is made bold.
         /// </summary>
         private void SetNodeFont (string nodeName)
         {
@@ -673,7 +674,7 @@ namespace DORVATO
                     _objLastSelectedNode = radTreeNodes[1];
                 }
             }
-            else
+            else if (radTreeNodes.Length == 1)
             {
                 radTreeNodes[0].Font = new Font(Font, FontStyle.Bold);
                 _objLastSelectedNode = radTreeNodes[0];
@@ -732,6 +733,10 @@ namespace DORVATO
         private void ObjAlwaysViewCultureChanged (object sender, CustomEventArgs e)
         {
             ApplyResources();
+            // The node names are the page names of the old language, so the tree is built again.
+            objOEMTree.Nodes.Clear();
+            LoadTreeNodes();
+            objSensor_Material1.ApplyRules();
         }
 
         private void OEMTreeNodeMouseUp (object sender, RadTreeViewMouseEventArgs e)

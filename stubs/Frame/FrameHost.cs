@@ -54,6 +54,8 @@ namespace Frame
         {
             { "MeasuringTask", () => new DORVATO.MeasuringTask() },
             { "MeasuringTaskStep6", () => new DORVATO.MeasuringTaskStep6() },
+            { "Oem", () => new DORVATO.Oem() },
+            { "Extras", () => new DORVATO.Extras() },
         };
 
         /// <summary>The easy-setup pages: the wizard's control index of each and the number of the level page it shows (Helper.EasySetupCurrentLevelGui).</summary>
@@ -95,6 +97,7 @@ namespace Frame
             Store.Put("&&private&&UserLevel", (int)SV4USER.CONFIGURATION);
             Store.Put("HART_READ_ONLY_MODE", 0);
             Store.CloseRequested += id => Log("View close requested: " + id);
+            Dlg.OemPassword = "dravevio";
             Log("DTM started");
             return true;
         }

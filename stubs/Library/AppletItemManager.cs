@@ -303,6 +303,11 @@ namespace DRAVEVIO.DTM500.Library
             return Put(Find(itemHandle), value, 0, false);
         }
 
+        public GeneralCodes fncPutStringValue(int itemHandle, string value)
+        {
+            return Put(Find(itemHandle), value, 0, false);
+        }
+
         /// <summary>Gives the view a handle and hands it this store, as the framework does when it opens a view.</summary>
         public GeneralCodes fncRegisterView(IView view)
         {

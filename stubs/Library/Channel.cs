@@ -29,6 +29,8 @@ namespace DRAVEVIO.DTM500.Library
         readonly Queue<Run> _runs = new Queue<Run>();
         readonly Dictionary<string, RecordStatus> _records = new Dictionary<string, RecordStatus>();
         readonly HashSet<string> _adjustable = new HashSet<string>();
+        /// <summary>Sequences whose last run ended with an error or an abort, and whether that run was forced.</summary>
+        readonly Dictionary<string, bool> _ended = new Dictionary<string, bool>();
         Run _current;
 
         /// <summary>The sequence now running, or null.</summary>
@@ -164,9 +166,12 @@ namespace DRAVEVIO.DTM500.Library
             });
         }
 
-        /// <summary>An action on a sequence: abort or fail it if it is running or queued.</summary>
+        /// <summary>An action on a sequence: abort or fail it if it is running or queued; retry one whose last run failed or was aborted.</summary>
         internal GeneralCodes SequenceAction(string name, Sequence action)
         {
+            bool force;
+            if (action == Sequence.SEQRETRY)
+                return _ended.TryGetValue(name, out force) && _ended.Remove(name) ? StartSequence(name, force) : GeneralCodes.FAIL;
             if (action != Sequence.SEQABORT && action != Sequence.FAIL)
                 return GeneralCodes.FAIL;
             bool queued = _runs.Any(r => r.Name == name);
@@ -194,6 +199,8 @@ namespace DRAVEVIO.DTM500.Library
             _current = null;
             if (state == Sequence.SEQIDLE && !run.Write)
                 _adjustable.Add(run.Name);
+            if (state != Sequence.SEQIDLE)
+                _ended[run.Name] = run.Force;
             SetState(run.Name, state);
             if (_runs.Count > 0)
                 Post(Begin);

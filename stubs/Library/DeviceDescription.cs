@@ -1,5 +1,6 @@
 // Stand-in for the framework's device description reader: loads the DTM's plain description file
-// (data/DeviceDescription.xml): items with type, default and enumeration, records, sequences, enums.
+// (data/DeviceDescription.xml): items with type, default and enumeration, records, sequences, enums,
+// menus.
 using System;
 using System.Collections.Generic;
 using System.Globalization;
@@ -26,8 +27,16 @@ namespace DRAVEVIO.DTM500.Library
         public List<string> Resets = new List<string>();
     }
 
+    public sealed class MenuDescription
+    {
+        public string Name;
+        public string Sections;
+        public string Function;
+    }
+
     public sealed class DeviceDescription
     {
+        public readonly Dictionary<string, MenuDescription> Menus = new Dictionary<string, MenuDescription>();
         public readonly Dictionary<string, ItemDescription> Items = new Dictionary<string, ItemDescription>();
         public readonly Dictionary<string, RecordDescription> Records = new Dictionary<string, RecordDescription>();
         public readonly Dictionary<string, List<string>> Sequences = new Dictionary<string, List<string>>();
@@ -58,6 +67,8 @@ namespace DRAVEVIO.DTM500.Library
                 rec.Resets.AddRange(Split(e.GetAttribute("resets")));
                 dd.Records[rec.Name] = rec;
             }
+            foreach (XmlElement e in doc.SelectNodes("//Menu"))
+                dd.Menus[e.GetAttribute("name")] = new MenuDescription { Name = e.GetAttribute("name"), Sections = e.GetAttribute("sections"), Function = e.GetAttribute("function") };
             foreach (XmlElement e in doc.SelectNodes("//Sequence"))
                 dd.Sequences[e.GetAttribute("name")] = Split(e.GetAttribute("records")).ToList();
             return dd;

@@ -4,13 +4,15 @@ namespace DRAVEVIO.DTM500.Library
 {
     public enum ViewResult
     {
-        SUCCESS = 0, VIEWSUCCESS = SUCCESS, Ok = SUCCESS, Success = SUCCESS,
-        FAIL = 1, VIEWFAILURE = FAIL, CheckSum_Error = FAIL, Failed = FAIL,
+        SUCCESS = 0, VIEWSUCCESS = SUCCESS, Ok = SUCCESS, Success = SUCCESS, OK = SUCCESS, VR_OK = SUCCESS, VIEWRES_SUCCESS = SUCCESS, Result_OK = SUCCESS, FDT_SUCCESS = SUCCESS,
+        FAIL = 1, VIEWFAILURE = FAIL, CheckSum_Error = FAIL, Failed = FAIL, ERROR = FAIL, VR_NOK = FAIL, VIEWRES_FAIL = FAIL, Result_ERROR = FAIL, FDT_FAIL = FAIL, VR_INVALID_CONTROL_HANDLE = FAIL,
+        /// <summary>Bits of a notification's state info that Oem tests with these names (set by no one in the stand-in).</summary>
+        VIEWRES_CHANGE_MO = 16, VIEWRES_CHANGE_CALIB_INFO = 32,
     }
 
     public enum GeneralCodes
     {
-        SUCCESS = 0, OK = SUCCESS, Success = SUCCESS, DTM_OK = SUCCESS,
+        SUCCESS = 0, OK = SUCCESS, Success = SUCCESS, DTM_OK = SUCCESS, GENCOD_SUCCESS = SUCCESS, GC_OK = SUCCESS, Code_OK = SUCCESS, offOK = SUCCESS, GENERAL_CODE_SUCCESS = SUCCESS,
         FAIL = 1,
         NAME_NOT_FOUND = 2,
     }
@@ -19,9 +21,9 @@ namespace DRAVEVIO.DTM500.Library
     public enum DataTypeId
     {
         Auto = 0,
-        Integer = 1, Int8 = Integer, DT_INTEGER = Integer, DataInt = Integer, Index_byte = Integer, Toggle = Integer, Boolean = Integer, BOOLEAN = Integer, DD_ITEM_BYTE_STRING = Integer,
-        Unsigned = 2, unsignedinteger = Unsigned, DataUnsignedShort = Unsigned, Time = Unsigned,
-        Float = 3, Floating = Float, float32 = Float, DataFloat = Float, DD_ITEM_FLOAT = Float,
+        Integer = 1, Int8 = Integer, DT_INTEGER = Integer, DataInt = Integer, Index_byte = Integer, Toggle = Integer, Boolean = Integer, BOOLEAN = Integer, DD_ITEM_BYTE_STRING = Integer, SHORT = Integer,
+        Unsigned = 2, unsignedinteger = Unsigned, DataUnsignedShort = Unsigned, Time = Unsigned, USHORT = Unsigned, UINT8 = Unsigned,
+        Float = 3, Floating = Float, float32 = Float, DataFloat = Float, DD_ITEM_FLOAT = Float, FLOAT = Float,
         Double = 4, DataDouble = Double, DOUBLE = Double,
         Enumeration = 5, Enumerated = Enumeration, enumerated = Enumeration, DataTypeEnum = Enumeration, ENUM = Enumeration, DD_ITEM_ENUM = Enumeration,
         String = 6, Ascii = String, ascii = String, packedAscii = String, DataString = String, STRING = String, DD_ITEM_ASCII = String,
@@ -32,25 +34,30 @@ namespace DRAVEVIO.DTM500.Library
     /// <summary>Kind of an item as the framework reports it, and the registration kinds.</summary>
     public enum DTGSVItemType
     {
-        SV_OBJECT = 0, DTG_SV_NUMBER = SV_OBJECT, DtgWritable = SV_OBJECT, Other = SV_OBJECT, SOURCE = SV_OBJECT, Reference = SV_OBJECT, SVITEM_DEVICE = SV_OBJECT, FDT = SV_OBJECT, Implicit = SV_OBJECT,
+        SV_OBJECT = 0, DTG_SV_NUMBER = SV_OBJECT, DtgWritable = SV_OBJECT, Other = SV_OBJECT, SOURCE = SV_OBJECT, Reference = SV_OBJECT, SVITEM_DEVICE = SV_OBJECT, FDT = SV_OBJECT, Implicit = SV_OBJECT, LBL_AI = SV_OBJECT, API = SV_OBJECT, PARAMETER = SV_OBJECT, SVITEMTYPE_DEVICEVARIABLE = SV_OBJECT,
         Local = 1, DTG_SVITEM_ODMINTERNAL = Local,
-        SV_ENUM = 2,
+        SV_ENUM = 2, SEQUENCE = SV_ENUM, SEQ = SV_ENUM,
         SV_VARIABLE = 3,
     }
 
     /// <summary>Sequence states and actions. Both state vocabularies of the DTM meet here.</summary>
     public enum Sequence
     {
-        SEQIDLE = 0, SEQUENCE_READY = SEQIDLE,
-        SEQREAD = 1, SEQUENCE_STARTED = SEQREAD,
-        SEQWRITE = 2, SEQUENCE_WAIT_ACTION = SEQWRITE,
-        SEQ_ERR = 3,
-        SEQABORT = 4, Abort = SEQABORT, SEQUENCE_CANCEL = SEQABORT, Cancel = SEQABORT,
+        SEQIDLE = 0, SEQUENCE_READY = SEQIDLE, SEQUENCE_FINISHED = SEQIDLE, SEQUENCE_IDLE = SEQIDLE, SEQTASK_FREE = SEQIDLE, cnst_TRANSACT_COMPLETE = SEQIDLE,
+        SEQREAD = 1, SEQUENCE_STARTED = SEQREAD, SEQUENCE_NOTIFY = SEQREAD,
+        SEQWRITE = 2, SEQUENCE_WAIT_ACTION = SEQWRITE, SEQUENCE_RUNNING = SEQWRITE, SEQUENCE_OBSERVING = SEQWRITE, SEQTASK_WRITING = SEQWRITE, cnst_COMMS_REQUEST = SEQWRITE,
+        SEQ_ERR = 3, SEQUENCE_ERROR = SEQ_ERR, SEQUENCE_IMPORTANT = SEQ_ERR, SEQTASK_COMPLETED = SEQ_ERR, cnst_TRANSACT_BEGIN = SEQ_ERR,
+        SEQABORT = 4, Abort = SEQABORT, SEQUENCE_CANCEL = SEQABORT, Cancel = SEQABORT, SEQUENCE_CLEARED = SEQABORT,
         SEQUENCE_STOPPED = 5, FAIL = SEQUENCE_STOPPED,
+        /// <summary>Action: run a sequence that ended (with an error or aborted) once more, as it was run.</summary>
+        SEQRETRY = 8, TRANSACTION_RETRY = SEQRETRY, SEQACTION_EXIT_FORCED = SEQRETRY, cnst_TRANSACT_DO = SEQRETRY,
     }
 
     /// <summary>State info of a notification: 0 is a notification without a change.</summary>
     public enum StateChange { NOT_CHANGED = 0 }
+
+    /// <summary>State info of a notification as Extras reads it: 0 carries no change, bit 8 echoes the view's own write, bit 16 a change the frame made (never set by the stand-in).</summary>
+    public enum NotifyInfo { AI_CHANGED_NODATA = 0, AI_CHANGED_OUTSIDE_AS_CALLED = 8, AI_CHANGED_FROM_OUTSIDE = 16 }
 
     public enum RecordState
     {
@@ -63,16 +70,24 @@ namespace DRAVEVIO.DTM500.Library
 
     public enum Severity
     {
-        ERROR = 0, Error = ERROR, HIGH_PRIORITY = ERROR,
+        ERROR = 0, Error = ERROR, HIGH_PRIORITY = ERROR, DTG_TR_CATEGORY_UX_COMP = ERROR,
         MINOR = 1, LOW_PRIORITY = MINOR,
         Info = 2, Information = Info,
         Debug = 3, DetailedInfo = Debug,
     }
 
-    public enum SeverityLevel { Error = 0, Critical = Error, High = Error, Warning = 1, Information = 2 }
+    public enum SeverityLevel { Error = 0, Critical = Error, High = Error, ERR_FAIL = Error, ERR_FATAL = Error, DIAG_ERROR = Error, DIAG_CRITICAL_ERROR = Error, Warning = 1, ERR_WARNING = Warning, DIAG_BREAK = Warning, Information = 2 }
 
     /// <summary>FDT user roles.</summary>
-    public enum SV4USER { OBSERVER = 0, OPERATOR = 1, MAINTENANCE = 2, CONFIGURATION = 3, ADMINISTRATOR = 4, AUTHORIZED = 5 }
+    public enum SV4USER
+    {
+        /// <summary>A role the frame gives none of the DTM's rights.</summary>
+        NONE = -1, USER_NO_ACCESS = NONE,
+        OBSERVER = 0, USER_READ = OBSERVER, USER_USER = OBSERVER,
+        OPERATOR = 1, SV4USER_OPERATOR = OPERATOR, USER_NORMAL = OPERATOR, ENGINEERING = OPERATOR, SV4USERDTGDeveloper = OPERATOR,
+        MAINTENANCE = 2, SV4USER_MAINTENANCE = MAINTENANCE, SV4USERDTGService = MAINTENANCE,
+        CONFIGURATION = 3, ADMINISTRATOR = 4, AUTHORIZED = 5,
+    }
 
     public enum ReadOnlyMode
     {
@@ -81,7 +96,7 @@ namespace DRAVEVIO.DTM500.Library
     }
 
     /// <summary>Value of the &amp;&amp;private&amp;&amp;Connect item.</summary>
-    public enum ConnectState { NOT_CONNECTED = 0, CONNECTED = 1, Online = CONNECTED }
+    public enum ConnectState { NOT_CONNECTED = 0, CONNECTED = 1, Online = CONNECTED, TRUE = CONNECTED, CS_ONLINE = CONNECTED }
 
     /// <summary>Bits of a &amp;&amp;Menu_State&amp;&amp; item: 1 enabled, 2 modal.</summary>
     public enum MenuState { READ_ONLY = 1, MODAL = 2 }

@@ -58,6 +58,7 @@ namespace DRAVEVIO.DTM500.Library
         GeneralCodes fncPutValueAsString(int itemHandle, string value);
         GeneralCodes fncGetHartDate(int itemHandle, ref int[] value, bool shadow);
         GeneralCodes fncPutUIntValue(int itemHandle, int value);
+        GeneralCodes fncPutStringValue(int itemHandle, string value);
         GeneralCodes fncRegisterView(IView view);
         GeneralCodes fncStartFormbyRef(ref IView view, string formName);
         void fncUnRegisterView(IView view);
@@ -124,6 +125,7 @@ namespace DRAVEVIO.DTM500.Library
         string GetInstallationRoot { get; }
         void CleanUp();
         void DTGErrorMsg(string component, SeverityLevel severity, string message);
+        DialogResult DTGInputDlgForOEM();
         DialogResult DTGMessageBox(string text, MessageBoxButtons buttons, MessageBoxIcon icon, MessageBoxDefaultButton defaultButton, int helpId, string caption, string detail, long timeout);
         DialogResult DTGMessageBox(string text, MessageBoxButtons buttons, MessageBoxIcon icon, MessageBoxDefaultButton defaultButton, int helpId, string caption, string detail, int timeout, bool flag, string extra);
     }

@@ -2,6 +2,7 @@
 // record and menu managers built on them. Each view reaches the item store through its own
 // DTGSVItems, which keeps the view's registrations.
 using System;
+using System.Collections;
 using System.Collections.Generic;
 using System.Globalization;
 using System.Linq;
@@ -148,6 +149,25 @@ namespace DRAVEVIO.DTM500.Library
             Store.RequestClose(invokeId);
         }
 
+        /// <summary>The description's menu of this name: "Sections" (its comma-separated entries) and "FunctionName" (the view it opens); empty if there is none.</summary>
+        public Hashtable GetNormalMenuData(string menuName)
+        {
+            var data = new Hashtable();
+            MenuDescription menu;
+            if (menuName != null && Store.Description.Menus.TryGetValue(menuName.Trim(), out menu))
+            {
+                data["Sections"] = menu.Sections;
+                data["FunctionName"] = menu.Function;
+            }
+            return data;
+        }
+
+        /// <summary>True if the entry names a menu of the description (a node with entries of its own), false for a plain entry.</summary>
+        public bool CheckForMenuItem(string name)
+        {
+            return name != null && Store.Description.Menus.ContainsKey(name.Trim());
+        }
+
         /// <summary>A description enumeration as "value=text" pairs separated by ';' (read by DTGHelper).</summary>
         public string FncEnumFromDdm2String(string enumName)
         {
@@ -228,6 +248,13 @@ namespace DRAVEVIO.DTM500.Library
         {
             DTGSequence seq;
             return identifier != null && _sequences.TryGetValue(identifier, out seq) ? seq : null;
+        }
+
+        /// <summary>Unregisters the view from the sequence's state item; the sequence itself runs on.</summary>
+        public void UnRegisterSequence(string identifier)
+        {
+            if (identifier != null && _sequences.Remove(identifier))
+                _items.UnRegister(_items.GetItemByName(identifier));
         }
     }
 

@@ -1,12 +1,13 @@
 // Stand-in for the framework's services: message boxes (Dlg), resource texts and images
 // (ResourceServer, texts from the DTM's data/ResourceString.xml, images as blank placeholders),
-// tracing and the user action log.
+// the OEM login, the print view, tracing and the user action log.
 using System;
 using System.Collections.Generic;
 using System.Diagnostics;
 using System.Drawing;
 using System.Globalization;
 using System.IO;
+using System.Linq;
 using System.Windows.Forms;
 using System.Xml;
 
@@ -37,6 +38,36 @@ namespace DRAVEVIO.DTM500.Library
             if (Answers.Count > 0)
                 return Answers.Dequeue();
             return MessageBox.Show(text, caption, buttons, icon, defaultButton);
+        }
+
+        /// <summary>Texts a test types into input dialogs instead of a user, taken in order (null: the user cancels); none left shows a real dialog.</summary>
+        public static readonly Queue<string> Inputs = new Queue<string>();
+
+        /// <summary>The OEM service password of the frame's installation, which the OEM login checks.</summary>
+        public static string OemPassword = "";
+
+        /// <summary>The OEM login: OK for the right password, Cancel when the user cancels, No for a wrong password.</summary>
+        public DialogResult DTGInputDlgForOEM()
+        {
+            string text;
+            if (Inputs.Count > 0)
+                text = Inputs.Dequeue();
+            else
+            {
+                using (var form = new Form { Text = "OEM", FormBorderStyle = FormBorderStyle.FixedDialog, ClientSize = new Size(260, 70), StartPosition = FormStartPosition.CenterScreen, MinimizeBox = false, MaximizeBox = false })
+                {
+                    var box = new TextBox { UseSystemPasswordChar = true, Location = new Point(10, 10), Width = 240 };
+                    var ok = new Button { Text = "OK", DialogResult = DialogResult.OK, Location = new Point(94, 38) };
+                    var cancel = new Button { Text = "Cancel", DialogResult = DialogResult.Cancel, Location = new Point(175, 38) };
+                    form.Controls.AddRange(new Control[] { box, ok, cancel });
+                    form.AcceptButton = ok;
+                    form.CancelButton = cancel;
+                    text = form.ShowDialog() == DialogResult.OK ? box.Text : null;
+                }
+            }
+            if (text == null)
+                return DialogResult.Cancel;
+            return text == OemPassword ? DialogResult.OK : DialogResult.No;
         }
 
         /// <summary>An error message of a component, shown like any other message box.</summary>
@@ -98,6 +129,47 @@ namespace DRAVEVIO.DTM500.Library
 
         /// <summary>A blank placeholder image.</summary>
         public Image GetImageFromFile(string resourceId, string dtmName) { return new Bitmap(16, 16); }
+    }
+
+    /// <summary>The framework's print view: shows the device parameters of the description with their values, ready to print.</summary>
+    public class DTMPrintView : IView
+    {
+        AppletItemManager _store;
+
+        /// <summary>The text printed: one line per described item with its value in the DTM.</summary>
+        public string Report { get; private set; }
+
+        public ViewResult SetAppletItemManagRef(int lViewHandle, IAppletItemManager clsAppletItemManager)
+        {
+            _store = clsAppletItemManager as AppletItemManager;
+            return _store != null ? ViewResult.SUCCESS : ViewResult.FAIL;
+        }
+
+        public ViewResult Show()
+        {
+            var lines = new List<string>();
+            foreach (string name in _store.Description.Items.Keys.OrderBy(n => n))
+            {
+                object value = _store.Get(name, false);
+                var array = value as int[];
+                lines.Add(name + " = " + (array != null ? string.Join(",", array) : Convert.ToString(value, CultureInfo.InvariantCulture)));
+            }
+            Report = string.Join(Environment.NewLine, lines);
+            var form = new Form { Text = "Print", ClientSize = new Size(420, 480) };
+            form.Controls.Add(new TextBox { Multiline = true, ReadOnly = true, ScrollBars = ScrollBars.Vertical, Dock = DockStyle.Fill, Text = Report });
+            form.Show();
+            return ViewResult.SUCCESS;
+        }
+
+        public ViewResult Hide() { return ViewResult.SUCCESS; }
+
+        public ViewResult Destroy()
+        {
+            _store.fncUnRegisterView(this);
+            return ViewResult.SUCCESS;
+        }
+
+        public ViewResult NotifyChanged(int lAppletItemHandle, bool bShadowValue, int lStateInfo, int lUserlong) { return ViewResult.SUCCESS; }
     }
 
     public interface IDlgHelp
