@@ -21,6 +21,9 @@ namespace DRAVEVIO.DTM500.Library
         public object Shadow;
         /// <summary>Registered views: view handle to user long.</summary>
         public readonly Dictionary<int, int> Views = new Dictionary<int, int>();
+        /// <summary>Cyclic registrations: view handle to cycle time in seconds; the item is read again when NextRead is past.</summary>
+        public readonly Dictionary<int, int> Cycles = new Dictionary<int, int>();
+        public DateTime NextRead;
     }
 
     public sealed partial class AppletItemManager : IAppletItemManager, ISequence
@@ -45,6 +48,7 @@ namespace DRAVEVIO.DTM500.Library
             Device = device;
             HelpFileName = helpFileName;
             _timer.Tick += delegate { RunPending(); };
+            _timer.Tick += delegate { ReadCyclic(); };
             _timer.Start();
             foreach (string seq in description.Sequences.Keys)
                 Find(seq, true).Kind = DTGSVItemType.SV_ENUM;
@@ -195,8 +199,10 @@ namespace DRAVEVIO.DTM500.Library
             item.Views[viewHandle] = userLong;
             if (cycleTime > 0 && item.Kind == DTGSVItemType.SV_OBJECT)
             {
+                item.Cycles[viewHandle] = cycleTime;
+                item.NextRead = DateTime.Now.AddSeconds(cycleTime);
                 // A cyclic registration gets the stored value first, then the device's.
-                Post(() => NotifyOne(item, viewHandle, OwnOrFirstNotify));
+                Post(() => NotifyOne(item, viewHandle, ChangedNotify | OwnOrFirstNotify));
                 Post(() =>
                 {
                     if (Connected && Device.Holds(name))
@@ -217,7 +223,23 @@ namespace DRAVEVIO.DTM500.Library
         internal void UnRegister(AppletItem item, int viewHandle)
         {
             if (item != null)
+            {
                 item.Views.Remove(viewHandle);
+                item.Cycles.Remove(viewHandle);
+            }
+        }
+        #endregion
+
+        #region Frame requests
+        /// <summary>The data set last saved to the frame's database (item name to live value).</summary>
+        public readonly Dictionary<string, object> SavedDataset = new Dictionary<string, object>();
+
+        internal void SaveDataset()
+        {
+            SavedDataset.Clear();
+            foreach (AppletItem item in _byName.Values)
+                if (item.Kind == DTGSVItemType.SV_OBJECT && Device.Holds(item.Name))
+                    SavedDataset[item.Name] = Copy(item.Value);
         }
         #endregion
 
@@ -298,12 +320,12 @@ namespace DRAVEVIO.DTM500.Library
             return GeneralCodes.SUCCESS;
         }
 
-        public GeneralCodes fncPutUIntValue(int itemHandle, int value)
+        public GeneralCodes fncPutStringValue(int itemHandle, string value)
         {
             return Put(Find(itemHandle), value, 0, false);
         }
 
-        public GeneralCodes fncPutStringValue(int itemHandle, string value)
+        public GeneralCodes fncPutUIntValue(int itemHandle, int value)
         {
             return Put(Find(itemHandle), value, 0, false);
         }
@@ -328,7 +350,7 @@ namespace DRAVEVIO.DTM500.Library
             {
                 _views.Remove(handle);
                 foreach (AppletItem item in _byName.Values)
-                    item.Views.Remove(handle);
+                    UnRegister(item, handle);
             }
         }
 

@@ -27,11 +27,12 @@ namespace DRAVEVIO.DTM500.Library
         public List<string> Resets = new List<string>();
     }
 
+    /// <summary>A menu: its sections (pages or menus) and the function that shows it.</summary>
     public sealed class MenuDescription
     {
         public string Name;
-        public string Sections;
         public string Function;
+        public List<string> Sections = new List<string>();
     }
 
     public sealed class DeviceDescription
@@ -67,10 +68,14 @@ namespace DRAVEVIO.DTM500.Library
                 rec.Resets.AddRange(Split(e.GetAttribute("resets")));
                 dd.Records[rec.Name] = rec;
             }
-            foreach (XmlElement e in doc.SelectNodes("//Menu"))
-                dd.Menus[e.GetAttribute("name")] = new MenuDescription { Name = e.GetAttribute("name"), Sections = e.GetAttribute("sections"), Function = e.GetAttribute("function") };
             foreach (XmlElement e in doc.SelectNodes("//Sequence"))
                 dd.Sequences[e.GetAttribute("name")] = Split(e.GetAttribute("records")).ToList();
+            foreach (XmlElement e in doc.SelectNodes("//Menu"))
+            {
+                var menu = new MenuDescription { Name = e.GetAttribute("name"), Function = e.GetAttribute("function") };
+                menu.Sections.AddRange(e.GetAttribute("sections").Split(new[] { ',' }, StringSplitOptions.RemoveEmptyEntries).Select(x => x.Trim()));
+                dd.Menus[menu.Name] = menu;
+            }
             return dd;
         }
 
@@ -93,6 +98,25 @@ namespace DRAVEVIO.DTM500.Library
                 case "date": return Split((text ?? "").Replace(',', ' ')).Select(t => int.Parse(t, inv)).ToArray();
                 default: return text ?? "";
             }
+        }
+    }
+
+    /// <summary>The description's enumerations, as the framework's device description manager hands them to views.</summary>
+    public sealed partial class AppletItemManager : IDDManager
+    {
+        public IDDManager DDManagInst { get { return this; } }
+
+        /// <summary>The enumeration's values and texts; the string holds them as "value=text" pairs separated by ';'.</summary>
+        public GeneralCodes GetEnumerationData(string enumName, out string enumString, out Dictionary<int, string> enumData)
+        {
+            SortedDictionary<int, string> values;
+            enumString = string.Empty;
+            enumData = null;
+            if (enumName == null || !Description.Enumerations.TryGetValue(enumName, out values))
+                return GeneralCodes.NAME_NOT_FOUND;
+            enumData = new Dictionary<int, string>(values);
+            enumString = string.Join(";", values.Select(v => v.Key.ToString(CultureInfo.InvariantCulture) + "=" + v.Value));
+            return GeneralCodes.SUCCESS;
         }
     }
 }

@@ -50,6 +50,7 @@ namespace DRAVEVIO.DTM500.Library
     public interface IAppletItemManager
     {
         ISequence GetISequenceInstance { get; }
+        IDDManager DDManagInst { get; }
         GeneralCodes GetItemHandle(string itemName, out int itemHandle);
         GeneralCodes GetUInt(int itemHandle, ref int value, bool shadow);
         GeneralCodes GetUIntEx(int itemHandle, ref uint value, bool shadow);
@@ -126,6 +127,7 @@ namespace DRAVEVIO.DTM500.Library
         void CleanUp();
         void DTGErrorMsg(string component, SeverityLevel severity, string message);
         DialogResult DTGInputDlgForOEM();
+        ICComDlg ComDlg { get; }
         DialogResult DTGMessageBox(string text, MessageBoxButtons buttons, MessageBoxIcon icon, MessageBoxDefaultButton defaultButton, int helpId, string caption, string detail, long timeout);
         DialogResult DTGMessageBox(string text, MessageBoxButtons buttons, MessageBoxIcon icon, MessageBoxDefaultButton defaultButton, int helpId, string caption, string detail, int timeout, bool flag, string extra);
     }
@@ -166,5 +168,22 @@ namespace DRAVEVIO.DTM500.Library
     {
         public RecordStateEventArgs(RecordState state) { State = state; }
         public RecordState State { get; private set; }
+    }
+
+    /// <summary>The device description manager: enumerations of the description.</summary>
+    public interface IDDManager
+    {
+        GeneralCodes GetEnumerationData(string enumName, out string enumString, out Dictionary<int, string> enumData);
+    }
+
+    /// <summary>The framework's common file dialog.</summary>
+    public interface ICComDlg
+    {
+        bool AddExtension { get; set; }
+        string DefaultExt { get; set; }
+        string FileName { get; set; }
+        string Filter { get; set; }
+        string Title { get; set; }
+        int ShowSaveFileDialog();
     }
 }

@@ -19,8 +19,18 @@ namespace DRAVEVIO.DTM500.Library
             GroupHandle = groupHandle;
         }
 
+        /// <summary>An item a view names before registering it with DTGSVItems.Register(DTGSVItem).</summary>
+        public DTGSVItem(string itemName, DataTypeId dataType, int groupHandle, bool shadow)
+        {
+            ItemName = itemName;
+            DataType = dataType;
+            GroupHandle = groupHandle;
+            Shadow = shadow;
+        }
+
+        internal DataTypeId DataType { get; private set; }
         public string ItemName { get; private set; }
-        public int ItemHandle { get; private set; }
+        public int ItemHandle { get; internal set; }
         public int GroupHandle { get; private set; }
         public DTGSVItemType ItemType { get; set; }
         public bool Shadow { get; internal set; }
@@ -79,6 +89,18 @@ namespace DRAVEVIO.DTM500.Library
             if (!_items.TryGetValue(itemName, out svItem))
                 _items[itemName] = svItem = new DTGSVItem(item, groupHandle) { Shadow = shadow };
             return svItem;
+        }
+
+        /// <summary>Registers this view at an item the view made itself; its notifications reach that object.</summary>
+        public bool Register(DTGSVItem svItem)
+        {
+            if (svItem == null || string.IsNullOrEmpty(svItem.ItemName))
+                return false;
+            AppletItem item = Store.Register(svItem.ItemName, ViewHandle, 0, 0);
+            Store.Declare(item, svItem.DataType);
+            svItem.ItemHandle = item.Handle;
+            _items[svItem.ItemName] = svItem;
+            return true;
         }
 
         public void UnRegister(DTGSVItem item) { UnRegister(item, false); }
@@ -149,23 +171,37 @@ namespace DRAVEVIO.DTM500.Library
             Store.RequestClose(invokeId);
         }
 
-        /// <summary>The description's menu of this name: "Sections" (its comma-separated entries) and "FunctionName" (the view it opens); empty if there is none.</summary>
-        public Hashtable GetNormalMenuData(string menuName)
+        /// <summary>Saves the instance data set to the frame's database.</summary>
+        public GeneralCodes SaveToDatabase(string name)
         {
-            var data = new Hashtable();
+            Store.SaveDataset();
+            return GeneralCodes.SUCCESS;
+        }
+
+        /// <summary>Traces each device parameter whose value in the data set differs from the device's.</summary>
+        public void CompareDeviceAndInstanceDataset()
+        {
+            foreach (string name in Store.Description.Items.Keys)
+                if (Store.Device.Holds(name) && !Equals(Store.Get(name, false), Store.Device[name]))
+                    DebugTrace.LogError("DTGSVItems", "Data set and device differ: " + name);
+        }
+
+        /// <summary>A menu of the description: "Sections" (comma list) and "FunctionName"; null if there is none.</summary>
+        public System.Collections.Hashtable GetNormalMenuData(string section)
+        {
             MenuDescription menu;
-            if (menuName != null && Store.Description.Menus.TryGetValue(menuName.Trim(), out menu))
-            {
-                data["Sections"] = menu.Sections;
-                data["FunctionName"] = menu.Function;
-            }
+            if (section == null || !Store.Description.Menus.TryGetValue(section.Trim(), out menu))
+                return null;
+            var data = new System.Collections.Hashtable();
+            data["Sections"] = string.Join(",", menu.Sections);
+            data["FunctionName"] = menu.Function;
             return data;
         }
 
-        /// <summary>True if the entry names a menu of the description (a node with entries of its own), false for a plain entry.</summary>
-        public bool CheckForMenuItem(string name)
+        /// <summary>True if the description has a menu of this name (a section that has sections itself).</summary>
+        public bool CheckForMenuItem(string sectionName)
         {
-            return name != null && Store.Description.Menus.ContainsKey(name.Trim());
+            return sectionName != null && Store.Description.Menus.ContainsKey(sectionName.Trim());
         }
 
         /// <summary>A description enumeration as "value=text" pairs separated by ';' (read by DTGHelper).</summary>
@@ -244,17 +280,17 @@ namespace DRAVEVIO.DTM500.Library
             return _sequences[identifier] = new DTGSequence(_items, identifier);
         }
 
-        public DTGSequence GetSequenceByIdentifier(string identifier)
-        {
-            DTGSequence seq;
-            return identifier != null && _sequences.TryGetValue(identifier, out seq) ? seq : null;
-        }
-
-        /// <summary>Unregisters the view from the sequence's state item; the sequence itself runs on.</summary>
+        /// <summary>Unregisters the view from the sequence's state item.</summary>
         public void UnRegisterSequence(string identifier)
         {
             if (identifier != null && _sequences.Remove(identifier))
                 _items.UnRegister(_items.GetItemByName(identifier));
+        }
+
+        public DTGSequence GetSequenceByIdentifier(string identifier)
+        {
+            DTGSequence seq;
+            return identifier != null && _sequences.TryGetValue(identifier, out seq) ? seq : null;
         }
     }
 

@@ -1,13 +1,12 @@
 // Stand-in for the framework's services: message boxes (Dlg), resource texts and images
 // (ResourceServer, texts from the DTM's data/ResourceString.xml, images as blank placeholders),
-// the OEM login, the print view, tracing and the user action log.
+// the OEM login, tracing and the user action log.
 using System;
 using System.Collections.Generic;
 using System.Diagnostics;
 using System.Drawing;
 using System.Globalization;
 using System.IO;
-using System.Linq;
 using System.Windows.Forms;
 using System.Xml;
 
@@ -25,7 +24,12 @@ namespace DRAVEVIO.DTM500.Library
         /// <summary>The texts of the message boxes shown so far.</summary>
         public static readonly List<string> Shown = new List<string>();
 
+        /// <summary>File names a test gives instead of a user in a file dialog, taken in order; none left shows a real dialog.</summary>
+        public static readonly Queue<string> FileNames = new Queue<string>();
+
         public IAppletItemManager AppletItemMngRef { get; set; }
+
+        public ICComDlg ComDlg { get { return new ComDlg(); } }
 
         /// <summary>The folder the DTM is installed in (that of the running program).</summary>
         public string GetInstallationRoot { get { return AppDomain.CurrentDomain.BaseDirectory.TrimEnd(Path.DirectorySeparatorChar) + Path.DirectorySeparatorChar; } }
@@ -70,15 +74,54 @@ namespace DRAVEVIO.DTM500.Library
             return text == OemPassword ? DialogResult.OK : DialogResult.No;
         }
 
-        /// <summary>An error message of a component, shown like any other message box.</summary>
+        /// <summary>An error message of a component, shown like any other message box; debug messages are only traced.</summary>
         public void DTGErrorMsg(string component, SeverityLevel severity, string message)
         {
+            if (severity == SeverityLevel.Debug)
+            {
+                DebugTrace.LogError(component, message);
+                return;
+            }
             DTGMessageBox(message, MessageBoxButtons.OK, severity == SeverityLevel.Error ? MessageBoxIcon.Error : MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1, 0, component, "", 0);
         }
 
         public DialogResult DTGMessageBox(string text, MessageBoxButtons buttons, MessageBoxIcon icon, MessageBoxDefaultButton defaultButton, int helpId, string caption, string detail, int timeout, bool flag, string extra)
         {
             return DTGMessageBox(text, buttons, icon, defaultButton, helpId, caption, detail, timeout);
+        }
+    }
+
+    /// <summary>The framework's print view: on Show it lists the device parameters with the data set's values.</summary>
+    public class DTMPrintView : IView
+    {
+        AppletItemManager _store;
+
+        /// <summary>The text last printed.</summary>
+        public string Printed { get; private set; }
+
+        public ViewResult Destroy() { return ViewResult.SUCCESS; }
+
+        public ViewResult Hide() { return ViewResult.SUCCESS; }
+
+        public ViewResult Show()
+        {
+            if (_store == null)
+                return ViewResult.FAIL;
+            var text = new System.Text.StringBuilder();
+            foreach (string name in _store.Description.Items.Keys)
+                if (_store.Device.Holds(name))
+                    text.AppendLine(name + "\t" + Convert.ToString(_store.Get(name, false), CultureInfo.InvariantCulture));
+            Printed = text.ToString();
+            DebugTrace.LogError("DTMPrintView", Printed);
+            return ViewResult.SUCCESS;
+        }
+
+        public ViewResult NotifyChanged(int lAppletItemHandle, bool bShadowValue, int lStateInfo, int lUserlong) { return ViewResult.SUCCESS; }
+
+        public ViewResult SetAppletItemManagRef(int lViewHandle, IAppletItemManager clsAppletItemManager)
+        {
+            _store = clsAppletItemManager as AppletItemManager;
+            return ViewResult.SUCCESS;
         }
     }
 
@@ -131,47 +174,6 @@ namespace DRAVEVIO.DTM500.Library
         public Image GetImageFromFile(string resourceId, string dtmName) { return new Bitmap(16, 16); }
     }
 
-    /// <summary>The framework's print view: shows the device parameters of the description with their values, ready to print.</summary>
-    public class DTMPrintView : IView
-    {
-        AppletItemManager _store;
-
-        /// <summary>The text printed: one line per described item with its value in the DTM.</summary>
-        public string Report { get; private set; }
-
-        public ViewResult SetAppletItemManagRef(int lViewHandle, IAppletItemManager clsAppletItemManager)
-        {
-            _store = clsAppletItemManager as AppletItemManager;
-            return _store != null ? ViewResult.SUCCESS : ViewResult.FAIL;
-        }
-
-        public ViewResult Show()
-        {
-            var lines = new List<string>();
-            foreach (string name in _store.Description.Items.Keys.OrderBy(n => n))
-            {
-                object value = _store.Get(name, false);
-                var array = value as int[];
-                lines.Add(name + " = " + (array != null ? string.Join(",", array) : Convert.ToString(value, CultureInfo.InvariantCulture)));
-            }
-            Report = string.Join(Environment.NewLine, lines);
-            var form = new Form { Text = "Print", ClientSize = new Size(420, 480) };
-            form.Controls.Add(new TextBox { Multiline = true, ReadOnly = true, ScrollBars = ScrollBars.Vertical, Dock = DockStyle.Fill, Text = Report });
-            form.Show();
-            return ViewResult.SUCCESS;
-        }
-
-        public ViewResult Hide() { return ViewResult.SUCCESS; }
-
-        public ViewResult Destroy()
-        {
-            _store.fncUnRegisterView(this);
-            return ViewResult.SUCCESS;
-        }
-
-        public ViewResult NotifyChanged(int lAppletItemHandle, bool bShadowValue, int lStateInfo, int lUserlong) { return ViewResult.SUCCESS; }
-    }
-
     public interface IDlgHelp
     {
         void ShowHelp(Control owner, int countryCode, string helpFile);
@@ -215,5 +217,32 @@ namespace DRAVEVIO.DTM500.Library
         public static readonly List<string> Entries = new List<string>();
 
         public static void Log(IExposed exposed, string message) { Entries.Add(message); }
+    }
+
+    /// <summary>The common file dialog: a WinForms save dialog, or the file name a test queued in Dlg.FileNames.</summary>
+    public class ComDlg : ICComDlg
+    {
+        public bool AddExtension { get; set; }
+        public string DefaultExt { get; set; }
+        public string FileName { get; set; }
+        public string Filter { get; set; }
+        public string Title { get; set; }
+
+        /// <summary>Asks for the file to save to; returns the DialogResult as a number.</summary>
+        public int ShowSaveFileDialog()
+        {
+            Dlg.Shown.Add(Title);
+            if (Dlg.FileNames.Count > 0)
+            {
+                FileName = Dlg.FileNames.Dequeue();
+                return (int)(FileName == null ? DialogResult.Cancel : DialogResult.OK);
+            }
+            using (var dialog = new SaveFileDialog { AddExtension = AddExtension, DefaultExt = DefaultExt, FileName = FileName, Filter = Filter, Title = Title })
+            {
+                DialogResult result = dialog.ShowDialog();
+                FileName = dialog.FileName;
+                return (int)result;
+            }
+        }
     }
 }
