@@ -431,6 +431,13 @@ namespace Telerik.WinControls.UI
 
         public string ThemeName { get; set; }
 
+        /// <summary>A transparent background (which the Telerik tree takes) shows the window colour; the WinForms tree has none.</summary>
+        public override Color BackColor
+        {
+            get { return base.BackColor; }
+            set { base.BackColor = value.A < 255 ? SystemColors.Window : value; }
+        }
+
         /// <summary>Checking a node checks or unchecks its children too.</summary>
         public bool TriStateMode { get; set; }
 
