@@ -38,6 +38,9 @@ namespace DRAVEVIO.DTM500.Library
         /// <summary>The field device status byte the device sends with every answer (0x40: configuration changed).</summary>
         public int Status { get; set; }
 
+        /// <summary>The commands the device has executed (answered with 0 or 8), in order.</summary>
+        public readonly List<int> Commands = new List<int>();
+
         /// <summary>Answers the next <paramref name="times"/> exchanges of a record with this response code.</summary>
         public void AnswerWith(string record, int responseCode, int times = 1)
         {
@@ -74,6 +77,10 @@ namespace DRAVEVIO.DTM500.Library
                 }
                 foreach (string name in record.Resets)
                     _values[name] = DeviceDescription.Parse(_description.Items[name].Type, _description.Items[name].Default);
+                // Command 38 (reset configuration changed flag) clears that bit of the status byte.
+                if (record.Command == 38)
+                    Status &= ~0x40;
+                Commands.Add(record.Command);
             }
             return new[] { record.Command, code, Status };
         }
