@@ -71,6 +71,8 @@ namespace Frame
             { "StaticPressure", () => new DORVATO.StaticPressure() },
             { "DiagnosisOverview", () => new DiagnosisHost() },
             { "DiagnosisTree", () => new DiagnosisSettingsHost() },
+            { "Oem", () => new DORVATO.Oem() },
+            { "Extras", () => new DORVATO.Extras() },
         };
 
         /// <summary>The easy-setup pages: the wizard's control index of each and the number of the level page it shows (Helper.EasySetupCurrentLevelGui).</summary>
@@ -124,6 +126,7 @@ namespace Frame
             Store.Put("HART_READ_ONLY_MODE", 0);
             Store.CloseRequested += id => Log("View close requested: " + id);
             Store.CloseRequested += id => Store.Post(() => CloseRequestedView(id));
+            Dlg.OemPassword = "dravevio";
             Log("DTM started");
             return true;
         }

@@ -4,19 +4,21 @@ namespace DRAVEVIO.DTM500.Library
 {
     public enum ViewResult
     {
-        SUCCESS = 0, VIEWSUCCESS = SUCCESS, Ok = SUCCESS, Success = SUCCESS,
+        SUCCESS = 0, VIEWSUCCESS = SUCCESS, Ok = SUCCESS, Success = SUCCESS, OK = SUCCESS, VR_OK = SUCCESS, VIEWRES_SUCCESS = SUCCESS, Result_OK = SUCCESS, FDT_SUCCESS = SUCCESS,
         DTGLIBRARY_SUCCESS = SUCCESS, SV_SUCCESS = SUCCESS, VIEW_SUCCESS = SUCCESS, vrSuccess = SUCCESS, VIEW_FUNCTION_SUCESS = SUCCESS, IVIEW_S_SUCCESS = SUCCESS, ST_OK = SUCCESS,
-        FAIL = 1, VIEWFAILURE = FAIL, CheckSum_Error = FAIL, Failed = FAIL,
+        FAIL = 1, VIEWFAILURE = FAIL, CheckSum_Error = FAIL, Failed = FAIL, ERROR = FAIL, VR_NOK = FAIL, VIEWRES_FAIL = FAIL, Result_ERROR = FAIL, FDT_FAIL = FAIL,
         Fail = FAIL, DravacAppItem = FAIL, SV_FAILURE = FAIL, ViewFailed = FAIL, Failure = FAIL, vrFailed = FAIL,
         OKNoRefresh = SUCCESS, VIEW_RESULT_SUCCESS = SUCCESS, Error = FAIL, NOKNoRefresh = FAIL, VIEW_RESULT_FAIL = FAIL, VIEW_RESULT_FAILURE = FAIL,
         /// <summary>The view could not use the handle or item store it was given.</summary>
-        INVALID_HANDLE = 2, Invalid_Handle = INVALID_HANDLE, INVALID = INVALID_HANDLE,
+        INVALID_HANDLE = 2, Invalid_Handle = INVALID_HANDLE, INVALID = INVALID_HANDLE, VR_INVALID_CONTROL_HANDLE = INVALID_HANDLE,
         viewresultOK = SUCCESS, DTG_NOERROR = SUCCESS, VDL_OK = SUCCESS, viewresultFailsTemporary = FAIL, DTG_ERROR = FAIL, VDL_FAIL = FAIL,
+        /// <summary>Bits of a notification's state info that Oem tests with these names (set by no one in the stand-in).</summary>
+        VIEWRES_CHANGE_MO = 16, VIEWRES_CHANGE_CALIB_INFO = 32,
     }
 
     public enum GeneralCodes
     {
-        SUCCESS = 0, OK = SUCCESS, Success = SUCCESS, DTM_OK = SUCCESS, ST_OK = SUCCESS,
+        SUCCESS = 0, OK = SUCCESS, Success = SUCCESS, DTM_OK = SUCCESS, ST_OK = SUCCESS, GENCOD_SUCCESS = SUCCESS, GC_OK = SUCCESS, Code_OK = SUCCESS, offOK = SUCCESS,
         FAIL = 1, DTM_ERR_FAIL = FAIL, StartSequenceFailure = FAIL,
         NAME_NOT_FOUND = 2,
         /// <summary>A sequence start that found nothing to send.</summary>
@@ -35,9 +37,9 @@ namespace DRAVEVIO.DTM500.Library
     public enum DataTypeId
     {
         Auto = 0,
-        Integer = 1, Int8 = Integer, DT_INTEGER = Integer, DataInt = Integer, Index_byte = Integer, Toggle = Integer, Boolean = Integer, BOOLEAN = Integer, DD_ITEM_BYTE_STRING = Integer, Int32 = Integer, DTM_INT64 = Integer,
-        Unsigned = 2, unsignedinteger = Unsigned, DataUnsignedShort = Unsigned, Time = Unsigned, dtByte = Unsigned, dtgUnsignedByte = Unsigned,
-        Float = 3, Floating = Float, float32 = Float, DataFloat = Float, DD_ITEM_FLOAT = Float, dtFloat = Float, FloatingPoint = Float, dtgFloat = Float,
+        Integer = 1, Int8 = Integer, DT_INTEGER = Integer, DataInt = Integer, Index_byte = Integer, Toggle = Integer, Boolean = Integer, BOOLEAN = Integer, DD_ITEM_BYTE_STRING = Integer, Int32 = Integer, DTM_INT64 = Integer, SHORT = Integer,
+        Unsigned = 2, unsignedinteger = Unsigned, DataUnsignedShort = Unsigned, Time = Unsigned, dtByte = Unsigned, dtgUnsignedByte = Unsigned, USHORT = Unsigned, UINT8 = Unsigned,
+        Float = 3, Floating = Float, float32 = Float, DataFloat = Float, DD_ITEM_FLOAT = Float, dtFloat = Float, FloatingPoint = Float, dtgFloat = Float, FLOAT = Float,
         Double = 4, DataDouble = Double, DOUBLE = Double,
         Enumeration = 5, Enumerated = Enumeration, enumerated = Enumeration, DataTypeEnum = Enumeration, ENUM = Enumeration, DD_ITEM_ENUM = Enumeration, SV_LOCAL_ENUM = Enumeration, dtgEnumerated = Enumeration,
         String = 6, Ascii = String, ascii = String, packedAscii = String, DataString = String, STRING = String, DD_ITEM_ASCII = String, Xwstring = String, AsciiString = String, Str = String,
@@ -54,8 +56,9 @@ namespace DRAVEVIO.DTM500.Library
     {
         SV_OBJECT = 0, DTG_SV_NUMBER = SV_OBJECT, DtgWritable = SV_OBJECT, Other = SV_OBJECT, SOURCE = SV_OBJECT, Reference = SV_OBJECT, SVITEM_DEVICE = SV_OBJECT, FDT = SV_OBJECT, Implicit = SV_OBJECT,
         AppletItem = SV_OBJECT, DEVICE = SV_OBJECT, ItemTypeAppletVariable = SV_OBJECT, Global = SV_OBJECT, SVITEM_PARAMETER = SV_OBJECT, Standard = SV_OBJECT, dtgUpdate = SV_OBJECT, CONTROLLABLE = SV_OBJECT, APPLETITEM_PARAMETER = SV_OBJECT, ReadCommandItem = SV_OBJECT,
+        LBL_AI = SV_OBJECT, API = SV_OBJECT, PARAMETER = SV_OBJECT, SVITEMTYPE_DEVICEVARIABLE = SV_OBJECT,
         Local = 1, DTG_SVITEM_ODMINTERNAL = Local,
-        SV_ENUM = 2, Ruleset = SV_ENUM,
+        SV_ENUM = 2, Ruleset = SV_ENUM, SEQUENCE = SV_ENUM, SEQ = SV_ENUM,
         SV_VARIABLE = 3,
         ApplicationException = SV_OBJECT,
         VOLATILE = SV_OBJECT, GARBAGE = SV_OBJECT, DTG_SVITEM_GLOBAL = SV_OBJECT, cgcIsNotUsed = SV_OBJECT,
@@ -65,11 +68,11 @@ namespace DRAVEVIO.DTM500.Library
     /// <summary>Sequence states and actions. Both state vocabularies of the DTM meet here.</summary>
     public enum Sequence
     {
-        SEQIDLE = 0, SEQUENCE_READY = SEQIDLE, SeqOk = SEQIDLE, Complete = SEQIDLE, IDLE = SEQIDLE,
-        SEQREAD = 1, SEQUENCE_STARTED = SEQREAD, SeqActive = SEQREAD, Retry = SEQREAD, EXECUTION_STARTED = SEQREAD,
-        SEQWRITE = 2, SEQUENCE_WAIT_ACTION = SEQWRITE, SeqWaitingForResponse = SEQWRITE, Start = SEQWRITE, FORCE_STARTED = SEQWRITE,
-        SEQ_ERR = 3, SeqError = SEQ_ERR, Error = SEQ_ERR,
-        SEQABORT = 4, Abort = SEQABORT, SeqAbort = SEQABORT, SEQUENCE_CANCEL = SEQABORT, Cancel = SEQABORT,
+        SEQIDLE = 0, SEQUENCE_READY = SEQIDLE, SeqOk = SEQIDLE, Complete = SEQIDLE, IDLE = SEQIDLE, SEQUENCE_FINISHED = SEQIDLE, SEQUENCE_IDLE = SEQIDLE, SEQTASK_FREE = SEQIDLE, cnst_TRANSACT_COMPLETE = SEQIDLE,
+        SEQREAD = 1, SEQUENCE_STARTED = SEQREAD, SeqActive = SEQREAD, Retry = SEQREAD, EXECUTION_STARTED = SEQREAD, SEQUENCE_NOTIFY = SEQREAD,
+        SEQWRITE = 2, SEQUENCE_WAIT_ACTION = SEQWRITE, SeqWaitingForResponse = SEQWRITE, Start = SEQWRITE, FORCE_STARTED = SEQWRITE, SEQUENCE_RUNNING = SEQWRITE, SEQUENCE_OBSERVING = SEQWRITE, SEQTASK_WRITING = SEQWRITE, cnst_COMMS_REQUEST = SEQWRITE,
+        SEQ_ERR = 3, SeqError = SEQ_ERR, Error = SEQ_ERR, SEQUENCE_ERROR = SEQ_ERR, SEQUENCE_IMPORTANT = SEQ_ERR, SEQTASK_COMPLETED = SEQ_ERR, cnst_TRANSACT_BEGIN = SEQ_ERR,
+        SEQABORT = 4, Abort = SEQABORT, SeqAbort = SEQABORT, SEQUENCE_CANCEL = SEQABORT, Cancel = SEQABORT, SEQUENCE_CLEARED = SEQABORT,
         SEQUENCE_STOPPED = 5, FAIL = SEQUENCE_STOPPED, SeqCommError = SEQUENCE_STOPPED,
         /// <summary>The sequence has not run yet.</summary>
         NotStarted = 6,
@@ -80,10 +83,15 @@ namespace DRAVEVIO.DTM500.Library
         SequeceAbort = SEQABORT, SEQACT_FINISH = SEQUENCE_STOPPED, SEQ_ACTION_UNREGISTER = SEQUENCE_STOPPED,
         SEQREGISTERED = NotStarted, SEQ_ST_INIT = NotStarted, SEQ_STATE_REGISTER = NotStarted,
         SEQCONTINUE = SEQCONFIRM, SEQACT_BEGIN = SEQCONFIRM, SEQ_ACTION_START = SEQCONFIRM,
+        /// <summary>Action: run a sequence that ended (with an error or aborted) once more, as it was run.</summary>
+        SEQRETRY = 8, TRANSACTION_RETRY = SEQRETRY, SEQACTION_EXIT_FORCED = SEQRETRY, cnst_TRANSACT_DO = SEQRETRY,
     }
 
     /// <summary>State info of a notification: 0 is a notification without a change.</summary>
     public enum StateChange { NOT_CHANGED = 0 }
+
+    /// <summary>State info of a notification as Extras reads it: 0 carries no change, bit 8 echoes the view's own write, bit 16 a change the frame made (never set by the stand-in).</summary>
+    public enum NotifyInfo { AI_CHANGED_NODATA = 0, AI_CHANGED_OUTSIDE_AS_CALLED = 8, AI_CHANGED_FROM_OUTSIDE = 16 }
 
     public enum RecordState
     {
@@ -96,7 +104,7 @@ namespace DRAVEVIO.DTM500.Library
 
     public enum Severity
     {
-        ERROR = 0, Error = ERROR, HIGH_PRIORITY = ERROR, SV_ERROR = ERROR, TRACE_ERROR = ERROR, Critical = ERROR, CeFatalInformation = ERROR,
+        ERROR = 0, Error = ERROR, HIGH_PRIORITY = ERROR, SV_ERROR = ERROR, TRACE_ERROR = ERROR, Critical = ERROR, CeFatalInformation = ERROR, DTG_TR_CATEGORY_UX_COMP = ERROR,
         MINOR = 1, LOW_PRIORITY = MINOR, warning = MINOR, SEVERITY_MINOR = MINOR,
         Info = 2, Information = Info,
         Debug = 3, DetailedInfo = Debug, SEVERITY_FLOW = Debug,
@@ -104,15 +112,18 @@ namespace DRAVEVIO.DTM500.Library
         SEVERE = ERROR, Errortype = ERROR,
     }
 
-    public enum SeverityLevel { Error = 0, Critical = Error, High = Error, FatalExit = Error, Major_Error = Error, Warning = 1, Information = 2, Debug = 3, DebugInfo = Debug,
+    public enum SeverityLevel { Error = 0, Critical = Error, High = Error, FatalExit = Error, Major_Error = Error, ERR_FAIL = Error, ERR_FATAL = Error, DIAG_ERROR = Error, DIAG_CRITICAL_ERROR = Error,
+        Warning = 1, ERR_WARNING = Warning, DIAG_BREAK = Warning, Information = 2, Debug = 3, DebugInfo = Debug,
         cgcSevFatalErr = Error, DTG_SEV_ERROR = Error, E_CRITICAL = Error }
 
     /// <summary>FDT user roles.</summary>
     public enum SV4USER
     {
-        OBSERVER = 0, SV4_NONE = OBSERVER, User = OBSERVER,
-        OPERATOR = 1, Operator = OPERATOR, ENM_USER_OPERATOR = OPERATOR,
-        MAINTENANCE = 2, SV4_MAINTENANCE = MAINTENANCE, Maintenance = MAINTENANCE, ENM_USER_MAINTENANCE = MAINTENANCE,
+        /// <summary>A role the frame gives none of the DTM's rights.</summary>
+        NONE = -1, USER_NO_ACCESS = NONE,
+        OBSERVER = 0, SV4_NONE = OBSERVER, User = OBSERVER, USER_READ = OBSERVER, USER_USER = OBSERVER,
+        OPERATOR = 1, Operator = OPERATOR, ENM_USER_OPERATOR = OPERATOR, SV4USER_OPERATOR = OPERATOR, USER_NORMAL = OPERATOR, ENGINEERING = OPERATOR, SV4USERDTGDeveloper = OPERATOR,
+        MAINTENANCE = 2, SV4_MAINTENANCE = MAINTENANCE, Maintenance = MAINTENANCE, ENM_USER_MAINTENANCE = MAINTENANCE, SV4USER_MAINTENANCE = MAINTENANCE, SV4USERDTGService = MAINTENANCE,
         CONFIGURATION = 3, ADMINISTRATOR = 4, AUTHORIZED = 5,
         UserLevel_OPERATOR = OPERATOR, UserLevel_MAINTENANCE = MAINTENANCE, UserLevel_SPECIALIST = CONFIGURATION,
         NOBODY = OBSERVER, USER_LEVEL_OPERATOR = OPERATOR, USER_LEVEL_MAINTENANCE = MAINTENANCE, OEM_SERVICE = 6, oem = OEM_SERVICE }
@@ -126,7 +137,7 @@ namespace DRAVEVIO.DTM500.Library
     }
 
     /// <summary>Value of the &amp;&amp;private&amp;&amp;Connect item (2 connected, as DiagWirelessData reads it).</summary>
-    public enum ConnectState { NOT_CONNECTED = 0, Disconnected = NOT_CONNECTED, NoConnect = NOT_CONNECTED, CONNECTED = 2, Online = CONNECTED, Connected = CONNECTED }
+    public enum ConnectState { NOT_CONNECTED = 0, Disconnected = NOT_CONNECTED, NoConnect = NOT_CONNECTED, CONNECTED = 2, Online = CONNECTED, Connected = CONNECTED, TRUE = CONNECTED, CS_ONLINE = CONNECTED }
 
     /// <summary>Bits of a &amp;&amp;Menu_State&amp;&amp; item: 1 enabled, 2 modal.</summary>
     public enum MenuState { READ_ONLY = 1, MODAL = 2 }

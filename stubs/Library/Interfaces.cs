@@ -134,6 +134,7 @@ namespace DRAVEVIO.DTM500.Library
         string GetInstallationRoot { get; }
         void CleanUp();
         void DTGErrorMsg(string component, SeverityLevel severity, string message);
+        DialogResult DTGInputDlgForOEM();
         ICComDlg ComDlg { get; }
         DialogResult DTGMessageBox(string text, MessageBoxButtons buttons, MessageBoxIcon icon, MessageBoxDefaultButton defaultButton, int helpId, string caption, string detail, long timeout);
         DialogResult DTGMessageBox(string text, MessageBoxButtons buttons, MessageBoxIcon icon, MessageBoxDefaultButton defaultButton, int helpId, string caption, string detail, int timeout, bool flag, string extra);

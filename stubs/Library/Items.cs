@@ -2,6 +2,7 @@
 // record and menu managers built on them. Each view reaches the item store through its own
 // DTGSVItems, which keeps the view's registrations.
 using System;
+using System.Collections;
 using System.Collections.Generic;
 using System.Globalization;
 using System.Linq;

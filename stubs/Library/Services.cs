@@ -1,6 +1,6 @@
 // Stand-in for the framework's services: message boxes (Dlg), resource texts and images
 // (ResourceServer, texts from the DTM's data/ResourceString.xml, images as blank placeholders),
-// the print view, tracing and the user action log.
+// the print view, the OEM login, tracing and the user action log.
 using System;
 using System.Collections.Generic;
 using System.Diagnostics;
@@ -42,6 +42,36 @@ namespace DRAVEVIO.DTM500.Library
             if (Answers.Count > 0)
                 return Answers.Dequeue();
             return MessageBox.Show(text, caption, buttons, icon, defaultButton);
+        }
+
+        /// <summary>Texts a test types into input dialogs instead of a user, taken in order (null: the user cancels); none left shows a real dialog.</summary>
+        public static readonly Queue<string> Inputs = new Queue<string>();
+
+        /// <summary>The OEM service password of the frame's installation, which the OEM login checks.</summary>
+        public static string OemPassword = "";
+
+        /// <summary>The OEM login: OK for the right password, Cancel when the user cancels, No for a wrong password.</summary>
+        public DialogResult DTGInputDlgForOEM()
+        {
+            string text;
+            if (Inputs.Count > 0)
+                text = Inputs.Dequeue();
+            else
+            {
+                using (var form = new Form { Text = "OEM", FormBorderStyle = FormBorderStyle.FixedDialog, ClientSize = new Size(260, 70), StartPosition = FormStartPosition.CenterScreen, MinimizeBox = false, MaximizeBox = false })
+                {
+                    var box = new TextBox { UseSystemPasswordChar = true, Location = new Point(10, 10), Width = 240 };
+                    var ok = new Button { Text = "OK", DialogResult = DialogResult.OK, Location = new Point(94, 38) };
+                    var cancel = new Button { Text = "Cancel", DialogResult = DialogResult.Cancel, Location = new Point(175, 38) };
+                    form.Controls.AddRange(new Control[] { box, ok, cancel });
+                    form.AcceptButton = ok;
+                    form.CancelButton = cancel;
+                    text = form.ShowDialog() == DialogResult.OK ? box.Text : null;
+                }
+            }
+            if (text == null)
+                return DialogResult.Cancel;
+            return text == OemPassword ? DialogResult.OK : DialogResult.No;
         }
 
         /// <summary>An error message of a component, shown like any other message box; debug messages are only traced.</summary>

@@ -39,6 +39,9 @@ namespace DRAVEVIO.DTM500.Library
         /// <summary>The field device status byte the device sends with every answer (0x40: configuration changed).</summary>
         public int Status { get; set; }
 
+        /// <summary>The commands the device has executed (answered with 0 or 8), in order.</summary>
+        public readonly List<int> Commands = new List<int>();
+
         /// <summary>Answers the next <paramref name="times"/> exchanges of a record with this response code.</summary>
         public void AnswerWith(string record, int responseCode, int times = 1)
         {
@@ -79,6 +82,10 @@ namespace DRAVEVIO.DTM500.Library
                     _values[rule[0]] = Number(rule[0]) + Number(rule[1]) - Number(rule[2]);
                 foreach (string[] rule in record.Takes.Select(r => r.Split('=')))
                     _values[rule[0]] = Number(rule[1]);
+                // Command 38 (reset configuration changed flag) clears that bit of the status byte.
+                if (record.Command == 38)
+                    Status &= ~0x40;
+                Commands.Add(record.Command);
             }
             return new[] { record.Command, code, Status };
         }

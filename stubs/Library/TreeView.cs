@@ -329,13 +329,29 @@ namespace Telerik.WinControls.UI
         public void Expand()
         {
             _expanded = true;
-            Shown.Expand();
+            Redrawn(Shown.Expand);
         }
 
         public void Collapse()
         {
             _expanded = false;
-            Shown.Collapse();
+            Redrawn(Shown.Collapse);
+        }
+
+        /// <summary>Changes the shown tree inside BeginUpdate/EndUpdate, so it is redrawn instead of
+        /// scrolled: Mono's X11 driver waits for the server's answer to a scroll, which another
+        /// thread can take first.</summary>
+        void Redrawn(Action change)
+        {
+            System.Windows.Forms.TreeView view = Shown.TreeView;
+            if (view != null)
+                view.BeginUpdate();
+            try { change(); }
+            finally
+            {
+                if (view != null)
+                    view.EndUpdate();
+            }
         }
 
         internal void ExpandAllBelow()
@@ -352,7 +368,7 @@ namespace Telerik.WinControls.UI
         {
             if (_expanded && Shown.Nodes.Count > 0 && !Shown.IsExpanded)
             {
-                Shown.Expand();
+                Redrawn(Shown.Expand);
             }
             foreach (RadTreeNode child in Nodes)
             {
@@ -457,7 +473,9 @@ namespace Telerik.WinControls.UI
             {
                 node.ExpandAllBelow();
             }
+            BeginUpdate();
             base.ExpandAll();
+            EndUpdate();
         }
 
         public void InvalidateLayout()
