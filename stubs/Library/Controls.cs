@@ -256,32 +256,33 @@ namespace DRAVEVIO.DTM500.Library
         }
     }
 
-    /// <summary>Label, text box and unit label; the text box shows the item ObjectNameText, the unit label the item ObjectNameUnit.</summary>
-    public class DTGLabelTextUnit : UserControl, IRegUnregister
+    /// <summary>The part DTGLabelTextUnit and DTGLblCmbUnit share: a label, a value control and a
+    /// unit label in a row, bound to items, with resource texts and a tool tip on the value.</summary>
+    public abstract class LabelValueUnit : UserControl
     {
-        readonly Label _label = new Label { AutoSize = false, TextAlign = ContentAlignment.MiddleLeft };
-        readonly TextBox _text = new TextBox();
-        readonly Label _unit = new Label { AutoSize = false, TextAlign = ContentAlignment.MiddleLeft };
+        internal readonly Label _label = new Label { AutoSize = false, TextAlign = ContentAlignment.MiddleLeft };
+        internal readonly Label _unit = new Label { AutoSize = false, TextAlign = ContentAlignment.MiddleLeft };
         readonly ToolTip _toolTip = new ToolTip();
-        readonly ItemBinding _binding;
-        readonly ItemEdit _edit = new ItemEdit();
-        int _leftLabel, _widthLabel = 100, _leftText = 100, _textWidth = 100, _leftUnit = 200, _widthUnit = 40;
+        internal readonly ItemBinding _binding;
+        internal readonly ItemEdit _edit = new ItemEdit();
+        int _leftLabel, _widthLabel = 100, _leftValue = 100, _widthValue = 100, _leftUnit = 200, _widthUnit = 40;
         string _toolTipText;
-        bool _showing, _typed;
 
-        public DTGLabelTextUnit()
+        internal LabelValueUnit()
         {
             _binding = new ItemBinding(OnItemChanged);
             Controls.Add(_label);
-            Controls.Add(_text);
+            Controls.Add(Value);
             Controls.Add(_unit);
-            Size = new Size(250, 20);
-            _text.TextChanged += delegate { if (!_showing && !_text.ReadOnly) _typed = true; };
-            _text.KeyDown += (s, e) => { if (e.KeyCode == Keys.Enter) WriteText(); };
-            _text.Leave += delegate { WriteText(); };
-            foreach (Control c in Controls)
-                c.MouseHover += (s, e) => OnMouseHover(e);
         }
+
+        /// <summary>The control that shows the item's value.</summary>
+        internal abstract Control Value { get; }
+
+        /// <summary>Height of the value control in the row.</summary>
+        internal virtual int ValueHeight { get { return Value.Height; } }
+
+        internal abstract void OnItemChanged(string name);
 
         public string CaptionLabel { get { return _label.Text; } set { _label.Text = value; } }
         public string CaptionUnit { get { return _unit.Text; } set { _unit.Text = value; } }
@@ -291,10 +292,79 @@ namespace DRAVEVIO.DTM500.Library
         public bool VisibleUnit { get { return _unit.Visible; } set { _unit.Visible = value; } }
         public int LeftLabel { get { return _leftLabel; } set { _leftLabel = value; Relayout(); } }
         public int WidthLabel { get { return _widthLabel; } set { _widthLabel = value; Relayout(); } }
-        public int LeftText { get { return _leftText; } set { _leftText = value; Relayout(); } }
-        public int TextWidth { get { return _textWidth; } set { _textWidth = value; Relayout(); } }
+        internal int LeftValue { get { return _leftValue; } set { _leftValue = value; Relayout(); } }
+        internal int WidthValue { get { return _widthValue; } set { _widthValue = value; Relayout(); } }
         public int LeftUnit { get { return _leftUnit; } set { _leftUnit = value; Relayout(); } }
         public int WidthUnit { get { return _widthUnit; } set { _widthUnit = value; Relayout(); } }
+
+        /// <summary>The value control's text.</summary>
+        [Browsable(true)]
+        public override string Text { get { return Value.Text; } set { Value.Text = value; } }
+
+        /// <summary>Tool tip of the value control: a resource key, shown as its text once registered.</summary>
+        public string ToolTipText { get { return _toolTipText; } set { _toolTipText = value; _toolTip.SetToolTip(Value, _binding.Text(value)); } }
+        public Icon ToolTipIcon { get; set; }
+        public bool ShowIcon { get; set; }
+        public bool SuppressResize { get; set; }
+        public string LabelTextId { get; set; }
+        public string UnitTextId { get; set; }
+        public bool RegisterStatusUnit { get; set; }
+
+        internal void Relayout()
+        {
+            int h = ValueHeight;
+            _label.SetBounds(_leftLabel, 0, _widthLabel, Math.Max(h, 20));
+            Value.SetBounds(_leftValue, 0, _widthValue, h);
+            _unit.SetBounds(_leftUnit, 0, _widthUnit, Math.Max(h, 20));
+        }
+
+        protected override void OnResize(EventArgs e)
+        {
+            base.OnResize(e);
+            Relayout();
+        }
+
+        /// <summary>Label, unit (when it names no item) and tool tip texts from the resources; false before registration.</summary>
+        internal bool RefreshTexts()
+        {
+            if (_binding.Parent == null)
+                return false;
+            if (!string.IsNullOrEmpty(LabelTextId))
+                CaptionLabel = _binding.Text(LabelTextId);
+            if (!string.IsNullOrEmpty(UnitTextId) && !RegisterStatusUnit)
+                CaptionUnit = _binding.Text(UnitTextId);
+            ToolTipText = _toolTipText;
+            return true;
+        }
+
+        public DataState ControlDataChanged() { return _edit.State; }
+
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing)
+                _binding.UnRegister();
+            base.Dispose(disposing);
+        }
+    }
+
+    /// <summary>Label, text box and unit label; the text box shows the item ObjectNameText, the unit label the item ObjectNameUnit.</summary>
+    public class DTGLabelTextUnit : LabelValueUnit, IRegUnregister
+    {
+        readonly TextBox _text = new TextBox();
+        bool _showing, _typed;
+
+        public DTGLabelTextUnit()
+        {
+            Size = new Size(250, 20);
+            _text.TextChanged += delegate { if (!_showing && !_text.ReadOnly) _typed = true; };
+            _text.KeyDown += (s, e) => { if (e.KeyCode == Keys.Enter) WriteText(); };
+            _text.Leave += delegate { WriteText(); };
+            foreach (Control c in Controls)
+                c.MouseHover += (s, e) => OnMouseHover(e);
+        }
+
+        public int LeftText { get { return LeftValue; } set { LeftValue = value; } }
+        public int TextWidth { get { return WidthValue; } set { WidthValue = value; } }
 
         public bool AcceptsReturn { get { return _text.AcceptsReturn; } set { _text.AcceptsReturn = value; } }
         public AutoCompleteMode AutoCompleteMode { get { return _text.AutoCompleteMode; } set { _text.AutoCompleteMode = value; } }
@@ -312,21 +382,14 @@ namespace DRAVEVIO.DTM500.Library
         public bool UseSystemPasswordChar { get { return _text.UseSystemPasswordChar; } set { _text.UseSystemPasswordChar = value; } }
         public bool WordWrap { get { return _text.WordWrap; } set { _text.WordWrap = value; } }
 
-        /// <summary>The text box's text.</summary>
-        [Browsable(true)]
-        public override string Text { get { return _text.Text; } set { _text.Text = value; } }
+        internal override Control Value { get { return _text; } }
 
-        /// <summary>Tool tip of the text box: a resource key, shown as its text once registered.</summary>
-        public string ToolTipText { get { return _toolTipText; } set { _toolTipText = value; _toolTip.SetToolTip(_text, _binding.Text(value)); } }
-        public Icon ToolTipIcon { get; set; }
+        internal override int ValueHeight { get { return _text.Multiline ? Height : _text.PreferredHeight; } }
+
         public ParameterIcon SetIcon { get; set; }
-        public bool ShowIcon { get; set; }
-        public bool SuppressResize { get; set; }
         public short SetPrecision { get; set; }
         public short CycleTimeText { get; set; }
         public short CycleTimeUnit { get; set; }
-        public string LabelTextId { get; set; }
-        public string UnitTextId { get; set; }
         public string MaxLimt { get; set; }
         public string MinLimt { get; set; }
         public string ObjectNameText { get; set; }
@@ -334,22 +397,7 @@ namespace DRAVEVIO.DTM500.Library
         public string ObjectNameUnit { get; set; }
         public string ObjectNameDispVal { get; set; }
         public bool RegisterStatusText { get; set; }
-        public bool RegisterStatusUnit { get; set; }
         public bool OutputCurrent { get; set; }
-
-        void Relayout()
-        {
-            int h = _text.Multiline ? Height : _text.PreferredHeight;
-            _label.SetBounds(_leftLabel, 0, _widthLabel, Math.Max(h, 20));
-            _text.SetBounds(_leftText, 0, _textWidth, h);
-            _unit.SetBounds(_leftUnit, 0, _widthUnit, Math.Max(h, 20));
-        }
-
-        protected override void OnResize(EventArgs e)
-        {
-            base.OnResize(e);
-            Relayout();
-        }
 
         /// <summary>Registers the control at its items (cyclically with a cycle time) and shows their values and the resource texts.</summary>
         public GeneralCodes Register(IAppletItemManager appletItemManager, IResource parent)
@@ -397,17 +445,8 @@ namespace DRAVEVIO.DTM500.Library
 
         public bool RefreshResourceString()
         {
-            if (_binding.Parent == null)
-                return false;
-            if (!string.IsNullOrEmpty(LabelTextId))
-                CaptionLabel = _binding.Text(LabelTextId);
-            if (!string.IsNullOrEmpty(UnitTextId) && !RegisterStatusUnit)
-                CaptionUnit = _binding.Text(UnitTextId);
-            ToolTipText = _toolTipText;
-            return true;
+            return RefreshTexts();
         }
-
-        public DataState ControlDataChanged() { return _edit.State; }
 
         /// <summary>Writes the typed text to the item; a text that is no value of the item's type or lies outside its limits is refused and stays.</summary>
         bool WriteText()
@@ -429,7 +468,7 @@ namespace DRAVEVIO.DTM500.Library
             return !_edit.Invalid;
         }
 
-        void OnItemChanged(string name)
+        internal override void OnItemChanged(string name)
         {
             if (name == ObjectNameText)
                 ShowText();
@@ -455,52 +494,25 @@ namespace DRAVEVIO.DTM500.Library
                 CaptionUnit = ObjectNameUnit;
         }
 
-        protected override void Dispose(bool disposing)
-        {
-            if (disposing)
-                _binding.UnRegister();
-            base.Dispose(disposing);
-        }
     }
 
     /// <summary>Label, combo box and unit label; the combo lists the enumeration texts of the item ObjectNameCombo and selects its value.</summary>
-    public class DTGLblCmbUnit : UserControl, IRegUnregister
+    public class DTGLblCmbUnit : LabelValueUnit, IRegUnregister
     {
-        readonly Label _label = new Label { AutoSize = false, TextAlign = ContentAlignment.MiddleLeft };
         readonly ComboBox _combo = new ComboBox { DropDownStyle = ComboBoxStyle.DropDownList };
-        readonly Label _unit = new Label { AutoSize = false, TextAlign = ContentAlignment.MiddleLeft };
-        readonly ToolTip _toolTip = new ToolTip();
-        readonly ItemBinding _binding;
-        readonly ItemEdit _edit = new ItemEdit();
         readonly List<int> _values = new List<int>();
-        int _leftLabel, _widthLabel = 100, _leftCombo = 100, _comboWidth = 100, _leftUnit = 200, _widthUnit = 40;
-        string _toolTipText;
         bool _showing;
 
         public DTGLblCmbUnit()
         {
-            _binding = new ItemBinding(OnItemChanged);
-            Controls.Add(_label);
-            Controls.Add(_combo);
-            Controls.Add(_unit);
             Size = new Size(250, 21);
             _combo.SelectedIndexChanged += delegate { WriteSelection(); };
             foreach (Control c in Controls)
                 c.MouseHover += (s, e) => OnMouseHover(e);
         }
 
-        public string CaptionLabel { get { return _label.Text; } set { _label.Text = value; } }
-        public string CaptionUnit { get { return _unit.Text; } set { _unit.Text = value; } }
-        public ContentAlignment AlignmentLabel { get { return _label.TextAlign; } set { _label.TextAlign = value; } }
-        public ContentAlignment AlignmentUnit { get { return _unit.TextAlign; } set { _unit.TextAlign = value; } }
-        public bool VisibleLabel { get { return _label.Visible; } set { _label.Visible = value; } }
-        public bool VisibleUnit { get { return _unit.Visible; } set { _unit.Visible = value; } }
-        public int LeftLabel { get { return _leftLabel; } set { _leftLabel = value; Relayout(); } }
-        public int WidthLabel { get { return _widthLabel; } set { _widthLabel = value; Relayout(); } }
-        public int LeftCombo { get { return _leftCombo; } set { _leftCombo = value; Relayout(); } }
-        public int ComboWidth { get { return _comboWidth; } set { _comboWidth = value; Relayout(); } }
-        public int LeftUnit { get { return _leftUnit; } set { _leftUnit = value; Relayout(); } }
-        public int WidthUnit { get { return _widthUnit; } set { _widthUnit = value; Relayout(); } }
+        public int LeftCombo { get { return LeftValue; } set { LeftValue = value; } }
+        public int ComboWidth { get { return WidthValue; } set { WidthValue = value; } }
 
         public AutoCompleteMode AutoCompleteMode { get { return _combo.AutoCompleteMode; } set { _combo.AutoCompleteMode = value; } }
         public AutoCompleteSource AutoCompleteSource { get { return _combo.AutoCompleteSource; } set { _combo.AutoCompleteSource = value; } }
@@ -524,36 +536,13 @@ namespace DRAVEVIO.DTM500.Library
         /// <summary>Whether the user can choose an entry.</summary>
         public bool Editable { get { return _combo.Enabled; } set { _combo.Enabled = value; } }
 
-        /// <summary>The combo box's text (the shown enumeration text).</summary>
-        [Browsable(true)]
-        public override string Text { get { return _combo.Text; } set { _combo.Text = value; } }
+        internal override Control Value { get { return _combo; } }
 
-        /// <summary>Tool tip of the combo box: a resource key, shown as its text once registered.</summary>
-        public string ToolTipText { get { return _toolTipText; } set { _toolTipText = value; _toolTip.SetToolTip(_combo, _binding.Text(value)); } }
-        public Icon ToolTipIcon { get; set; }
         public ComboParameterIcon SetIcon { get; set; }
-        public bool ShowIcon { get; set; }
-        public bool SuppressResize { get; set; }
         public int CycleTimeCombo { get; set; }
-        public string LabelTextId { get; set; }
-        public string UnitTextId { get; set; }
         public string ObjectNameCombo { get; set; }
         public string ObjectNameUnit { get; set; }
         public bool RegisterStatusCombo { get; set; }
-        public bool RegisterStatusUnit { get; set; }
-
-        void Relayout()
-        {
-            _label.SetBounds(_leftLabel, 0, _widthLabel, Math.Max(_combo.Height, 20));
-            _combo.SetBounds(_leftCombo, 0, _comboWidth, _combo.Height);
-            _unit.SetBounds(_leftUnit, 0, _widthUnit, Math.Max(_combo.Height, 20));
-        }
-
-        protected override void OnResize(EventArgs e)
-        {
-            base.OnResize(e);
-            Relayout();
-        }
 
         /// <summary>Registers the control at its items and the item's entry flags (&amp;&amp;ObjectLimit&amp;&amp;), lists the entries and selects the value.</summary>
         public GeneralCodes Register(IAppletItemManager appletItemManager, IResource parent)
@@ -593,21 +582,14 @@ namespace DRAVEVIO.DTM500.Library
 
         public bool RefreshResourceString()
         {
-            if (_binding.Parent == null)
+            if (!RefreshTexts())
                 return false;
-            if (!string.IsNullOrEmpty(LabelTextId))
-                CaptionLabel = _binding.Text(LabelTextId);
-            if (!string.IsNullOrEmpty(UnitTextId) && !RegisterStatusUnit)
-                CaptionUnit = _binding.Text(UnitTextId);
-            ToolTipText = _toolTipText;
             if (RegisterStatusCombo)
                 ShowEntries();
             return true;
         }
 
-        public DataState ControlDataChanged() { return _edit.State; }
-
-        void OnItemChanged(string name)
+        internal override void OnItemChanged(string name)
         {
             if (name == ObjectNameCombo)
                 ShowValue();
@@ -672,12 +654,6 @@ namespace DRAVEVIO.DTM500.Library
             _edit.Write(_binding, ObjectNameCombo, value, 0);
         }
 
-        protected override void Dispose(bool disposing)
-        {
-            if (disposing)
-                _binding.UnRegister();
-            base.Dispose(disposing);
-        }
     }
 
     /// <summary>A label showing the value of the item ObjectNameLabel, or the resource text LabelTextID.</summary>
