@@ -86,6 +86,40 @@ namespace Tests
     
 
         [Fact]
+        public void DelayedResponseDuringDownloadIsRunAgainAndTheDownloadCompletes()
+        {
+            var host = Online();
+            host.Store.Put("pdpDamping", 5.5);
+            host.Device.AnswerWith("HART_CMD_034_W", 33);
+            Func<string> dialog = () => host.AlwaysView.Objdelyresp.Controls.OfType<Button>().Single().Text;
+            var earlier = Application.OpenForms.OfType<TELBEZO.Src.DRMProgress>().ToList();
+            Func<bool> waiting = () => Application.OpenForms.OfType<TELBEZO.Src.DRMProgress>().Any(f => f.Visible && !earlier.Contains(f));
+
+            host.Download();
+            Pump(host, () => dialog() == "OK" && !waiting());
+
+            Assert.Contains("Download completed: True", host.Messages);
+            Assert.Contains("Sequence requested: DynamicSequence", host.Messages);
+            Assert.Equal(5.5, host.Device["pdpDamping"]);
+            // The progress window is gone and the delayed-response window reports the completion.
+            Assert.False(waiting());
+            Assert.Equal("OK", dialog());
+            host.AlwaysView.Objdelyresp.Invoke((MethodInvoker)host.AlwaysView.Objdelyresp.Controls.OfType<Button>().Single().PerformClick);
+        }
+
+        [Fact]
+        public void DownloadWritesTheJoinMode()
+        {
+            var host = Online();
+            host.Store.Put("Join_Mode", 0);
+
+            host.Download();
+            Pump(host, () => Logged(host, "Download completed: True"));
+
+            Assert.Equal(0, host.Device["Join_Mode"]);
+        }
+
+        [Fact]
         public void AbortStopsARunningDownload()
         {
             var host = Online();

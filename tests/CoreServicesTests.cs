@@ -60,17 +60,46 @@ namespace Tests
         [Fact]
         public void DeviceStatusNamesEachReportedAlarm()
         {
-            var host = Online();
-            host.Device["diagnosisDeviceStatus"] = new[] { 0x05, 0x00, 0x00, 0x00 };
+            var host = Uploaded();
+            Assert.Equal(DeviceStatusFlag.Success, host.OnlineDeviceStatus());
+
+            // The device sends eight status bytes; bits 0 and 2 of the first are alarms.
+            host.Device["diagnosisDeviceStatus"] = new[] { 0x05, 0, 0, 0, 0, 0, 0, 0 };
             host.Upload();
-            Pump(host, () => Logged(host, "Upload completed: True"));
+            Pump(host, () => host.Messages.Count(m => m == "Upload completed: True") == 2);
 
             Assert.Equal(DeviceStatusFlag.Fail, host.OnlineDeviceStatus());
-            Assert.Contains("Alarm detetced in PDP_SENSOR_FAIL; Alarm detetced in SENSOR_TEMP_FAIL", host.Messages.Last());
+            Assert.Equal("Device status: Fail: Alarm detetced in PDP_SENSOR_FAIL; Alarm detetced in SENSOR_TEMP_FAIL", host.Messages.Last());
 
             // A bit without a text in Diagnosis_Bit_Def is no alarm.
-            host.Store.Put("diagnosisDeviceStatus", new[] { 0x08, 0x00, 0x00, 0x00 });
+            host.Store.Put("diagnosisDeviceStatus", new[] { 0x08, 0, 0, 0, 0, 0, 0, 0 });
             Assert.Equal(DeviceStatusFlag.Success, host.OnlineDeviceStatus());
+        }
+
+        [Fact]
+        public void TheFrameTagFollowsEveryChangeOfTheTag()
+        {
+            var host = Online();
+            foreach (string tag in new[] { "LT-7", "TAG-42" })
+            {
+                host.Device["tag"] = tag;
+                host.Upload();
+                Pump(host, () => tag.Equals(host.Store.Get("&&private_PM&&TagName", false)));
+                Assert.Equal(tag, host.Store.Get("&&private_PM&&TagName", false));
+            }
+
+            host.Store.Put("tag", "USER-1");
+            Assert.Equal("USER-1", host.Store.Get("&&private_PM&&TagName", false));
+            host.Store.Put("&&private_PM&&TagName", "frame-2");
+            Assert.Equal("FRAME-2", host.Store.Get("tag", false));
+        }
+
+        [Fact]
+        public void EveryCommandTheRecordsSendHasItsResponseTexts()
+        {
+            var host = Online();
+            foreach (RecordDescription record in host.Description.Records.Values)
+                Assert.False(string.IsNullOrEmpty(((IAlwaysView)host.AlwaysView).ResCodeReader.GetDescription(record.Command, 3)), record.Name);
         }
 
         [Fact]

@@ -537,6 +537,13 @@ namespace TELBEZO
                         {
                             _blnDownloadWriteActive = false;
                         }
+                        // A record that answered with a delayed response waits in the queue and is
+                        // run again as DynamicSequence, as after the DTM's own write sequences.
+                        if (ObjQueue.Count != 0)
+                        {
+                            ToRunDRSeq = true;
+                            Preparesequence();
+                        }
                         // The callback is sent on every idle, whether or not a write took place
                         // first.
                         SendCallBack();

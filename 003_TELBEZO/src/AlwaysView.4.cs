@@ -412,8 +412,7 @@ namespace TELBEZO
 
                     if (tag)
                     {
-                        // A tag is written at most once, and only when the target already held
-                        // text. After the first attempt _blnCheckEmpty blocks further tag writes.
+                        // A tag is written only when the target already held text.
                         if (!_blnCheckEmpty)
                         {
                             if (!string.IsNullOrEmpty(compareTargetString))
@@ -426,7 +425,6 @@ namespace TELBEZO
                                     DebugTrace.LogError(StrComponentName, "Not able to write in Tag ");
                                 }
                             }
-                            _blnCheckEmpty = true;
                         }
                     }
                     else

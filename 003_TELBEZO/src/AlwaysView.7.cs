@@ -203,10 +203,10 @@ namespace TELBEZO
                     // Convert.ToByte, which throws OverflowException for values outside 0 to 255.
                     _intarrDiagTmp = (int[])_objDtgItems.GetItemCurrentValue("diagnosisDeviceStatus");
 
-                    for (int intIndex = 0; intIndex < _intarrDiagTmp.Length; intIndex++)
+                    // Only the first four bytes (the 32 bits read below) are taken; the device
+                    // sends eight.
+                    for (int intIndex = 0; intIndex < _intarrDiagTmp.Length && intIndex < bytarrDiagbytes.Length; intIndex++)
                     {
-                        // bytarrDiagbytes must be at least as long as the returned array, or
-                        // IndexOutOfRangeException is thrown and the method returns false.
                         bytarrDiagbytes[intIndex] = Convert.ToByte(_intarrDiagTmp[intIndex]);
                     }
 

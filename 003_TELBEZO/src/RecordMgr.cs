@@ -516,7 +516,7 @@ namespace TELBEZO
                         {
                             EnableTimer(false);
                         }
-                        if (((AlwaysView)Helper.AlwaysView).Blndelyresponse)
+                        if (((AlwaysView)Helper.AlwaysView).Blndelyresponse || ((AlwaysView)Helper.AlwaysView).ToRunDRSeq)
                         {
                             _objDRMProgress.Close();
                             EnableDRMTimeOut(false);

@@ -61,6 +61,9 @@ namespace Frame
             foreach (string m in _host.Messages)
                 _log.Items.Add(m);
             _host.Logged += m => { _log.Items.Add(m); _log.TopIndex = _log.Items.Count - 1; RefreshValues(); };
+            // The values change as views write and the device answers: the grid follows twice a second.
+            var refresh = new Timer { Interval = 500, Enabled = true };
+            refresh.Tick += delegate { if (!_values.IsCurrentCellInEditMode) RefreshValues(); };
         }
 
         /// <summary>Shows each device parameter's value in the DTM's item store and in the device.</summary>

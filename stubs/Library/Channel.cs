@@ -107,7 +107,9 @@ namespace DRAVEVIO.DTM500.Library
                 }
             RecordStatus status = Status(record.Name);
             status.Response = response;
-            status.State = ok ? RecordState.SUCCEEDED : RecordState.ERROR;
+            // Every answer reaches the views as ERROR, a response for them to evaluate by its codes
+            // (RecordMgr takes response code 0 with status 0 as success).
+            status.State = RecordState.ERROR;
             AppletItem state = Find(record.Name, true);
             state.Value = (int)status.State;
             run.Waiting = record.Name;
