@@ -754,7 +754,7 @@ namespace DORVATO
                 }
                 else
                 {
-                    this._initialCheckState = false;
+                    this._initialCheckState = this._diagRadTreeNode.Checked;
                 }
             }
             catch (NullReferenceException saveException)
@@ -851,8 +851,13 @@ namespace DORVATO
                     {
                         object itemValue = this.ObjSvItems.GetItemCurrentValue(this.ObjSvItemConfigEnable);
                         // The config-enable value is read once at registration, and a nonzero
-                        // value counts as enabled. A later change to it is not picked up.
+                        // value counts as enabled; it ticks the node of the configure page. A later
+                        // change to it is not picked up.
                         this._blnEnableValue = Convert.ToBoolean(itemValue, this.alwaysView.CurrentFrameCulture);
+                        if (this.controlType == DiagnosisControlType.Configure)
+                        {
+                            this._diagRadTreeNode.Checked = this._blnEnableValue;
+                        }
                     }
                 }
 

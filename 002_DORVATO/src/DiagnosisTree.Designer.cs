@@ -593,6 +593,10 @@ namespace DORVATO
                     }
                     dp.InitialCheckState = node.Checked;
                 }
+                else
+                {
+                    node.Checked = dp.InitialCheckState;
+                }
                 if (node.Nodes.Count > 0)
                 {
                     UpdateCheckState(node, discard);
