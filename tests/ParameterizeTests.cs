@@ -262,6 +262,20 @@ namespace Tests
         }
 
         [Fact]
+        public void FromDeviceShowsTheRemoteSealNodeOfTwoSealsAsAnUploadDoes()
+        {
+            var host = TestFrame.Online();
+            Open(host);
+            host.Device["remoteSealNumber"] = 4;
+
+            Call(_view, "DTGHeaderBar1FromDeviceClick", null, EventArgs.Empty);
+            TestFrame.Pump(host, () => Node(_view, "Remote seal").Visible);
+
+            Assert.True(Field<Control>(Field<Control>(_view, "overview"), "btnRemoteSeal").Enabled);
+            Assert.True(Node(_view, "Remote seal").Visible);
+        }
+
+        [Fact]
         public void FdtLockWithholdsToDeviceSavingOkApplyAndTheDisplaysCustomUnit()
         {
             var host = TestFrame.Online();

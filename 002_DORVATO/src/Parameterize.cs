@@ -1358,6 +1358,7 @@ namespace DORVATO
         /// <param name="e">the <see cref="CustomEventArgs"/> instance containing the event data.</param>
         private void objAlwaysView_OnParameterizeReadSequenceComplete(object sender, CustomEventArgs e)
         {
+            objAlwaysView_OnUploadCompleted(sender, e);
         }
 
         /// <summary>
