@@ -175,6 +175,18 @@ namespace Tests
         }
 
         [Fact]
+        public void SensorMaterialShowsTheFittedRemoteSealsReadOnlyAsTheRemoteSealPageDoes()
+        {
+            var host = Online();
+            host.Device["remoteSealNumber"] = 4;
+            Control oem = OpenOem(host);
+
+            var number = Field<DTGLblCmbUnit>(Field<Control>(oem, "objSensor_Material1"), "cboRemoteSealNumber");
+            Assert.Equal("Two seals", number.Text);
+            Assert.False(number.Editable);
+        }
+
+        [Fact]
         public void CultureChangeRebuildsTheOemTreeInTheNewLanguage()
         {
             var host = Online();

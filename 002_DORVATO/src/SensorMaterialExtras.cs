@@ -10,7 +10,8 @@ namespace DORVATO
     /// <summary>
     /// The OEM page "Sensor material": the wetted materials and the filling fluid of the sensor and
     /// of its remote seals. The combos are bound to their items by name through the item handler of
-    /// Oem, whose OK and Apply write them to the device with Seq_Write_OEM.
+    /// Oem, whose OK and Apply write them to the device with Seq_Write_OEM (all but the number of
+    /// remote seals, which is read only).
     /// </summary>
     internal sealed class SensorMaterialExtras : UserControl
     {
@@ -127,6 +128,9 @@ namespace DORVATO
             cboGasketMaterial = NewCombo("cboGasketMaterial", "gasketMaterial", "DTM_GASKET_MATERIAL", 72);
             cboFillingFluid = NewCombo("cboFillingFluid", "fillingFluid", "DTM_FILLING_FLUID", 98);
             cboRemoteSealNumber = NewCombo("cboRemoteSealNumber", "remoteSealNumber", "DTM_REMOTESEAL_NUMBER", 124);
+            // No record writes the number of remote seals: it is shown read only, as on RemoteSeals.
+            cboRemoteSealNumber.Editable = false;
+            cboRemoteSealNumber.SetIcon = ComboParameterIcon.NoIcon;
             cboRemoteSealDiaphragmMaterial = NewCombo("cboRemoteSealDiaphragmMaterial", "remoteSealDiaphragmMaterial", "DTM_REMOTESEAL_DIAPHRAGM_MATERIAL", 20);
             cboRemoteSealFillingFluid = NewCombo("cboRemoteSealFillingFluid", "FillingFluidRemoteSeals", "DTM_REMOTESEAL_FILLING_FLUID", 46);
             grpSensor.SuspendLayout();
