@@ -63,6 +63,25 @@ namespace Tests
         }
 
         [Fact]
+        public void StaticPressureRefusedBalancePointIsReportedAndTheOldValueRestored()
+        {
+            var host = TestFrame.Online();
+            Control page = host.OpenView("StaticPressure");
+            host.Device.AnswerWith("HART_CMD_169_W", 16);
+            Dlg.Answers.Enqueue(DialogResult.OK);
+
+            Find<DTGLabelTextUnit>(page, "txtLowerBalancePoint").Text = "3";
+            SimulationTests.Click(Find<Button>(page, "btnAdjustLowerBP"));
+            TestFrame.Pump(host, () => host.Store.RunningSequence == null && Dlg.Answers.Count == 0);
+
+            Assert.Contains(Dlg.Shown, m => m.Contains("169") && m.Contains("16"));
+            Assert.Equal(0.0, host.Store.Get("staticPressureLowSensorTrimming_value", false));
+            Assert.Equal(0.0, host.Device["staticPressureLowSensorTrimming_value"]);
+            Assert.StartsWith("0", Find<DTGLabelTextUnit>(page, "txtLowerBalancePoint").Text);
+            host.CloseView(page);
+        }
+
+        [Fact]
         public void StaticPressureAdjustsTheLowerBalancePointThroughCommand169()
         {
             var host = TestFrame.Online();

@@ -476,7 +476,7 @@ namespace DORVATO
           {
             _objSvItems.Register(dataType, objectName, blnShadow, DTGSVItemType.SVITEM_TYPE_VALUE);
           }
-          objCurrentValue = _objSvItems.GetItemCurrentValue(objectName);
+          objCurrentValue = _objSvItems.GetItemCurrentValue(objectName, blnShadow);
           _objSvItems.UnRegister(_objSvItems.GetItemByName(objectName));
         }
       }
