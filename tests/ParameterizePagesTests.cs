@@ -288,6 +288,22 @@ namespace Tests
         }
 
         [Fact]
+        public void StaticPressureBiasToADesiredValueIsReadBack()
+        {
+            var host = TestFrame.Online();
+            host.Store.Put("primaryValueMapping", 1.0);
+            Control sp = Page(host, "Static pressure", "Process variable", "staticPressure_ProcessVariable");
+
+            Type(sp, "txtNewPV", "52");
+            Call(sp, "BtnExecute1Click1", null, EventArgs.Empty);
+            Until(() => StoreHas("staticPressureBias_value", 2) && !host.AlwaysView.CommunicationActive);
+
+            Assert.True(DeviceHas("staticPressureBias_value", 2));
+            Assert.Equal(2, Number(Field<DTGLabelTextUnit>(sp, "txtBiasValue").Text));
+            Assert.False(host.AlwaysView.CommunicationActive);
+        }
+
+        [Fact]
         public void FailedRangeWriteIsAbortedWithoutReadBack()
         {
             var host = TestFrame.Online();

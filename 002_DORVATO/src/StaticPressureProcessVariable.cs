@@ -677,20 +677,30 @@ namespace DORVATO
             {
                 switch (e.SeqState)
                 {
-                    case Sequence.Start:
-                    case Sequence.Retry:
+                    case Sequence.Error:
+                    case Sequence.Abort:
                         _objSetPVBias.DOAction(Sequence.Start);
                         break;
                     case Sequence.Complete:
-                        // On completion the bias sequence is not unregistered and no read-back
-                        // follows. It stays registered for reuse.
+                        // On completion the bias sequence is not unregistered: it stays registered
+                        // for reuse. The bias the device took is read back as after a range write.
                         if (_blnSetPVBias)
                         {
                             _blnSetPVBias = false;
+                            _objReadLRVURV = _objSequenceManager.GetSequenceByIdentifier("Seq_Read_ParallelShift");
+                            if (_objReadLRVURV == null)
+                            {
+                                _objReadLRVURV = _objSequenceManager.RegisterSequence("Seq_Read_ParallelShift", 0);
+                                _objReadLRVURV.SequenceStateChanged += ReadLRVURVSequenceStateChanged;
+                            }
+                            if (_objReadLRVURV.Start() != 0)
+                            {
+                                _objAlwaysView.CommunicationActive = false;
+                            }
                         }
                         break;
-                    case Sequence.Error:
-                    case Sequence.Abort:
+                    case Sequence.Start:
+                    case Sequence.Retry:
                         _blnSetPVBias = true;
                         break;
                     default:
