@@ -90,6 +90,31 @@ namespace Tests
         }
 
         [Fact]
+        public void PvRangeAndUnitTypedStayThroughTheCyclicReadUntilToDevice()
+        {
+            var host = TestFrame.Online();
+            Control pv = Page(host, "Differential pressure", "Process variable", "processVariable");
+            host.Device["pdpScaleIn_loLim"] = 20.0;
+            host.Device["pdpDamping"] = 3.0;
+
+            Field<DTGLblCmbUnit>(pv, "cboUnit").Text = "bar";
+            Settle();
+            Type(pv, "txtLowerRangeValue", "0.015");
+            // The page reads the unit's record every 10 s.
+            host.Store.Find("pdpScaleIn_unit", false).NextRead = DateTime.Now;
+            Until(() => StoreHas("pdpDamping", 3));
+
+            Assert.True(StoreHas("pdpDamping", 3));
+            Assert.True(StoreHas("pdpScaleIn_loLim", 0.015));
+            Assert.Equal("bar", Field<DTGLblCmbUnit>(pv, "cboUnit").Text);
+            Assert.Equal(20.0, host.Store.Get("pdpScaleIn_loLim", true));
+            ToDevice();
+            Until(() => DeviceHas("pdpScaleIn_loLim", 0.015));
+            Assert.True(DeviceHas("pdpScaleIn_loLim", 0.015));
+            Assert.Equal(7, host.Device["pdpScaleIn_unit"]);
+        }
+
+        [Fact]
         public void PvRangeFromTheAppliedPressureIsReadBack()
         {
             var host = TestFrame.Online();

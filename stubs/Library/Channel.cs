@@ -127,7 +127,8 @@ namespace DRAVEVIO.DTM500.Library
 
         /// <summary>
         /// Reads the cyclically registered items again once their cycle time is up, through the read
-        /// record that holds them (all of its items are updated), or straight from the device.
+        /// record that holds them (all of its items are updated), or straight from the device. An item
+        /// with a pending edit (live value not the device's) only gets the new device value.
         /// </summary>
         void ReadCyclic()
         {
@@ -141,7 +142,7 @@ namespace DRAVEVIO.DTM500.Library
                 if (record == null)
                 {
                     if (Device.Holds(item.Name))
-                        Put(item, Device[item.Name], -1, true);
+                        PutRead(item, Device[item.Name]);
                     continue;
                 }
                 var data = new Dictionary<string, object>();
@@ -150,8 +151,17 @@ namespace DRAVEVIO.DTM500.Library
                 if (response[1] == 0 || response[1] == 8)
                     foreach (string n in record.Items)
                         if (data.ContainsKey(n))
-                            Put(Find(n, true), data[n], -1, true);
+                            PutRead(Find(n, true), data[n]);
             }
+        }
+
+        void PutRead(AppletItem item, object value)
+        {
+            object typed;
+            if (Unchanged(item))
+                Put(item, value, -1, true);
+            else if (Coerce(item, value, out typed))
+                item.Shadow = typed;
         }
 
         static bool Unchanged(AppletItem item)
