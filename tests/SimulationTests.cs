@@ -152,6 +152,30 @@ namespace Tests
         }
 
         [Fact]
+        public void RefusedApplyKeepsTheModeItHadAndCancelStillEndsTheSimulation()
+        {
+            var host = TestFrame.Online();
+            Control view = Open(host);
+            var mode = Find<DTGCheckBox>(view, "chkSimulationModeOnOff");
+            SimulatePressure(host, view, "42.5");
+            TestFrame.Pump(host, () => Equals(42.5, host.Device["pdpSimulation_value"]) && host.Store.RunningSequence == null);
+
+            host.Device.AnswerWith("HART_CMD_79_W_SLOT_0", 7);
+            for (int i = 0; i < 3; i++)
+                Dlg.Answers.Enqueue(DialogResult.OK);
+            Find<DTGLabelTextUnit>(view, "txtPressureValue").Text = "50";
+            Press(view, "Apply");
+            TestFrame.Pump(host, () => host.Store.RunningSequence == null && Dlg.Answers.Count == 0);
+
+            Assert.True(mode.Checked);
+            Assert.Equal(1, host.Store.Get("SimulationModeEnable", false));
+            Dlg.Answers.Enqueue(DialogResult.Yes);
+            Press(view, "Cancel");
+            TestFrame.Pump(host, () => Equals(0, host.Device["pdpSimulationEnable"]) && TestFrame.Logged(host, "View closed"));
+            Assert.Equal(0, host.Device["pdpSimulationEnable"]);
+        }
+
+        [Fact]
         public void RefusedRequestTellsWhetherTheDtmIsBusyOrStillCommunicating()
         {
             var host = TestFrame.Online();

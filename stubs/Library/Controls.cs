@@ -242,7 +242,14 @@ namespace DRAVEVIO.DTM500.Library
 
         public DataState State { get { return Invalid ? DataState.Invalid : Edited ? DataState.Changed : DataState.Valid; } }
 
-        public void Commit() { Edited = false; }
+        /// <summary>Takes the item's value as the committed one; a local item (none the device holds) keeps it as its old value.</summary>
+        public void Commit(ItemBinding binding, string name)
+        {
+            Edited = false;
+            AppletItem item = binding.Store == null ? null : binding.Store.Find(name, false);
+            if (item != null && !binding.Store.Device.Holds(name))
+                item.Shadow = binding.Value(name);
+        }
 
         /// <summary>Puts the value from before the edits back.</summary>
         public void Discard(ItemBinding binding, string name)
@@ -429,7 +436,7 @@ namespace DRAVEVIO.DTM500.Library
         public bool CommitParameterChange()
         {
             bool written = WriteText();
-            _edit.Commit();
+            _edit.Commit(_binding, ObjectNameText);
             return written;
         }
 
@@ -568,7 +575,7 @@ namespace DRAVEVIO.DTM500.Library
         /// <summary>A selection is written when made; this takes the item's value as the committed one.</summary>
         public bool CommitParameterChange()
         {
-            _edit.Commit();
+            _edit.Commit(_binding, ObjectNameCombo);
             return true;
         }
 
@@ -776,7 +783,7 @@ namespace DRAVEVIO.DTM500.Library
         {
             if (RegisterStatus && IsChecked(_binding.Value(ObjectNameCheck)) != Checked)
                 WriteCheck();
-            _edit.Commit();
+            _edit.Commit(_binding, ObjectNameCheck);
             return true;
         }
 

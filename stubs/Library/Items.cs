@@ -130,7 +130,7 @@ namespace DRAVEVIO.DTM500.Library
 
         public object GetItemCurrentValue(DTGSVItem item) { return item == null ? null : Store.Get(item.ItemName, item.Shadow); }
 
-        /// <summary>The value before the pending edits: the one the device holds (last read or written).</summary>
+        /// <summary>The value before the pending edits: the one the device holds (last read or written); for a local item the one its control last committed.</summary>
         public object GetItemOldValue(string itemName) { return Store.Get(itemName, true); }
 
         public GeneralCodes GetItemCurrentUIntValue(string itemName, ref uint value)
