@@ -1,3 +1,4 @@
+using System;
 using System.Linq;
 using System.Windows.Forms;
 using DRAVEVIO.DTM500.Library;
@@ -118,6 +119,27 @@ namespace Tests
             Assert.Equal(5.0, host.Store.Get("UPDATE_PERIOD_OBJ_DIS1", false));
             Assert.Equal(10.0, host.Store.Get("MAX_UPDATE_PERIOD_OBJ_DIS1", false));
             Assert.Equal(2, host.Store.Get("Mode_Selection", false));
+        }
+
+        [Fact]
+        public void UnitsOfMessageThreeAreShownBesideItsWidenedBoxes()
+        {
+            var host = Online();
+            BurstMessages view = Open(host);
+            Find<ComboBox>(view, "cboBurstMessages").SelectedIndex = 2;
+            Find<DTGLblCmbUnit>(view.burstMessage31, "dtgLCUBurstCommand").SelectedItem = "Command 33: Read device variables";
+            Find<DTGLblCmbUnit>(view.burstMessage31, "dtgLCUBurstMsgTriggerMode").SelectedItem = "Rising";
+            Pump(host, () => !host.Store.RunPending());
+
+            foreach (var box in new[] { Tuple.Create("dtgLTUUPDATE_PERIOD", "s"), Tuple.Create("dtgLTUMaxUpdatePeriod", "s"), Tuple.Create("dtgLTUBurstTriggerLevel", "mbar") })
+            {
+                var control = Find<DTGLabelTextUnit>(view.burstMessage31, box.Item1);
+                TextBox text = control.Controls.OfType<TextBox>().Single();
+                Label unit = control.Controls.OfType<Label>().Last();
+                Assert.True(control.Visible, box.Item1);
+                Assert.Equal(box.Item2, unit.Text);
+                Assert.True(unit.Left >= text.Right && unit.Right <= control.Width, box.Item1 + " unit at " + unit.Bounds + ", box at " + text.Bounds + ", control " + control.Width + " wide");
+            }
         }
 
         [Fact]

@@ -322,7 +322,8 @@ namespace DRAVEVIO.DTM500.Library
             int h = ValueHeight;
             _label.SetBounds(_leftLabel, 0, _widthLabel, Math.Max(h, 20));
             Value.SetBounds(_leftValue, 0, _widthValue, h);
-            _unit.SetBounds(_leftUnit, 0, _widthUnit, Math.Max(h, 20));
+            // The unit stays beside the value (6 px on, as the designers place it) when the value is widened past LeftUnit.
+            _unit.SetBounds(Math.Max(_leftUnit, _leftValue + _widthValue + 6), 0, _widthUnit, Math.Max(h, 20));
         }
 
         protected override void OnResize(EventArgs e)
