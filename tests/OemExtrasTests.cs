@@ -152,7 +152,8 @@ namespace Tests
             var host = Online();
             int viewsAtConnect = host.Store.Find("&&private&&Connect", false).Views.Count;
             Control oem = OpenOem(host);
-            Assert.Equal(viewsAtConnect + 2, host.Store.Find("&&private&&Connect", false).Views.Count);
+            // Oem, its history page and its status bar.
+            Assert.Equal(viewsAtConnect + 3, host.Store.Find("&&private&&Connect", false).Views.Count);
 
             host.CloseView(oem);
 

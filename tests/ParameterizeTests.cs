@@ -330,6 +330,22 @@ namespace Tests
         }
 
         [Fact]
+        public void StatusBarShowsAndFollowsTheConnectionAndTheDataSource()
+        {
+            var host = TestFrame.Online();
+            Control view = Open(host);
+            ToolStripItemCollection bar = Field<DTGStatusBar>(view, "dtgStatusBar1").Controls.OfType<StatusStrip>().Single().Items;
+            Assert.Equal(new[] { "Online", "Data source database" }, bar.Cast<ToolStripItem>().Take(2).Select(i => i.Text));
+
+            Call(view, "OnDVCClicked", null, EventArgs.Empty);
+            TestFrame.Pump(host, () => false == host.Store.RunPending());
+            Assert.Equal(new[] { "Online", "Data source device" }, bar.Cast<ToolStripItem>().Take(2).Select(i => i.Text));
+
+            host.Disconnect();
+            Assert.Equal("Offline", bar[0].Text);
+        }
+
+        [Fact]
         public void PvBiasResetWritesTheDeviceAndReadsTheBiasBack()
         {
             var host = TestFrame.Online();

@@ -1091,10 +1091,11 @@ namespace DRAVEVIO.DTM500.Library
         public string ToolTipTextDeviceDataSet { get; set; }
     }
 
-    /// <summary>Status line at the bottom of a view: connection, data source, device diagnosis (the item &amp;&amp;private&amp;&amp;DiagnosisStatus once registered), user role and a progress bar.</summary>
+    /// <summary>Status line at the bottom of a view: connection, data source and device diagnosis (the items &amp;&amp;private&amp;&amp;Connect, CurrentSource and DiagnosisStatus once registered), user role and a progress bar.</summary>
     public class DTGStatusBar : UserControl, IRegUnregister
     {
-        const string DiagnosisStatusItem = "&&private&&DiagnosisStatus";
+        const string DiagnosisStatusItem = "&&private&&DiagnosisStatus", ConnectItem = "&&private&&Connect", SourceItem = "&&private&&CurrentSource";
+        static readonly string[] DiagnosisTexts = { "", "Failure", "Maintenance required", "Out of specification", "Function check", "OK" };
         readonly StatusStrip _strip = new StatusStrip { Dock = DockStyle.Fill, SizingGrip = false };
         readonly ToolStripStatusLabel _connection = new ToolStripStatusLabel();
         readonly ToolStripStatusLabel _source = new ToolStripStatusLabel();
@@ -1109,15 +1110,15 @@ namespace DRAVEVIO.DTM500.Library
 
         public DTGStatusBar()
         {
-            _binding = new ItemBinding(name => DeviceDiagnosisStatus = (DeviceDiagnosisStatus)Convert.ToInt32(_binding.Value(name) ?? 0, CultureInfo.InvariantCulture));
+            _binding = new ItemBinding(ShowItem);
             _strip.Items.AddRange(new ToolStripItem[] { _connection, _source, _diagnosis, _role, _progress });
             Controls.Add(_strip);
             Size = new Size(600, 24);
         }
 
-        public ConnectionState ConnectionState { get { return _connectionState; } set { _connectionState = value; _connection.Text = value.ToString(); } }
-        public DataSource DataSetSource { get { return _dataSource; } set { _dataSource = value; _source.Text = value.ToString(); } }
-        public DeviceDiagnosisStatus DeviceDiagnosisStatus { get { return _diagnosisStatus; } set { _diagnosisStatus = value; _diagnosis.Text = value.ToString(); } }
+        public ConnectionState ConnectionState { get { return _connectionState; } set { _connectionState = value; _connection.Text = value == ConnectionState.Online ? "Online" : "Offline"; } }
+        public DataSource DataSetSource { get { return _dataSource; } set { _dataSource = value; _source.Text = value == DataSource.Device ? "Data source device" : "Data source database"; } }
+        public DeviceDiagnosisStatus DeviceDiagnosisStatus { get { return _diagnosisStatus; } set { _diagnosisStatus = value; _diagnosis.Text = (int)value >= 0 && (int)value < DiagnosisTexts.Length ? DiagnosisTexts[(int)value] : value.ToString(); } }
         public string UserRole { get { return _userRole; } set { _userRole = value; _role.Text = value; } }
         public InstanceDataSet InstanceDataSet { get; set; }
         public bool ChangeDirectOnDevice { get; set; }
@@ -1134,9 +1135,22 @@ namespace DRAVEVIO.DTM500.Library
         GeneralCodes IRegUnregister.Register(IAppletItemManager clsAppletItemManager, IResource parent)
         {
             _binding.Register(clsAppletItemManager, parent);
-            if (_binding.Bind(DiagnosisStatusItem, 0) && _binding.Value(DiagnosisStatusItem) != null)
-                DeviceDiagnosisStatus = (DeviceDiagnosisStatus)Convert.ToInt32(_binding.Value(DiagnosisStatusItem), CultureInfo.InvariantCulture);
+            foreach (string name in new[] { ConnectItem, SourceItem, DiagnosisStatusItem })
+                if (_binding.Bind(name, 0) && _binding.Value(name) != null)
+                    ShowItem(name);
             return GeneralCodes.SUCCESS;
+        }
+
+        /// <summary>Shows the DTM's connection, data source (2 device, else database) or diagnosis status as the item store holds it.</summary>
+        void ShowItem(string name)
+        {
+            int value = Convert.ToInt32(_binding.Value(name) ?? 0, CultureInfo.InvariantCulture);
+            if (name == ConnectItem)
+                ConnectionState = value == (int)ConnectState.CONNECTED ? ConnectionState.Online : ConnectionState.Offline;
+            else if (name == SourceItem)
+                DataSetSource = (DataSource)value;
+            else
+                DeviceDiagnosisStatus = (DeviceDiagnosisStatus)value;
         }
 
         GeneralCodes IRegUnregister.UnRegister()

@@ -233,17 +233,17 @@ namespace DRAVEVIO.DTM500.Library
     {
         None = 0,
         cgcFailure = 1,
-        cgcFunctionCheck = 2,
+        cgcMaintenanceRequest = 2,
         cgcOutOfSpec = 3,
-        cgcMaintenanceRequest = 4,
+        cgcFunctionCheck = 4,
         cgcOK = 5, ALL_OK = cgcOK, DEV_DIAG_STAT_OK = cgcOK,
     }
 
     /// <summary>Connection shown in the status bar.</summary>
-    public enum ConnectionState { ConnectUnchanged = 0, Disconnected = 1, Offline = Disconnected }
+    public enum ConnectionState { ConnectUnchanged = 0, Disconnected = 1, Offline = Disconnected, Online = 2 }
 
-    /// <summary>Source of the data a view shows, for the status bar.</summary>
-    public enum DataSource { None = 0, Device = 1, Database = 2 }
+    /// <summary>Source of the data a view shows, for the status bar; the values of &amp;&amp;private&amp;&amp;CurrentSource.</summary>
+    public enum DataSource { None = 0, Database = 1, Device = 2 }
 
     /// <summary>Data sets of the DTM instance, for the status bar.</summary>
     public enum InstanceDataSet { None = 0, NotPresent = None, TwoDataSets = 2 }
