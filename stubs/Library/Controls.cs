@@ -242,7 +242,14 @@ namespace DRAVEVIO.DTM500.Library
 
         public DataState State { get { return Invalid ? DataState.Invalid : Edited ? DataState.Changed : DataState.Valid; } }
 
-        public void Commit() { Edited = false; }
+        /// <summary>Takes the item's value as the committed one; a local item (none the device holds) keeps it as its old value.</summary>
+        public void Commit(ItemBinding binding, string name)
+        {
+            Edited = false;
+            AppletItem item = binding.Store == null ? null : binding.Store.Find(name, false);
+            if (item != null && !binding.Store.Device.Holds(name))
+                item.Shadow = binding.Value(name);
+        }
 
         /// <summary>Puts the value from before the edits back.</summary>
         public void Discard(ItemBinding binding, string name)
@@ -315,7 +322,8 @@ namespace DRAVEVIO.DTM500.Library
             int h = ValueHeight;
             _label.SetBounds(_leftLabel, 0, _widthLabel, Math.Max(h, 20));
             Value.SetBounds(_leftValue, 0, _widthValue, h);
-            _unit.SetBounds(_leftUnit, 0, _widthUnit, Math.Max(h, 20));
+            // The unit stays beside the value (6 px on, as the designers place it) when the value is widened past LeftUnit.
+            _unit.SetBounds(Math.Max(_leftUnit, _leftValue + _widthValue + 6), 0, _widthUnit, Math.Max(h, 20));
         }
 
         protected override void OnResize(EventArgs e)
@@ -429,7 +437,7 @@ namespace DRAVEVIO.DTM500.Library
         public bool CommitParameterChange()
         {
             bool written = WriteText();
-            _edit.Commit();
+            _edit.Commit(_binding, ObjectNameText);
             return written;
         }
 
@@ -568,7 +576,7 @@ namespace DRAVEVIO.DTM500.Library
         /// <summary>A selection is written when made; this takes the item's value as the committed one.</summary>
         public bool CommitParameterChange()
         {
-            _edit.Commit();
+            _edit.Commit(_binding, ObjectNameCombo);
             return true;
         }
 
@@ -776,7 +784,7 @@ namespace DRAVEVIO.DTM500.Library
         {
             if (RegisterStatus && IsChecked(_binding.Value(ObjectNameCheck)) != Checked)
                 WriteCheck();
-            _edit.Commit();
+            _edit.Commit(_binding, ObjectNameCheck);
             return true;
         }
 
@@ -1083,10 +1091,11 @@ namespace DRAVEVIO.DTM500.Library
         public string ToolTipTextDeviceDataSet { get; set; }
     }
 
-    /// <summary>Status line at the bottom of a view: connection, data source, device diagnosis (the item &amp;&amp;private&amp;&amp;DiagnosisStatus once registered), user role and a progress bar.</summary>
+    /// <summary>Status line at the bottom of a view: connection, data source and device diagnosis (the items &amp;&amp;private&amp;&amp;Connect, CurrentSource and DiagnosisStatus once registered), user role and a progress bar.</summary>
     public class DTGStatusBar : UserControl, IRegUnregister
     {
-        const string DiagnosisStatusItem = "&&private&&DiagnosisStatus";
+        const string DiagnosisStatusItem = "&&private&&DiagnosisStatus", ConnectItem = "&&private&&Connect", SourceItem = "&&private&&CurrentSource";
+        static readonly string[] DiagnosisTexts = { "", "Failure", "Maintenance required", "Out of specification", "Function check", "OK" };
         readonly StatusStrip _strip = new StatusStrip { Dock = DockStyle.Fill, SizingGrip = false };
         readonly ToolStripStatusLabel _connection = new ToolStripStatusLabel();
         readonly ToolStripStatusLabel _source = new ToolStripStatusLabel();
@@ -1101,15 +1110,15 @@ namespace DRAVEVIO.DTM500.Library
 
         public DTGStatusBar()
         {
-            _binding = new ItemBinding(name => DeviceDiagnosisStatus = (DeviceDiagnosisStatus)Convert.ToInt32(_binding.Value(name) ?? 0, CultureInfo.InvariantCulture));
+            _binding = new ItemBinding(ShowItem);
             _strip.Items.AddRange(new ToolStripItem[] { _connection, _source, _diagnosis, _role, _progress });
             Controls.Add(_strip);
             Size = new Size(600, 24);
         }
 
-        public ConnectionState ConnectionState { get { return _connectionState; } set { _connectionState = value; _connection.Text = value.ToString(); } }
-        public DataSource DataSetSource { get { return _dataSource; } set { _dataSource = value; _source.Text = value.ToString(); } }
-        public DeviceDiagnosisStatus DeviceDiagnosisStatus { get { return _diagnosisStatus; } set { _diagnosisStatus = value; _diagnosis.Text = value.ToString(); } }
+        public ConnectionState ConnectionState { get { return _connectionState; } set { _connectionState = value; _connection.Text = value == ConnectionState.Online ? "Online" : "Offline"; } }
+        public DataSource DataSetSource { get { return _dataSource; } set { _dataSource = value; _source.Text = value == DataSource.Device ? "Data source device" : "Data source database"; } }
+        public DeviceDiagnosisStatus DeviceDiagnosisStatus { get { return _diagnosisStatus; } set { _diagnosisStatus = value; _diagnosis.Text = (int)value >= 0 && (int)value < DiagnosisTexts.Length ? DiagnosisTexts[(int)value] : value.ToString(); } }
         public string UserRole { get { return _userRole; } set { _userRole = value; _role.Text = value; } }
         public InstanceDataSet InstanceDataSet { get; set; }
         public bool ChangeDirectOnDevice { get; set; }
@@ -1126,9 +1135,22 @@ namespace DRAVEVIO.DTM500.Library
         GeneralCodes IRegUnregister.Register(IAppletItemManager clsAppletItemManager, IResource parent)
         {
             _binding.Register(clsAppletItemManager, parent);
-            if (_binding.Bind(DiagnosisStatusItem, 0) && _binding.Value(DiagnosisStatusItem) != null)
-                DeviceDiagnosisStatus = (DeviceDiagnosisStatus)Convert.ToInt32(_binding.Value(DiagnosisStatusItem), CultureInfo.InvariantCulture);
+            foreach (string name in new[] { ConnectItem, SourceItem, DiagnosisStatusItem })
+                if (_binding.Bind(name, 0) && _binding.Value(name) != null)
+                    ShowItem(name);
             return GeneralCodes.SUCCESS;
+        }
+
+        /// <summary>Shows the DTM's connection, data source (2 device, else database) or diagnosis status as the item store holds it.</summary>
+        void ShowItem(string name)
+        {
+            int value = Convert.ToInt32(_binding.Value(name) ?? 0, CultureInfo.InvariantCulture);
+            if (name == ConnectItem)
+                ConnectionState = value == (int)ConnectState.CONNECTED ? ConnectionState.Online : ConnectionState.Offline;
+            else if (name == SourceItem)
+                DataSetSource = (DataSource)value;
+            else
+                DeviceDiagnosisStatus = (DeviceDiagnosisStatus)value;
         }
 
         GeneralCodes IRegUnregister.UnRegister()
