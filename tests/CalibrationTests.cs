@@ -48,35 +48,30 @@ namespace Tests
         [Fact]
         public void RefusedBalancePointIsReportedAndTheOldValueRestored()
         {
-            var host = TestFrame.Online();
-            Control page = host.OpenView("PressureSensor");
-            host.Device.AnswerWith("HART_CMD_167_W", 16);
-            Dlg.Answers.Enqueue(DialogResult.OK);
-
-            Find<DTGLabelTextUnit>(page, "txtLowerBalancePoint").Text = "3";
-            SimulationTests.Click(Find<Button>(page, "btnAdjustLowerBP"));
-            TestFrame.Pump(host, () => host.Store.RunningSequence == null && Dlg.Answers.Count == 0);
-
-            Assert.Contains(Dlg.Shown, m => m.Contains("167") && m.Contains("16"));
-            Assert.Equal(0.0, host.Store.Get("pdpLowSensorTrimming_value", false));
-            Assert.Equal(0.0, host.Device["pdpLowSensorTrimming_value"]);
+            Refused("PressureSensor", "HART_CMD_167_W", "167", "pdpLowSensorTrimming_value");
         }
 
         [Fact]
         public void StaticPressureRefusedBalancePointIsReportedAndTheOldValueRestored()
         {
+            Refused("StaticPressure", "HART_CMD_169_W", "169", "staticPressureLowSensorTrimming_value");
+        }
+
+        /// <summary>The device refuses the lower balance point (code 16): the message names the command, DTM, device and box keep the old value.</summary>
+        static void Refused(string view, string record, string command, string item)
+        {
             var host = TestFrame.Online();
-            Control page = host.OpenView("StaticPressure");
-            host.Device.AnswerWith("HART_CMD_169_W", 16);
+            Control page = host.OpenView(view);
+            host.Device.AnswerWith(record, 16);
             Dlg.Answers.Enqueue(DialogResult.OK);
 
             Find<DTGLabelTextUnit>(page, "txtLowerBalancePoint").Text = "3";
             SimulationTests.Click(Find<Button>(page, "btnAdjustLowerBP"));
             TestFrame.Pump(host, () => host.Store.RunningSequence == null && Dlg.Answers.Count == 0);
 
-            Assert.Contains(Dlg.Shown, m => m.Contains("169") && m.Contains("16"));
-            Assert.Equal(0.0, host.Store.Get("staticPressureLowSensorTrimming_value", false));
-            Assert.Equal(0.0, host.Device["staticPressureLowSensorTrimming_value"]);
+            Assert.Contains(Dlg.Shown, m => m.Contains(command) && m.Contains("16"));
+            Assert.Equal(0.0, host.Store.Get(item, false));
+            Assert.Equal(0.0, host.Device[item]);
             Assert.StartsWith("0", Find<DTGLabelTextUnit>(page, "txtLowerBalancePoint").Text);
             host.CloseView(page);
         }

@@ -516,6 +516,8 @@ namespace TELBEZO
                         {
                             EnableTimer(false);
                         }
+                        // Also while the queued delayed records run again (ToRunDRSeq), as the
+                        // flag is cleared before DynamicSequence starts.
                         if (((AlwaysView)Helper.AlwaysView).Blndelyresponse || ((AlwaysView)Helper.AlwaysView).ToRunDRSeq)
                         {
                             _objDRMProgress.Close();
