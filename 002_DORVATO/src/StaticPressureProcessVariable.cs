@@ -397,23 +397,7 @@ namespace DORVATO
                             // next click registers it again and reattaches the handler.
                             _objSequenceManager.UnRegisterSequence(_objSetLowerRangeValue.Identifier);
 
-                            // The same read-back sequence identifier is shared by the lower range,
-                            // upper range and parallel shift writes. All three feed
-                            // ReadLRVURVSequenceStateChanged.
-                            _objReadLRVURV = _objSequenceManager.GetSequenceByIdentifier("Seq_Read_ParallelShift");
-
-                            if (_objReadLRVURV == null)
-                            {
-                                _objReadLRVURV = _objSequenceManager.RegisterSequence("Seq_Read_ParallelShift", 0);
-                                _objReadLRVURV.SequenceStateChanged += ReadLRVURVSequenceStateChanged;
-                            }
-
-                            var enmGeneralCodes = _objReadLRVURV.Start();
-
-                            if (enmGeneralCodes != 0)
-                            {
-                                _objAlwaysView.CommunicationActive = false;
-                            }
+                            StartReadLRVURV();
                         }
 
                         break;
@@ -547,20 +531,7 @@ namespace DORVATO
                             _blnSetUrv = false;
                             _objSequenceManager.UnRegisterSequence(_objSetUpperRangeValue.Identifier);
 
-                            _objReadLRVURV = _objSequenceManager.GetSequenceByIdentifier("Seq_Read_ParallelShift");
-
-                            if (_objReadLRVURV == null)
-                            {
-                                _objReadLRVURV = _objSequenceManager.RegisterSequence("Seq_Read_ParallelShift", 0);
-                                _objReadLRVURV.SequenceStateChanged += ReadLRVURVSequenceStateChanged;
-                            }
-
-                            var enmGeneralCodes = _objReadLRVURV.Start();
-
-                            if (enmGeneralCodes != 0)
-                            {
-                                _objAlwaysView.CommunicationActive = false;
-                            }
+                            StartReadLRVURV();
                         }
 
                         break;
@@ -671,6 +642,29 @@ namespace DORVATO
             }
         }
 
+        /// <summary>
+        /// Reads the range and the bias back after a write. The same read-back sequence is shared by
+        /// the lower range, upper range, parallel shift and bias writes; all of them feed
+        /// ReadLRVURVSequenceStateChanged.
+        /// </summary>
+        private void StartReadLRVURV()
+        {
+            _objReadLRVURV = _objSequenceManager.GetSequenceByIdentifier("Seq_Read_ParallelShift");
+
+            if (_objReadLRVURV == null)
+            {
+                _objReadLRVURV = _objSequenceManager.RegisterSequence("Seq_Read_ParallelShift", 0);
+                _objReadLRVURV.SequenceStateChanged += ReadLRVURVSequenceStateChanged;
+            }
+
+            var enmGeneralCodes = _objReadLRVURV.Start();
+
+            if (enmGeneralCodes != 0)
+            {
+                _objAlwaysView.CommunicationActive = false;
+            }
+        }
+
         private void SetPVBiasSequenceStateChanged(object sender, SequenceStateEventArgs e)
         {
             try
@@ -687,16 +681,7 @@ namespace DORVATO
                         if (_blnSetPVBias)
                         {
                             _blnSetPVBias = false;
-                            _objReadLRVURV = _objSequenceManager.GetSequenceByIdentifier("Seq_Read_ParallelShift");
-                            if (_objReadLRVURV == null)
-                            {
-                                _objReadLRVURV = _objSequenceManager.RegisterSequence("Seq_Read_ParallelShift", 0);
-                                _objReadLRVURV.SequenceStateChanged += ReadLRVURVSequenceStateChanged;
-                            }
-                            if (_objReadLRVURV.Start() != 0)
-                            {
-                                _objAlwaysView.CommunicationActive = false;
-                            }
+                            StartReadLRVURV();
                         }
                         break;
                     case Sequence.Start:
@@ -774,20 +759,7 @@ namespace DORVATO
 
                             _objSequenceManager.UnRegisterSequence(_objParallelShift.Identifier);
 
-                            _objReadLRVURV = _objSequenceManager.GetSequenceByIdentifier("Seq_Read_ParallelShift");
-
-                            if (_objReadLRVURV == null)
-                            {
-                                _objReadLRVURV = _objSequenceManager.RegisterSequence("Seq_Read_ParallelShift", 0);
-                                _objReadLRVURV.SequenceStateChanged += ReadLRVURVSequenceStateChanged;
-                            }
-
-                            var enmGeneralCodes = _objReadLRVURV.Start();
-
-                            if (enmGeneralCodes != 0)
-                            {
-                                _objAlwaysView.CommunicationActive = false;
-                            }
+                            StartReadLRVURV();
                         }
 
                         break;

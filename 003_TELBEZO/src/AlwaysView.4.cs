@@ -413,17 +413,14 @@ namespace TELBEZO
                     if (tag)
                     {
                         // A tag is written only when the target already held text.
-                        if (!_blnCheckEmpty)
+                        if (!string.IsNullOrEmpty(compareTargetString))
                         {
-                            if (!string.IsNullOrEmpty(compareTargetString))
+                            // do a put
+                            dtgretVal = ObjAppletItemManager.fncPutValueAsString(target,
+                                                                                 targetStrippedString);
+                            if (dtgretVal != GeneralCodes.OK)
                             {
-                                // do a put
-                                dtgretVal = ObjAppletItemManager.fncPutValueAsString(target,
-                                                                                     targetStrippedString);
-                                if (dtgretVal != GeneralCodes.OK)
-                                {
-                                    DebugTrace.LogError(StrComponentName, "Not able to write in Tag ");
-                                }
+                                DebugTrace.LogError(StrComponentName, "Not able to write in Tag ");
                             }
                         }
                     }

@@ -128,7 +128,6 @@ namespace TELBEZO
         byte[] bytarrDiagbytes = new byte[4];
         public DelayResponseReader ObjDelayResponseRdr;
         public bool ToRunDRSeq;
-        bool _blnCheckEmpty;
         string _enmStr = String.Empty;
 		long _lDiagValue;
 		ulong _ulErrValue;
