@@ -78,12 +78,12 @@ namespace Tests
             host.Device.AnswerWith("HART_CMD_018_W", 33);
 
             host.AlwaysView.StartSequence("Identify_Download");
-            Pump(host, () => "PT-303".Equals(host.Device["tag"]));
+            Pump(host, () => "PT-303".Equals(host.Device["tag"]) && DelayedResponseButton(host).Text == "OK");
 
             Assert.Contains("Sequence requested: DynamicSequence", host.Messages);
             Assert.Equal("PT-303", host.Device["tag"]);
+            Press(DelayedResponseButton(host));
         }
-    
 
         [Fact]
         public void DelayedResponseDuringDownloadIsRunAgainAndTheDownloadCompletes()
@@ -91,20 +91,30 @@ namespace Tests
             var host = Online();
             host.Store.Put("pdpDamping", 5.5);
             host.Device.AnswerWith("HART_CMD_034_W", 33);
-            Func<string> dialog = () => host.AlwaysView.Objdelyresp.Controls.OfType<Button>().Single().Text;
             var earlier = Application.OpenForms.OfType<TELBEZO.Src.DRMProgress>().ToList();
             Func<bool> waiting = () => Application.OpenForms.OfType<TELBEZO.Src.DRMProgress>().Any(f => f.Visible && !earlier.Contains(f));
 
             host.Download();
-            Pump(host, () => dialog() == "OK" && !waiting());
+            Pump(host, () => DelayedResponseButton(host).Text == "OK" && !waiting());
 
             Assert.Contains("Download completed: True", host.Messages);
             Assert.Contains("Sequence requested: DynamicSequence", host.Messages);
             Assert.Equal(5.5, host.Device["pdpDamping"]);
             // The progress window is gone and the delayed-response window reports the completion.
             Assert.False(waiting());
-            Assert.Equal("OK", dialog());
-            host.AlwaysView.Objdelyresp.Invoke((MethodInvoker)host.AlwaysView.Objdelyresp.Controls.OfType<Button>().Single().PerformClick);
+            Assert.Equal("OK", DelayedResponseButton(host).Text);
+            Press(DelayedResponseButton(host));
+        }
+
+        /// <summary>The delayed-response window's one button: Abort while waiting, OK once the delayed records completed.</summary>
+        static Button DelayedResponseButton(FrameHost host) { return host.AlwaysView.Objdelyresp.Controls.OfType<Button>().Single(); }
+
+        /// <summary>Presses the button as the user does, on the thread of its window (the window runs its own message loop), so no window is left open for the next test.</summary>
+        static void Press(Button button)
+        {
+            button.Invoke((MethodInvoker)button.PerformClick);
+            for (int i = 0; i < 500 && button.FindForm().Visible; i++)
+                System.Threading.Thread.Sleep(10);
         }
 
         [Fact]
