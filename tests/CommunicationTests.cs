@@ -82,6 +82,7 @@ namespace Tests
 
             Assert.Contains("Sequence requested: DynamicSequence", host.Messages);
             Assert.Equal("PT-303", host.Device["tag"]);
+            Assert.Equal("OK", DelayedResponseButton(host).Text);
             Press(DelayedResponseButton(host));
         }
 
