@@ -48,31 +48,38 @@ namespace Tests
         [Fact]
         public void RefusedBalancePointIsReportedAndTheOldValueRestored()
         {
-            Refused("PressureSensor", "HART_CMD_167_W", "167", "pdpLowSensorTrimming_value");
+            Refused("PressureSensor", "HART_CMD_167_W", "167", 16, "txtLowerBalancePoint", "btnAdjustLowerBP", "pdpLowSensorTrimming_value");
+        }
+
+        [Fact]
+        public void RefusedTemperatureTrimIsReportedAndTheOldValueRestored()
+        {
+            Refused("PressureSensor", "HART_CMD_171_W", "171", 7, "txtSensorTemp", "btnSensorTemp", "sensorTemperatureLowSensorTrimming_value");
         }
 
         [Fact]
         public void StaticPressureRefusedBalancePointIsReportedAndTheOldValueRestored()
         {
-            Refused("StaticPressure", "HART_CMD_169_W", "169", "staticPressureLowSensorTrimming_value");
+            Refused("StaticPressure", "HART_CMD_169_W", "169", 16, "txtLowerBalancePoint", "btnAdjustLowerBP", "staticPressureLowSensorTrimming_value");
         }
 
-        /// <summary>The device refuses the lower balance point (code 16): the message names the command, DTM, device and box keep the old value.</summary>
-        static void Refused(string view, string record, string command, string item)
+        /// <summary>The device takes 19.75, then refuses 30: the message names code and command, DTM, device and box keep 19.75.</summary>
+        static void Refused(string view, string record, string command, int code, string field, string button, string item)
         {
             var host = TestFrame.Online();
             Control page = host.OpenView(view);
-            host.Device.AnswerWith(record, 16);
+            Adjust(host, page, field, "19.75", button, item);
+            host.Device.AnswerWith(record, code);
             Dlg.Answers.Enqueue(DialogResult.OK);
 
-            Find<DTGLabelTextUnit>(page, "txtLowerBalancePoint").Text = "3";
-            SimulationTests.Click(Find<Button>(page, "btnAdjustLowerBP"));
+            Find<DTGLabelTextUnit>(page, field).Text = "30";
+            SimulationTests.Click(Find<Button>(page, button));
             TestFrame.Pump(host, () => host.Store.RunningSequence == null && Dlg.Answers.Count == 0);
 
-            Assert.Contains(Dlg.Shown, m => m.Contains(command) && m.Contains("16"));
-            Assert.Equal(0.0, host.Store.Get(item, false));
-            Assert.Equal(0.0, host.Device[item]);
-            Assert.StartsWith("0", Find<DTGLabelTextUnit>(page, "txtLowerBalancePoint").Text);
+            Assert.Contains(Dlg.Shown, m => m.Contains("Response code: " + code + "\nCommand: " + command));
+            Assert.Equal(19.75, host.Store.Get(item, false));
+            Assert.Equal(19.75, host.Device[item]);
+            Assert.StartsWith("19.75", Find<DTGLabelTextUnit>(page, field).Text);
             host.CloseView(page);
         }
 

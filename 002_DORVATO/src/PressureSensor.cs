@@ -113,7 +113,7 @@ namespace DORVATO
                     // The value is read while the item is registered, and the item is unregistered
                     // again right after. This keeps the view from holding a registration for every
                     // item read once.
-                    objValue = _objSvItems.GetItemCurrentValue(objectName);
+                    objValue = _objSvItems.GetItemCurrentValue(objectName, blnShadow);
                     _objSvItems.UnRegister(_objSvItems.GetItemByName(objectName));
                 }
             }
