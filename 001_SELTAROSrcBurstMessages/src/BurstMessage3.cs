@@ -443,7 +443,7 @@ namespace SELTARO.Src.BurstMessages
                             // rule and returns at once, so NotifyChanged reports SUCCESS before
                             // the rule runs. An exception inside a queued rule is not caught by
                             // this try. Queued calls run in the order they were posted, so
-                            // ExecuteCmdVaraiables still runs before ExecuteTriggerModeRules.
+                            // ExecuteCmdVaraiables still runs before ApplyRules.
                             BeginInvoke((MethodInvoker)(ExecuteCmdVaraiables));
                         }
                         else
@@ -452,11 +452,11 @@ namespace SELTARO.Src.BurstMessages
                         }
                         if (InvokeRequired)
                         {
-                            BeginInvoke((MethodInvoker)(ExecuteTriggerModeRules));
+                            BeginInvoke((MethodInvoker)(ApplyRules));
                         }
                         else
                         {
-                            ExecuteTriggerModeRules();
+                            ApplyRules();
                         }
                         break;
                     case "BURST_MSG_TRIGGER_MODE_OBJ2":
