@@ -152,10 +152,11 @@ namespace SELTARO.Src.BurstMessages
                     cboBurstMessages.Items.Add(_objAlwaysView.LoadResString("BURSTMESSAGE2"));
                     break;
             }
-            // Any other mode leaves the list empty, and setting the index to 0 on an empty list
-            // throws ArgumentOutOfRangeException. From NotifyChanged that exception is only
-            // traced; from ApplyResources it reaches the caller.
-            cboBurstMessages.SelectedIndex = 0;
+            // Any other mode leaves the list empty, and then no entry is selected.
+            if (cboBurstMessages.Items.Count > 0)
+            {
+                cboBurstMessages.SelectedIndex = 0;
+            }
         }
 
           
