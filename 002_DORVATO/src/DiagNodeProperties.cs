@@ -303,7 +303,7 @@ namespace DORVATO
             }
 
             XmlNode mainNode = XMLHelper.GetSpecificNode(this.xNode, "MessageCondition");
-            XmlNode[] xnodes = XMLHelper.GetChildNodes(mainNode.ChildNodes, "ReadValue");
+            XmlNode[] xnodes = mainNode != null ? XMLHelper.GetChildNodes(mainNode.ChildNodes, "ReadValue") : null;
 
             if (xnodes != null)
             {
@@ -671,11 +671,13 @@ namespace DORVATO
                                         foreach (RadTreeNode childNode in this._diagRadTreeNode.GetParentByDepth(this._diagRadTreeNode.Level - 2).Nodes)
                                         {
                                             childNode.ImageIndex = 0;
+                                            childNode.SelectedImageIndex = 0;
                                             foreach (RadTreeNode subChildNode in childNode.Nodes)
                                             {
                                                 if (subChildNode.ImageIndex == 1)
                                                 {
                                                     childNode.ImageIndex = 1;
+                                                    childNode.SelectedImageIndex = 1;
 
                                                     // When icon 1 is below the root's icon, the root is
                                                     // left as it is and the scan of this group ends.
@@ -692,6 +694,7 @@ namespace DORVATO
                                                 if (childNode.ImageIndex < subChildNode.ImageIndex)
                                                 {
                                                     childNode.ImageIndex = subChildNode.ImageIndex;
+                                                    childNode.SelectedImageIndex = subChildNode.ImageIndex;
                                                 }
                                             }
 
