@@ -432,6 +432,11 @@ namespace DORVATO
       /// <param name="e">An ValueChangedEventArgs that contains the event data</param> 
       void OnPrimaryValueHMIScaleOutUnitChanged(object sender, ValueChangedEventArgs e)
       {
+         if (this.InvokeRequired)
+         {
+            this.BeginInvoke(new MethodInvoker(delegate { OnPrimaryValueHMIScaleOutUnitChanged(sender, e); }));
+            return;
+         }
          if (_objPrimaryValueHmiScaleOutUnit != null)
          {
             int isItemValue = System.Convert.ToInt32(_objAppItems.GetItemCurrentValue(_objPrimaryValueHmiScaleOutUnit.ItemName), _objAlwaysView.CurrentFrameCulture);
