@@ -339,7 +339,8 @@ namespace DORVATO {
                 dtgCtrlItemHandler1.DiscardDataChanges();
                 _objSvItems.CloseActivex(_strInvokeID);
             } catch (NullReferenceException ex) {
-                CloseOnError(ex);
+                DebugTrace.LogError(StrComponentName, "Exception:" + ex.Message);
+                DebugTrace.LogError(StrComponentName, "Stack Trace :" + ex.StackTrace);
             }
         }
 

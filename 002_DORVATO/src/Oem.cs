@@ -450,7 +450,8 @@ namespace DORVATO
             }
             catch (NullReferenceException ex)
             {
-                CloseOnError(ex);
+                DebugTrace.LogError(strComponentName, "Exception:" + ex.Message);
+                DebugTrace.LogError(strComponentName, "Stack Trace :" + ex.StackTrace);
             }
         }
 

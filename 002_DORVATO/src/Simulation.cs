@@ -959,7 +959,8 @@ namespace DORVATO
             }
             catch (System.NullReferenceException nEx)
             {
-                CloseOnError(nEx);
+                DebugTrace.LogError(StrComponentName, "Exception:" + nEx.Message);
+                DebugTrace.LogError(StrComponentName, "Stack Trace :" + nEx.StackTrace);
                 return;
             }
         }
