@@ -168,7 +168,16 @@ namespace DORVATO
             if (!String.IsNullOrEmpty(sequence))
             {
                 // A null result means the sequence could not be registered; the method then
-                // returns with no handler attached.
+                // returns with no handler attached. A sequence still pending from an earlier
+                // click is released first.
+                if (_objSeqDownload != null)
+                {
+                    _objSeqDownload.SequenceStateChanged -= ObjDownloadSequenceStateChanged;
+                    _objSeqManager.UnRegisterSequence(_objSeqDownload.Identifier);
+                    _objSeqDownload = null;
+                    _blnWriteActive = false;
+                }
+
                 _objSeqDownload = _objSeqManager.RegisterSequence(sequence, 0);
                 if (_objSeqDownload == null)
                 {

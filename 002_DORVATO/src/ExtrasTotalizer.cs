@@ -307,6 +307,14 @@ namespace DORVATO
             {
                 // SetSequenceManager must have been called before any download. Each call replaces
                 // _objSeqDownload with the newly registered sequence.
+                if (_objSeqDownload != null)
+                {
+                    _objSeqDownload.SequenceStateChanged -= ObjDownloadSequenceStateChanged;
+                    _objSeqManager.UnRegisterSequence(_objSeqDownload.Identifier);
+                    _objSeqDownload = null;
+                    _blnWriteActive = false;
+                }
+
                 _objSeqDownload = _objSeqManager.RegisterSequence(sequence, 0);
 
                 if (_objSeqDownload == null)
