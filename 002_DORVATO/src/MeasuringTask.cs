@@ -438,7 +438,7 @@ namespace DORVATO
 			catch (NullReferenceException ex)
 			{
 				CloseOnError(ex);
-				throw ex.InnerException;
+				throw;
 			}
 		}
 

@@ -751,7 +751,7 @@ namespace DORVATO
             catch (NullReferenceException Nex)
             {
                  CloseOnError(Nex);
-                 throw Nex.InnerException;
+                 throw;
             }
             
         }
