@@ -14,10 +14,10 @@ namespace DORVATO
 		{
 			if (disposing && components is object) {
 				components.Dispose();
-				if (object.ReferenceEquals(_objAppItems, null) == false) {
-					_objAppItems.Dispose();
-					_objAppItems = null;
-				}
+			}
+			if (disposing && object.ReferenceEquals(_objAppItems, null) == false) {
+				_objAppItems.Dispose();
+				_objAppItems = null;
 			}
 			base.Dispose(disposing);
 		}

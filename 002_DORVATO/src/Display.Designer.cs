@@ -16,13 +16,12 @@ namespace DORVATO
          if (disposing && (components != null))
          {
             components.Dispose();
-
-            if (_objAppItems!= null)
-            {
-               _objAppItems.Dispose();
-            }
-         
          }
+         if (disposing && _objAppItems!= null)
+         {
+            _objAppItems.Dispose();
+         }
+         
          base.Dispose(disposing);
       }
 

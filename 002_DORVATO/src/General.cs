@@ -68,11 +68,11 @@ namespace DORVATO
             if (disposing && components != null)
             {
                 components.Dispose();
-                if (_objAppItems != null)
-                {
-                    _objAppItems.Dispose();
-                    _objAppItems = null;
-                }
+            }
+            if (disposing && _objAppItems != null)
+            {
+                _objAppItems.Dispose();
+                _objAppItems = null;
             }
             base.Dispose(disposing);
         }

@@ -184,10 +184,10 @@ namespace DORVATO
             if (disposing && (this.components != null))
             {
                 this.components.Dispose();
-                if (this._objAppItems != null)
-                {
-                    this._objAppItems.Dispose();
-                }
+            }
+            if (disposing && this._objAppItems != null)
+            {
+                this._objAppItems.Dispose();
             }
 
             base.Dispose(disposing);

@@ -167,14 +167,13 @@ namespace DORVATO
             if (disposing && components != null)
             {
                 components.Dispose();
+            }
 
-                // The item collection is released only on the disposing path inside the components
-                // check.
-                if (_objAppItems != null)
-                {
-                    _objAppItems.Dispose();
-                    _objAppItems = null;
-                }
+            // The item collection is released on the disposing path.
+            if (disposing && _objAppItems != null)
+            {
+                _objAppItems.Dispose();
+                _objAppItems = null;
             }
             base.Dispose(disposing);
         }

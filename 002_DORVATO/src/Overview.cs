@@ -669,18 +669,16 @@ namespace DORVATO
         protected override void Dispose(bool disposing)
         {
            
-            // The item wrapper is released only on explicit disposal, and only when the designer
-            // container exists.
+            // The item wrapper is released only on explicit disposal.
             if (disposing && this.components != null)
             {
                 this.components.Dispose();
-
-                if (_objAppItems != null)
-                {
-                    _objAppItems.Dispose();
-                    // The field is cleared so that a later call cannot use the released items.
-                    _objAppItems = null;
-                }
+            }
+            if (disposing && _objAppItems != null)
+            {
+                _objAppItems.Dispose();
+                // The field is cleared so that a later call cannot use the released items.
+                _objAppItems = null;
             }
             base.Dispose(disposing);
         }

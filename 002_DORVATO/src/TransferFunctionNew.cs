@@ -1059,16 +1059,16 @@ namespace DORVATO
 
         protected override void Dispose(bool disposing)
         {
-            // The applet items are disposed only when components exist, and then they are set to
+            // The applet items are disposed on the disposing path, and then they are set to
             // null so a second Dispose skips them.
             if (disposing && (components != null))
             {
                 components.Dispose();
-                if (this._objAppItems != null)
-                {
-                    this._objAppItems.Dispose();
-                    this._objAppItems = null;
-                }
+            }
+            if (disposing && this._objAppItems != null)
+            {
+                this._objAppItems.Dispose();
+                this._objAppItems = null;
             }
             base.Dispose(disposing);
         }
