@@ -139,7 +139,6 @@ namespace DORVATO
                 // the key, not a readable caption.
                 btnSensorMaterial.Text = _objAlwaysView.LoadResString(btnSensorMaterial.Text);
                 btnRemoteSeal.Text = _objAlwaysView.LoadResString(btnRemoteSeal.Text);
-                btnGeneral.Text = _objAlwaysView.LoadResString(btnGeneral.Text);
                 btnSensorSetup.Text = _objAlwaysView.LoadResString(btnSensorSetup.Text);
                 // The label key is passed directly here rather than read from the label's current
                 // text.
