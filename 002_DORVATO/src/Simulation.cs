@@ -519,9 +519,10 @@ namespace DORVATO
         /// <returns>return true after cleanup</returns>
         bool IDtmActiveXControl.PrepareToRelease()
         {
-            // When offline, only cleanup runs. Nothing is written to the device.
+            // When offline, the flag is cleared and cleanup runs. Nothing is written to the device.
             if (!objAlwaysView.IsConnected)
             {
+                objAlwaysView.IsSimulationActive = false;
                 this.Cleanup();
                 return true;
             }
