@@ -96,6 +96,12 @@ namespace Tests
 
             Assert.Equal(0.5, host.Device["staticPressureLowSensorTrimming_value"]);
             Assert.Equal(0.5, host.Store.Get("staticPressureLowSensorTrimming_value", true));
+
+            // A lower balance point that is no number is not sent.
+            Find<DTGLabelTextUnit>(page, "txtLowerBalancePoint").Text = "abc";
+            SimulationTests.Click(Find<Button>(page, "btnAdjustLowerBP"));
+            TestFrame.Pump(host, () => host.Store.RunningSequence == null);
+            Assert.Equal(0.5, host.Device["staticPressureLowSensorTrimming_value"]);
         }
     }
 }

@@ -495,10 +495,32 @@ namespace DORVATO
     private void BtnAdjustLowerBpClick(object sender, EventArgs e)
     {
       ((IRegUnregister)txtLowerBalancePoint).CommitParameterChange();
-      _dblLowerValue = Convert.ToDouble(GetObjectValue("staticPressureLowSensorTrimming_value", DataTypeId.IEEE754Float, true), _objAlwaysView.CurrentFrameCulture);
+      double dblCurrentValue;
+      double dblNewValue;
+      try
+      {
+        dblCurrentValue = Convert.ToDouble(GetObjectValue("staticPressureLowSensorTrimming_value", DataTypeId.IEEE754Float, true), _objAlwaysView.CurrentFrameCulture);
+        dblNewValue = Convert.ToDouble(txtLowerBalancePoint.Text, _objAlwaysView.CurrentFrameCulture);
+      }
+      catch (FormatException ex)
+      {
+        DebugTrace.LogError(strComponentName, "Invalid lower balance point value :" + ex.Message);
+        return;
+      }
+      catch (InvalidCastException ex)
+      {
+        DebugTrace.LogError(strComponentName, "Invalid lower balance point value :" + ex.Message);
+        return;
+      }
+      catch (OverflowException ex)
+      {
+        DebugTrace.LogError(strComponentName, "Invalid lower balance point value :" + ex.Message);
+        return;
+      }
+      _dblLowerValue = dblCurrentValue;
       // The entered value is staged in the shadow item first; the sequence is only started when
       // staging returns OK, so a failed put leaves nothing to send.
-      GeneralCodes objErrValue = PutObjectValue("staticPressureLowSensorTrimming_value", Convert.ToDouble(txtLowerBalancePoint.Text, _objAlwaysView.CurrentFrameCulture), DataTypeId.IEEE754Float, true);
+      GeneralCodes objErrValue = PutObjectValue("staticPressureLowSensorTrimming_value", dblNewValue, DataTypeId.IEEE754Float, true);
 
       if (objErrValue == GeneralCodes.OK)
       {
