@@ -310,6 +310,13 @@ namespace Tests
 
             Assert.True(StoreHas("staticPressureScaleIn_loLim", 30));
             Assert.False(host.AlwaysView.CommunicationActive);
+
+            // After a connect as operator the range stays unwritable.
+            host.Store.Put("&&private&&UserLevel", (int)SV4USER.OPERATOR);
+            host.Disconnect();
+            host.Connect();
+            Settle();
+            Assert.False(Field<Control>(sp, "btnSetLowerRangeValue").Enabled);
         }
 
         [Fact]
@@ -357,6 +364,7 @@ namespace Tests
 
             Assert.False(Field<Control>(pv, "grpPVBias").Visible);
             Assert.False(Field<Control>(pv, "grpParallelShift").Visible);
+            Assert.True(Field<Control>(pv, "cboUnitRO").Visible);
             RadTreeNode processVariable = Field<RadTreeView>(_view, "parameterizeTree").Nodes[0].Nodes["Differential pressure"].Nodes[0];
             Assert.True(processVariable.Nodes.Cast<RadTreeNode>().All(n => !n.Visible));
             Assert.False(Field<Control>(Field<Control>(_view, "output"), "grpOutputParameter").Visible);

@@ -252,8 +252,13 @@ namespace DORVATO
         /// </summary>
         internal void ExecuteHARTROModeRules()
         {
-            // Registration runs before the groups are hidden or shown. RegisterCyclicObjects
-            // decides for itself whether the current mode allows it.
+            // Registration runs before the groups are hidden or shown. A registration made for
+            // the old mode is dropped, and RegisterCyclicObjects decides for itself whether the
+            // current mode allows it.
+            if (_blnRegistered)
+            {
+                UnRegisterCyclicObjects();
+            }
             RegisterCyclicObjects();
 
             HideShowGroups();
@@ -1490,12 +1495,12 @@ namespace DORVATO
                 grpPVBias.Enabled = blnisControlEnabled;
                 grpParallelShift.Enabled = blnisControlEnabled;
 
-                // The set buttons follow the radio selection here, without the lock check, the
-                // same as in ApplyRules.
+                // The set buttons follow the radio selection, the FDT lock and the user level.
                 if (radioProcessPressureTransfer.Checked)
                 {
-                    btnSetLowerRangeValue.Enabled = true;
-                    btnSetUpperRangeValue.Enabled = true;
+                    var blnCanWrite = blnisControlEnabled && (_objAlwaysView == null || (_objAlwaysView.UserLevel != SV4USER.Operator && _objAlwaysView.UserLevel != SV4USER.Maintenance));
+                    btnSetLowerRangeValue.Enabled = blnCanWrite;
+                    btnSetUpperRangeValue.Enabled = blnCanWrite;
                 }
                 else
                 {

@@ -1037,6 +1037,10 @@ namespace DORVATO
         {
             // Cyclic registration comes before the group visibility step so that displays match
             // the read-only mode before listeners are told.
+            if (_blnRegistered)
+            {
+                UnRegisterCyclicObjects();
+            }
             RegisterCyclicObjects();
             HideShowGroups();
         }
@@ -1187,10 +1191,11 @@ namespace DORVATO
                 grpParallelShift.Enabled = blnState;
                 if (radioProcessPressureTransfer.Checked)
                 {
-                    // Unlike OnPrimaryMappingValueChanged, the set buttons here ignore the FDT
-                    // lock and depend only on the transfer option.
-                    btnSetLowerRangeValue.Enabled = true;
-                    btnSetUpperRangeValue.Enabled = true;
+                    // The set buttons follow the transfer option, the FDT lock and the user
+                    // level.
+                    var blnCanWrite = blnState && (_objAlwaysView == null || (_objAlwaysView.UserLevel != SV4USER.User && _objAlwaysView.UserLevel != SV4USER.Operator));
+                    btnSetLowerRangeValue.Enabled = blnCanWrite;
+                    btnSetUpperRangeValue.Enabled = blnCanWrite;
                 }
                 else
                 {
