@@ -276,11 +276,9 @@ namespace Tests
             Until(() => 2.Equals(host.Device["tableOperationalCode"]) && host.Store.RunningSequence == null);
             Assert.True(DeviceHas("tableXValue_01", 0.2) && DeviceHas("tableYValue_01", 0.1));
             Assert.True(DeviceHas("tableXValue_02", 0.5) && DeviceHas("tableYValue_02", 0.4));
-            // The point (100, 100) ends the table: it and every later entry go as the float maximum.
-            Assert.Equal(float.MaxValue, (float)Number(host.Device["tableXValue_03"]));
+            // The point (100, 100) ends the table as (1, 1).
+            Assert.True(DeviceHas("tableXValue_03", 1) && DeviceHas("tableYValue_03", 1));
 
-            host.Device["tableXValue_03"] = 1.0;
-            host.Device["tableYValue_03"] = 1.0;
             host.Device["tableYValue_02"] = 0.45;
             Call(tf, "UserCurveReadUserCurve", null, EventArgs.Empty);
             Until(() => Math.Abs(curve.GetYPoint(2) - 45) < 1e-3);
@@ -288,6 +286,13 @@ namespace Tests
             Assert.Equal(new float[] { 0, 20, 50, 100 }, Enumerable.Range(0, 4).Select(i => (float)Math.Round(curve.GetXPoint(i), 3)).ToArray());
             Assert.Equal(new float[] { 0, 10, 45, 100 }, Enumerable.Range(0, 4).Select(i => (float)Math.Round(curve.GetYPoint(i), 3)).ToArray());
             Assert.False(host.AlwaysView.CommunicationActive);
+
+            // After a connect as maintenance user the table can no longer be written.
+            host.Store.Put("&&private&&UserLevel", (int)SV4USER.MAINTENANCE);
+            host.Disconnect();
+            host.Connect();
+            Settle();
+            Assert.False(curve.EnableWriteCmdItem);
         }
 
         #endregion

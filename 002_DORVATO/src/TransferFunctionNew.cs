@@ -318,8 +318,8 @@ namespace DORVATO
                     iLinearPoints = _intPointcount + 1;
                 }
 
-                //If no breaking points available
-                if (!blnCutOff)
+                //If no breaking points available, or this is the end point itself
+                if (!blnCutOff || iLinearPoints == _intPointcount + 1)
                 {
                     //Write X and Y points to HART device
                     _objAppItems.PutItemValue("tableXValue_" + _intPointcount.ToString(CultureInfo.InvariantCulture).PadLeft(2, '0'), blnXYpoint[0] / 100);
@@ -884,8 +884,8 @@ namespace DORVATO
                     case "&&private&&Connect":
                         var connectStateValue = ConnectState.NoConnect;
 
-                        // The connect state is handled here, because ApplyUserAccess runs only
-                        // once. The read and write buttons follow connect and disconnect.
+                        // The connect state is handled here: the read and write buttons follow
+                        // connect and disconnect.
                         connectStateValue = (ConnectState)Convert.ToInt16
                                (this._objAppItems.GetItemCurrentValue("&&private&&Connect"), ParamCommonObjects.AlwaysView.CurrentFrameCulture);
 
@@ -930,10 +930,14 @@ namespace DORVATO
             }
             else if (connectStateValue == ConnectState.Connected)
             {
-                // When connected, only the FDT lock is checked here. The user-level and read-only
-                // rules apply only in ApplyUserAccess.
-                this.userCurve.EnableReadCmdItem = !ParamCommonObjects.FDTLock;
-                this.userCurve.EnableWriteCmdItem = !ParamCommonObjects.FDTLock;
+                // When connected, the FDT lock, HART read-only mode and user level are checked,
+                // as in ApplyUserAccess.
+                bool blnAllowed = !ParamCommonObjects.FDTLock
+                    && this._objAlwaysView.GetHARTReadOnlyMode != ReadOnlyMode.intReadOnlyActive
+                    && this._objAlwaysView.UserLevel != SV4USER.ENM_USER_OPERATOR
+                    && this._objAlwaysView.UserLevel != SV4USER.ENM_USER_MAINTENANCE;
+                this.userCurve.EnableReadCmdItem = blnAllowed;
+                this.userCurve.EnableWriteCmdItem = blnAllowed;
             }
         }
 
