@@ -465,6 +465,7 @@ namespace TELBEZO
                         {
                             //It means we are in ready state now
                             DebugTrace.LogError(StrComponentName, "ready state for UPLOAD");
+                            _blnAdjustComplete = false;
                             CallFDTItemListChanged();
                             if (OnUploadCompleted != null)
                                 OnUploadCompleted(this, new CustomEventArgs());
