@@ -71,6 +71,10 @@ namespace Tests
             Assert.Equal(DeviceStatusFlag.Fail, host.OnlineDeviceStatus());
             Assert.Equal("Device status: Fail: Alarm detetced in PDP_SENSOR_FAIL; Alarm detetced in SENSOR_TEMP_FAIL", host.Messages.Last());
 
+            // The next poll, while the same alarms are still active, names them again.
+            Assert.Equal(DeviceStatusFlag.Fail, host.OnlineDeviceStatus());
+            Assert.Equal("Device status: Fail: Alarm detetced in PDP_SENSOR_FAIL; Alarm detetced in SENSOR_TEMP_FAIL", host.Messages.Last());
+
             // A bit without a text in Diagnosis_Bit_Def is no alarm.
             host.Store.Put("diagnosisDeviceStatus", new[] { 0x08, 0, 0, 0, 0, 0, 0, 0 });
             Assert.Equal(DeviceStatusFlag.Success, host.OnlineDeviceStatus());

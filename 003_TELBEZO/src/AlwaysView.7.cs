@@ -216,10 +216,10 @@ namespace TELBEZO
                     // bytarrDiagbytes needs at least four entries.
                     intVal = BitConverter.ToUInt32(bytarrDiagbytes, 0);
 
-                    // The alarm list is rebuilt only when the 32-bit word differs from the last
-                    // one seen. If the word is unchanged, no entries are added, blRetVal stays
-                    // true and Success is reported.
-                    if (_lDiagValue != intVal)
+                    // The alarm list is rebuilt on every poll while any bit of the 32-bit word is
+                    // set. If the word is zero, no entries are added, blRetVal stays true and
+                    // Success is reported.
+                    if (intVal != 0)
                     {
                         _enmStr = _objDtgItems.FncEnumFromDdm2String("Diagnosis_Bit_Def");
 
