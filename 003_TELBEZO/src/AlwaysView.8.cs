@@ -88,7 +88,7 @@ namespace TELBEZO
 
                             break;
                         case "descriptor":
-                            blnParameterValue = this.SingleDataAccessCheckValidity(DataTypeId.Integer, dataset[jIndex].Parameter, count, ref statusInfo);
+                            blnParameterValue = this.SingleDataAccessCheckValidity(DataTypeId.Ascii, dataset[jIndex].Parameter, count, ref statusInfo);
                             if (!blnParameterValue)
                             {
                                 blnReturn = false;
@@ -1132,6 +1132,7 @@ namespace TELBEZO
             IntPtr ptrMainWindowHandle = objProcess.MainWindowHandle;
             // The dialog is set up and brought to the front before ShowDialog, because ShowDialog
             // blocks this thread until the dialog closes.
+            BlnAbortClick = false;
             Objdelyresp.SetShowMessage();
             Objdelyresp.BringToFront();
             // Owned by the process main window so the modal dialog stays above the host
@@ -1139,7 +1140,6 @@ namespace TELBEZO
             Objdelyresp.ShowDialog(new WindowWrapper(ptrMainWindowHandle));
             // Runs only after the dialog has closed.
             Objdelyresp.SetAlwaysViewObject(Helper.AlwaysView);
-            BlnAbortClick = false;
         }
 
         public void AbortDelayResponseSequence()
