@@ -498,6 +498,7 @@ namespace TELBEZO
             //// still setting to device
             objSVItems.PutItemValue("pdpSensorLimits_loLim", LowerSensorLimitValue);
             objSVItems.PutItemValue("pdpSensorLimits_hiLim", UpperSensorLimitValue);
+            _intOldPtrbScaleInUnit = PdpUnitValue;
             if (LowerValue < UpperValue)
             {
                 if (LowerValue < LowerSensorLimitValue)
