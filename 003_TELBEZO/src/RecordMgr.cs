@@ -715,18 +715,21 @@ namespace TELBEZO
                     case 33:
                     case 34:
 
-                        // The first delayed reply starts the progress dialog on its own thread and
-                        // the timeout timer; later delayed replies only update the retry
-                        // bookkeeping.
+                        // When a retry count is configured, the first delayed reply starts the
+                        // progress dialog on its own thread and the timeout timer; later delayed
+                        // replies only update the retry bookkeeping.
                         if (((AlwaysView)Helper.AlwaysView).Blndelyresponse == false)
                         {
                             ((AlwaysView)Helper.AlwaysView).Blndelyresponse = true;
                             // ShowDialog blocks, so the dialog is run on a separate thread to let
                             // record handling continue.
-                            ThreadStart progressstart = new ThreadStart(DRMShowProgressDialog);
-                            Thread progressthread = new Thread(progressstart);
-                            progressthread.Start();
-                            EnableDRMTimeOut(true);
+                            if (_intMaxDRMRetryCount != 0)
+                            {
+                                ThreadStart progressstart = new ThreadStart(DRMShowProgressDialog);
+                                Thread progressthread = new Thread(progressstart);
+                                progressthread.Start();
+                                EnableDRMTimeOut(true);
+                            }
                             HandleDelayResponse(currentRecord, intCommand, intResponseCode);
                             // HandleDelayResponse may clear Blndelyresponse, for example when no
                             // retry count is configured; then the record is marked succeeded
