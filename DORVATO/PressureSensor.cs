@@ -890,17 +890,17 @@ namespace DORVATO
         {
             // The display input is rounded to two decimals before the comparison, because the raw
             // item can only hold hundredths.
-            double intTime = Math.Round(Convert.ToDouble(e.Value, _objAlwaysView.CurrentFrameCulture), 2);
+            double dblTime = Math.Round(Convert.ToDouble(e.Value, _objAlwaysView.CurrentFrameCulture), 2);
             // The write-back is skipped when the value did not change or when the change came from
             // ObjIntegrationTimeValueChanged. Without this check the two handlers would keep
             // writing each other's items.
-            if (_dblOldIntegrationTimeDisplayValue != intTime && !_blnDontChangeDisplayValue)
+            if (_dblOldIntegrationTimeDisplayValue != dblTime && !_blnDontChangeDisplayValue)
             {
                 // Multiplying by 100 reverses the display scaling: 2.5 is written back as 250.
                 // Convert.ToInt32 rounds half to even, so a product that lands on x.5 goes to the
                 // even integer.
-                _objSvItems.PutItemValue("integrationTime", Convert.ToInt32(intTime * 100, _objAlwaysView.CurrentFrameCulture));
-                _dblOldIntegrationTimeDisplayValue = intTime;
+                _objSvItems.PutItemValue("integrationTime", Convert.ToInt32(dblTime * 100, _objAlwaysView.CurrentFrameCulture));
+                _dblOldIntegrationTimeDisplayValue = dblTime;
             }
         }
 

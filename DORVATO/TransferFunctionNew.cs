@@ -305,12 +305,12 @@ namespace DORVATO
             {
                 //Loop till 21
                 //Get X and Y points from user curve
-                var blnXYpoint = new float[2];
-                blnXYpoint[0] = userCurve.GetXPoint(_intPointcount);
-                blnXYpoint[1] = userCurve.GetYPoint(_intPointcount);
+                var fltXYPoint = new float[2];
+                fltXYPoint[0] = userCurve.GetXPoint(_intPointcount);
+                fltXYPoint[1] = userCurve.GetYPoint(_intPointcount);
 
                 //check for any break points
-                if (blnXYpoint[0] == 100 && blnXYpoint[1] == 100)
+                if (fltXYPoint[0] == 100 && fltXYPoint[1] == 100)
                 {
                     blnCutOff = true;
                     this.dblLinear21points[0][_intPointcount] = 100;
@@ -322,10 +322,10 @@ namespace DORVATO
                 if (!blnCutOff || iLinearPoints == _intPointcount + 1)
                 {
                     //Write X and Y points to HART device
-                    _objAppItems.PutItemValue("tableXValue_" + _intPointcount.ToString(CultureInfo.InvariantCulture).PadLeft(2, '0'), blnXYpoint[0] / 100);
-                    _objAppItems.PutItemValue("tableYValue_" + _intPointcount.ToString(CultureInfo.InvariantCulture).PadLeft(2, '0'), blnXYpoint[1] / 100);
-                    this.dblLinear21points[0][_intPointcount] = blnXYpoint[0];
-                    this.dblLinear21points[1][_intPointcount] = blnXYpoint[1];
+                    _objAppItems.PutItemValue("tableXValue_" + _intPointcount.ToString(CultureInfo.InvariantCulture).PadLeft(2, '0'), fltXYPoint[0] / 100);
+                    _objAppItems.PutItemValue("tableYValue_" + _intPointcount.ToString(CultureInfo.InvariantCulture).PadLeft(2, '0'), fltXYPoint[1] / 100);
+                    this.dblLinear21points[0][_intPointcount] = fltXYPoint[0];
+                    this.dblLinear21points[1][_intPointcount] = fltXYPoint[1];
                 }
                 else //Write InvalidValue to HART device
                 {

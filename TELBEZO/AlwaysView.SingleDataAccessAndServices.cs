@@ -917,10 +917,10 @@ namespace TELBEZO
         {
             // The connect state is read as a number in the current frame culture, so a decimal
             // separator in the stored text is parsed the same way it was written.
-            double iOnlineStatus = Convert.ToDouble(_objDtgItems.GetItemCurrentValue("&&Menu_State&&Connect"), _objCurrentFrameCulture);
+            double dblOnlineStatus = Convert.ToDouble(_objDtgItems.GetItemCurrentValue("&&Menu_State&&Connect"), _objCurrentFrameCulture);
             // Bit 1 (value 2) marks an online connection; 3 or 2 gives true, while 1 or 0 gives
             // false.
-            if (((int)iOnlineStatus & 2) != 0)
+            if (((int)dblOnlineStatus & 2) != 0)
             {
                 return true;
             }

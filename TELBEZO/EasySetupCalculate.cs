@@ -775,7 +775,7 @@ namespace TELBEZO
         /// <returns>double value</returns>
         private static double CalculateFillingFluidRS(double temperature, FillingFluid fillingFluid)
         {
-            int dblDensity = 0;
+            int intDensity = 0;
             double operationTemp = temperature;
 
             switch (fillingFluid)
@@ -890,7 +890,7 @@ namespace TELBEZO
 
             // A fluid not listed returns 0, so in the remote-seal formulas the capillary term
             // drops out.
-            return dblDensity;
+            return intDensity;
         }
 
         /// <summary>
