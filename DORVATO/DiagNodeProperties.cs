@@ -417,8 +417,8 @@ namespace DORVATO
                 }
                 else if (Convert.ToInt32(this._objDiagValue, this.CultureInfo) == 0 || this._blnEnableValue == false)
                 {
-                    this._diagRadTreeNode.ImageIndex = 2;
-                    this._diagRadTreeNode.SelectedImageIndex = 2;
+                    this._diagRadTreeNode.ImageIndex = (int)ImageListIconIndex.Ok;
+                    this._diagRadTreeNode.SelectedImageIndex = (int)ImageListIconIndex.Ok;
                     this._diagRadTreeNode.Visible = false;
                 }
 
@@ -435,8 +435,8 @@ namespace DORVATO
                     // 3 give the parent 5.
                     if (this._diagRadTreeNode.GetParentByDepth(this._diagRadTreeNode.Level - 1).ImageIndex != this._diagRadTreeNode.ImageIndex)
                     {
-                        this._diagRadTreeNode.GetParentByDepth(this._diagRadTreeNode.Level - 1).ImageIndex = 2;
-                        this._diagRadTreeNode.GetParentByDepth(this._diagRadTreeNode.Level - 1).SelectedImageIndex = 2;
+                        this._diagRadTreeNode.GetParentByDepth(this._diagRadTreeNode.Level - 1).ImageIndex = (int)ImageListIconIndex.Ok;
+                        this._diagRadTreeNode.GetParentByDepth(this._diagRadTreeNode.Level - 1).SelectedImageIndex = (int)ImageListIconIndex.Ok;
                         foreach (RadTreeNode childNode in this._diagRadTreeNode.GetParentByDepth(this._diagRadTreeNode.Level - 1).Nodes)
                         {
                             if (childNode.ImageIndex > this._diagRadTreeNode.GetParentByDepth(this._diagRadTreeNode.Level - 1).ImageIndex)
@@ -452,8 +452,8 @@ namespace DORVATO
                     // SetRootNodeText reads to choose the health text.
                     if (this._diagRadTreeNode.GetParentByDepth(this._diagRadTreeNode.Level - 2).ImageIndex != this._diagRadTreeNode.GetParentByDepth(this._diagRadTreeNode.Level - 1).ImageIndex)
                     {
-                        this._diagRadTreeNode.GetParentByDepth(this._diagRadTreeNode.Level - 2).ImageIndex = 2;
-                        this._diagRadTreeNode.GetParentByDepth(this._diagRadTreeNode.Level - 2).SelectedImageIndex = 2;
+                        this._diagRadTreeNode.GetParentByDepth(this._diagRadTreeNode.Level - 2).ImageIndex = (int)ImageListIconIndex.Ok;
+                        this._diagRadTreeNode.GetParentByDepth(this._diagRadTreeNode.Level - 2).SelectedImageIndex = (int)ImageListIconIndex.Ok;
                         foreach (RadTreeNode childNode in this._diagRadTreeNode.GetParentByDepth(this._diagRadTreeNode.Level - 2).Nodes)
                         {
                             if (childNode.ImageIndex >= childNode.GetParentByDepth(this._diagRadTreeNode.Level - 2).ImageIndex)
@@ -549,16 +549,16 @@ namespace DORVATO
                 {
                     // A value of 0 or less resets the node to icon 2 but leaves it visible, unlike
                     // the overview.
-                    this._diagRadTreeNode.ImageIndex = 2;
-                    this._diagRadTreeNode.SelectedImageIndex = 2;
+                    this._diagRadTreeNode.ImageIndex = (int)ImageListIconIndex.Ok;
+                    this._diagRadTreeNode.SelectedImageIndex = (int)ImageListIconIndex.Ok;
                 }
 
                 if (this._diagRadTreeNode.Name != "nodeHealth" && this._diagRadTreeNode.GetParentByDepth(this._diagRadTreeNode.Level - 1) != null)
                 {
                     if (this._diagRadTreeNode.GetParentByDepth(this._diagRadTreeNode.Level - 1).ImageIndex != this._diagRadTreeNode.ImageIndex)
                     {
-                        this._diagRadTreeNode.GetParentByDepth(this._diagRadTreeNode.Level - 1).ImageIndex = 2;
-                        this._diagRadTreeNode.GetParentByDepth(this._diagRadTreeNode.Level - 1).SelectedImageIndex = 2;
+                        this._diagRadTreeNode.GetParentByDepth(this._diagRadTreeNode.Level - 1).ImageIndex = (int)ImageListIconIndex.Ok;
+                        this._diagRadTreeNode.GetParentByDepth(this._diagRadTreeNode.Level - 1).SelectedImageIndex = (int)ImageListIconIndex.Ok;
                         foreach (RadTreeNode childNode in this._diagRadTreeNode.GetParentByDepth(this._diagRadTreeNode.Level - 1).Nodes)
                         {
                             if (childNode.ImageIndex > this._diagRadTreeNode.GetParentByDepth(this._diagRadTreeNode.Level - 1).ImageIndex)
@@ -579,8 +579,8 @@ namespace DORVATO
                     {
                         // In simulation the root restarts from 4 rather than 2, so child icons
                         // below 4 cannot lower it.
-                        this._diagRadTreeNode.GetParentByDepth(this._diagRadTreeNode.Level - 2).ImageIndex = 4;
-                        this._diagRadTreeNode.GetParentByDepth(this._diagRadTreeNode.Level - 2).SelectedImageIndex = 4;
+                        this._diagRadTreeNode.GetParentByDepth(this._diagRadTreeNode.Level - 2).ImageIndex = (int)ImageListIconIndex.Test;
+                        this._diagRadTreeNode.GetParentByDepth(this._diagRadTreeNode.Level - 2).SelectedImageIndex = (int)ImageListIconIndex.Test;
                         foreach (RadTreeNode childNode in this._diagRadTreeNode.GetParentByDepth(this._diagRadTreeNode.Level - 2).Nodes)
                         {
                             if (childNode.ImageIndex >= childNode.GetParentByDepth(this._diagRadTreeNode.Level - 2).ImageIndex)
@@ -666,18 +666,18 @@ namespace DORVATO
                                     // stops the scan for that group.
                                     if (this._diagRadTreeNode.GetParentByDepth(this._diagRadTreeNode.Level - 2).ImageIndex != this._diagRadTreeNode.GetParentByDepth(this._diagRadTreeNode.Level - 1).ImageIndex)
                                     {
-                                        this._diagRadTreeNode.GetParentByDepth(this._diagRadTreeNode.Level - 2).ImageIndex = 4;
-                                        this._diagRadTreeNode.GetParentByDepth(this._diagRadTreeNode.Level - 2).SelectedImageIndex = 4;
+                                        this._diagRadTreeNode.GetParentByDepth(this._diagRadTreeNode.Level - 2).ImageIndex = (int)ImageListIconIndex.Test;
+                                        this._diagRadTreeNode.GetParentByDepth(this._diagRadTreeNode.Level - 2).SelectedImageIndex = (int)ImageListIconIndex.Test;
                                         foreach (RadTreeNode childNode in this._diagRadTreeNode.GetParentByDepth(this._diagRadTreeNode.Level - 2).Nodes)
                                         {
-                                            childNode.ImageIndex = 0;
-                                            childNode.SelectedImageIndex = 0;
+                                            childNode.ImageIndex = (int)ImageListIconIndex.NotModified;
+                                            childNode.SelectedImageIndex = (int)ImageListIconIndex.NotModified;
                                             foreach (RadTreeNode subChildNode in childNode.Nodes)
                                             {
-                                                if (subChildNode.ImageIndex == 1)
+                                                if (subChildNode.ImageIndex == (int)ImageListIconIndex.Modified)
                                                 {
-                                                    childNode.ImageIndex = 1;
-                                                    childNode.SelectedImageIndex = 1;
+                                                    childNode.ImageIndex = (int)ImageListIconIndex.Modified;
+                                                    childNode.SelectedImageIndex = (int)ImageListIconIndex.Modified;
 
                                                     // When icon 1 is below the root's icon, the root is
                                                     // left as it is and the scan of this group ends.
@@ -818,7 +818,7 @@ namespace DORVATO
         {
             foreach (RadTreeNode child in diagRadTreeNode.GetParentByDepth(diagRadTreeNode.Level - 2).Nodes)
             {
-                if (child.ImageIndex != 2)
+                if (child.ImageIndex != (int)ImageListIconIndex.Ok)
                 {
                     return true;
                 }

@@ -118,20 +118,20 @@ namespace DORVATO
             _rootNode.Text = _objAlwaysView.LoadResString("DTM_HEALTH");
             if (ObjControlType == DiagnosisControlType.OverviewSimulation)
             {
-                _rootNode.ImageIndex = 4;
-                _rootNode.SelectedImageIndex = 4;
+                _rootNode.ImageIndex = (int)ImageListIconIndex.Test;
+                _rootNode.SelectedImageIndex = (int)ImageListIconIndex.Test;
                 _rootNode.Text = _objAlwaysView.LoadResString("DTM_HEALTH") + " : " + _objAlwaysView.LoadResString("DIAG_DEV_TEST");
             }
             else if (ObjControlType == DiagnosisControlType.Overview)
             {
-                _rootNode.ImageIndex = 2;
-                _rootNode.SelectedImageIndex = 2;
+                _rootNode.ImageIndex = (int)ImageListIconIndex.Ok;
+                _rootNode.SelectedImageIndex = (int)ImageListIconIndex.Ok;
                 _rootNode.Text = _objAlwaysView.LoadResString("DTM_HEALTH") + " : " + _objAlwaysView.LoadResString("DTM_NAMUR_OK");
             }
             else if (ObjControlType == DiagnosisControlType.Configure)
             {
-                _rootNode.ImageIndex = 0;
-                _rootNode.SelectedImageIndex = 0;
+                _rootNode.ImageIndex = (int)ImageListIconIndex.NotModified;
+                _rootNode.SelectedImageIndex = (int)ImageListIconIndex.NotModified;
                 _rootNode.Text = _objAlwaysView.LoadResString("DTM_HEALTH");
             }
             parentNode = _rootNode;
@@ -190,13 +190,13 @@ namespace DORVATO
             {
                 if (ObjControlType == DiagnosisControlType.Configure)
                 {
-                    categoryNode.SelectedImageIndex = 0;
-                    categoryNode.ImageIndex = 0;
+                    categoryNode.SelectedImageIndex = (int)ImageListIconIndex.NotModified;
+                    categoryNode.ImageIndex = (int)ImageListIconIndex.NotModified;
                 }
                 else
                 {
-                    categoryNode.SelectedImageIndex = 2;
-                    categoryNode.ImageIndex = 2;
+                    categoryNode.SelectedImageIndex = (int)ImageListIconIndex.Ok;
+                    categoryNode.ImageIndex = (int)ImageListIconIndex.Ok;
                 }
             }
             parentNode.Expand();
@@ -359,21 +359,21 @@ namespace DORVATO
                         parentNode.Nodes.Add(childNode);
                         if (ObjControlType == DiagnosisControlType.Overview)
                         {
-                            childNode.ImageIndex = 2;
-                            childNode.SelectedImageIndex = 2;
+                            childNode.ImageIndex = (int)ImageListIconIndex.Ok;
+                            childNode.SelectedImageIndex = (int)ImageListIconIndex.Ok;
                             childNode.ToolTipText = alwaysView.LoadResString(diagProperties.NodeToolTip);
                         }
                         if (ObjControlType == DiagnosisControlType.OverviewSimulation)
                         {
-                            childNode.ImageIndex = 2;
-                            childNode.SelectedImageIndex = 2;
+                            childNode.ImageIndex = (int)ImageListIconIndex.Ok;
+                            childNode.SelectedImageIndex = (int)ImageListIconIndex.Ok;
                             childNode.Checked = false;
                             childNode.ToolTipText = alwaysView.LoadResString(diagProperties.NodeToolTip);
                         }
                         else if (ObjControlType == DiagnosisControlType.Configure)
                         {
-                            childNode.ImageIndex = 0;
-                            childNode.SelectedImageIndex = 0;
+                            childNode.ImageIndex = (int)ImageListIconIndex.NotModified;
+                            childNode.SelectedImageIndex = (int)ImageListIconIndex.NotModified;
                             childNode.ToolTipText = alwaysView.LoadResString(diagProperties.NodeToolTip);
                         }
                     }
@@ -381,8 +381,8 @@ namespace DORVATO
                     {
                         if (ObjControlType == DiagnosisControlType.Overview)
                         {
-                            childNode.ImageIndex = 2;
-                            childNode.SelectedImageIndex = 2;
+                            childNode.ImageIndex = (int)ImageListIconIndex.Ok;
+                            childNode.SelectedImageIndex = (int)ImageListIconIndex.Ok;
                             childNode.ToolTipText = "";
                             parentNode.Nodes.Add(childNode);
                         }
@@ -391,15 +391,15 @@ namespace DORVATO
                     {
                         if (ObjControlType == DiagnosisControlType.Overview)
                         {
-                            childNode.ImageIndex = 2;
-                            childNode.SelectedImageIndex = 2;
+                            childNode.ImageIndex = (int)ImageListIconIndex.Ok;
+                            childNode.SelectedImageIndex = (int)ImageListIconIndex.Ok;
                             childNode.ToolTipText = "";
                             parentNode.Nodes.Add(childNode);
                         }
                         else if (ObjControlType == DiagnosisControlType.Configure)
                         {
-                            childNode.ImageIndex = 0;
-                            childNode.SelectedImageIndex = 0;
+                            childNode.ImageIndex = (int)ImageListIconIndex.NotModified;
+                            childNode.SelectedImageIndex = (int)ImageListIconIndex.NotModified;
                             childNode.ToolTipText = alwaysView.LoadResString(diagProperties.NodeToolTip);
                             parentNode.Nodes.Add(childNode);
                         }
@@ -408,15 +408,15 @@ namespace DORVATO
                     {
                         if (ObjControlType == DiagnosisControlType.Overview)
                         {
-                            childNode.ImageIndex = 2;
-                            childNode.SelectedImageIndex = 2;
+                            childNode.ImageIndex = (int)ImageListIconIndex.Ok;
+                            childNode.SelectedImageIndex = (int)ImageListIconIndex.Ok;
                             childNode.ToolTipText = "";
                             parentNode.Nodes.Add(childNode);
                         }
                         if (ObjControlType == DiagnosisControlType.OverviewSimulation)
                         {
-                            childNode.ImageIndex = 2;
-                            childNode.SelectedImageIndex = 2;
+                            childNode.ImageIndex = (int)ImageListIconIndex.Ok;
+                            childNode.SelectedImageIndex = (int)ImageListIconIndex.Ok;
                             childNode.Checked = false;
                             childNode.ToolTipText = "";
                             parentNode.Nodes.Add(childNode);
@@ -425,8 +425,8 @@ namespace DORVATO
                     else if (ObjControlType == DiagnosisControlType.Configure && diagProperties.Availability == Availability.Configure)
                     {
                         childNode.ToolTipText = alwaysView.LoadResString(diagProperties.NodeToolTip);
-                        childNode.ImageIndex = 0;
-                        childNode.SelectedImageIndex = 0;
+                        childNode.ImageIndex = (int)ImageListIconIndex.NotModified;
+                        childNode.SelectedImageIndex = (int)ImageListIconIndex.NotModified;
                         parentNode.Nodes.Add(childNode);
                     }
 
@@ -539,8 +539,8 @@ namespace DORVATO
                 UpdateCheckState(rootNode, discard);
                 if (!discard && rootNode != null && ObjControlType == DiagnosisControlType.Configure)
                 {
-                    rootNode.ImageIndex = 0;
-                    rootNode.SelectedImageIndex = 0;
+                    rootNode.ImageIndex = (int)ImageListIconIndex.NotModified;
+                    rootNode.SelectedImageIndex = (int)ImageListIconIndex.NotModified;
                 }
             }
         }
@@ -569,10 +569,10 @@ namespace DORVATO
                 {
                     if (ObjControlType == DiagnosisControlType.Configure)
                     {
-                        if (node.ImageIndex == 1)
+                        if (node.ImageIndex == (int)ImageListIconIndex.Modified)
                         {
-                            node.ImageIndex = 0;
-                            node.SelectedImageIndex = 0;
+                            node.ImageIndex = (int)ImageListIconIndex.NotModified;
+                            node.SelectedImageIndex = (int)ImageListIconIndex.NotModified;
                         }
                         if (dp.ObjSvItemConfigEnable != null)
                         {
@@ -581,10 +581,10 @@ namespace DORVATO
                     }
                     else if (ObjControlType == DiagnosisControlType.OverviewSimulation)
                     {
-                        if (node.ImageIndex == 1)
+                        if (node.ImageIndex == (int)ImageListIconIndex.Modified)
                         {
-                            node.ImageIndex = 2;
-                            node.SelectedImageIndex = 2;
+                            node.ImageIndex = (int)ImageListIconIndex.Ok;
+                            node.SelectedImageIndex = (int)ImageListIconIndex.Ok;
                         }
                         if (dp.ObjSvItemSimlnEnable != null)
                         {
@@ -619,7 +619,7 @@ namespace DORVATO
                 {
                     return;
                 }
-                if (((DiagNodeProperties)e.Node.Tag).DiagRadTreeNode.SelectedImageIndex > 2)
+                if (((DiagNodeProperties)e.Node.Tag).DiagRadTreeNode.SelectedImageIndex > (int)ImageListIconIndex.Ok)
                 {
                     return;
                 }
@@ -1136,10 +1136,10 @@ namespace DORVATO
             {
                 node.Checked = false;
                 //Handle of changed state on clear of  checked node as care of modified images.
-                if (node.SelectedImageIndex == 1)
+                if (node.SelectedImageIndex == (int)ImageListIconIndex.Modified)
                 {
-                    node.ImageIndex = 2;
-                    node.SelectedImageIndex = 2;
+                    node.ImageIndex = (int)ImageListIconIndex.Ok;
+                    node.SelectedImageIndex = (int)ImageListIconIndex.Ok;
                     if (node.Tag !=  null)
                     {
                         ((DiagNodeProperties)node.Tag).InitialCheckState = false;

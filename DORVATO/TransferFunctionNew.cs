@@ -217,14 +217,14 @@ namespace DORVATO
                 }
                 else if (Convert.ToDouble(_objAppItems.GetItemCurrentValue("tableXValue_" + i.ToString(CultureInfo.InvariantCulture).PadLeft(2, '0')), _objAlwaysView.CurrentFrameCulture) == 0
                     && Convert.ToDouble(_objAppItems.GetItemCurrentValue("tableYValue_" + i.ToString(CultureInfo.InvariantCulture).PadLeft(2, '0')), _objAlwaysView.CurrentFrameCulture) == 0
-                    && (i > 0) && blnCutOff != 1 && (i != 3.4028235E+38f))
+                    && (i > 0) && blnCutOff != 1 && (i != float.MaxValue))
                 {
                     //Skip empty points
                     continue;
                 }
 
                 //Check if 0th point read
-                if (i == 0 || i == 3.4028235E+38f || blnCutOff == 1)
+                if (i == 0 || i == float.MaxValue || blnCutOff == 1)
                 {
                     // Example: device pairs 00=(0,0), 01=(0.2,0.1), 02=(0,0), 03=(1,1) give the
                     // points (0,0), (20,10), (100,100). Pair 02 is skipped, and iValidPoints
@@ -329,8 +329,8 @@ namespace DORVATO
                 }
                 else //Write InvalidValue to HART device
                 {
-                    _objAppItems.PutItemValue("tableXValue_" + _intPointcount.ToString(CultureInfo.InvariantCulture).PadLeft(2, '0'), 3.4028234663852886E+38d);
-                    _objAppItems.PutItemValue("tableYValue_" + _intPointcount.ToString(CultureInfo.InvariantCulture).PadLeft(2, '0'), 3.4028234663852886E+38d);
+                    _objAppItems.PutItemValue("tableXValue_" + _intPointcount.ToString(CultureInfo.InvariantCulture).PadLeft(2, '0'), (double)float.MaxValue);
+                    _objAppItems.PutItemValue("tableYValue_" + _intPointcount.ToString(CultureInfo.InvariantCulture).PadLeft(2, '0'), (double)float.MaxValue);
 
                 }
                 //Incremrtn point count
