@@ -777,7 +777,7 @@ namespace DORVATO
         {
             get
             {
-                return (int)1084;
+                return 1084;
             }
         }
         #endregion

@@ -2183,9 +2183,9 @@ namespace DORVATO
             bool status = this.chkSetAllInputSimulationOn.Checked;
             if (status)
             {
-                PutObjectValue("pdpSimulationEnable", (int)1, DataTypeId.Int16, false);
-                PutObjectValue("sensorTemperatureSimulationEnable", (int)1, DataTypeId.Int16, false);
-                PutObjectValue("communicationScaleOutValueEnable", (int)1, DataTypeId.Int16, false);
+                PutObjectValue("pdpSimulationEnable", 1, DataTypeId.Int16, false);
+                PutObjectValue("sensorTemperatureSimulationEnable", 1, DataTypeId.Int16, false);
+                PutObjectValue("communicationScaleOutValueEnable", 1, DataTypeId.Int16, false);
 
                 this.txtPressureValue.Enabled = true;
                 this.txtSnsrTemperature.Enabled = true;
@@ -2193,7 +2193,7 @@ namespace DORVATO
 
                 if (blnStaticPressureStatus)
                 {
-                    PutObjectValue("staticPressureSimulationEnable", (int)1, DataTypeId.Int16, false);
+                    PutObjectValue("staticPressureSimulationEnable", 1, DataTypeId.Int16, false);
                     this.txtStaticPressure.Enabled = true;
                 }
                 return;

@@ -222,7 +222,7 @@ namespace TELBEZO
                     // The old unit is replaced last. If parsing fails earlier, the FormatException
                     // is logged and the old unit stays, so the next change still converts from the
                     // right unit. Exceptions other than FormatException are not caught here.
-                    _intOldTempUnit = Convert.ToInt32(intNewTempUnit, objCurrentFrameCulture);
+                    _intOldTempUnit = intNewTempUnit;
                 }
             }
             catch (FormatException objFormatException)
@@ -267,7 +267,7 @@ namespace TELBEZO
                     objSVItems.PutItemValue(_objLowerLevelItem.ItemName, dblConvertedValueLower);
                     objSVItems.PutItemValue(_objUpperLevelItem.ItemName, dblConvertedValueUpper);
 
-                    _intOldHeightUnit = Convert.ToInt32(intNewHeightUnit, objCurrentFrameCulture);
+                    _intOldHeightUnit = intNewHeightUnit;
                 }
             }
             catch (FormatException objFormatException)
@@ -310,7 +310,7 @@ namespace TELBEZO
                     objSVItems.PutItemValue(_objSteamDensity.ItemName, dblConvertedValueSD);
                     objSVItems.PutItemValue(_objCondensateDensity.ItemName, dblConvertedValueCD);  
                   
-                    _intOldDensityUnit = Convert.ToInt32(intNewDensityUnit, objCurrentFrameCulture);
+                    _intOldDensityUnit = intNewDensityUnit;
                 }
             }
             catch (FormatException objFormatException)
@@ -742,7 +742,7 @@ namespace TELBEZO
 
                 ////Assign each item to old unit item
 
-                _intOldPtrbScaleInUnit = Convert.ToInt32(newPdpUnitValue, objCurrentFrameCulture);
+                _intOldPtrbScaleInUnit = newPdpUnitValue;
 
             }
         }
