@@ -930,14 +930,8 @@ namespace DORVATO
             }
             else if (connectStateValue == ConnectState.Connected)
             {
-                // When connected, the FDT lock, HART read-only mode and user level are checked,
-                // as in ApplyUserAccess.
-                bool blnAllowed = !ParamCommonObjects.FDTLock
-                    && this._objAlwaysView.GetHARTReadOnlyMode != ReadOnlyMode.intReadOnlyActive
-                    && this._objAlwaysView.UserLevel != SV4USER.ENM_USER_OPERATOR
-                    && this._objAlwaysView.UserLevel != SV4USER.ENM_USER_MAINTENANCE;
-                this.userCurve.EnableReadCmdItem = blnAllowed;
-                this.userCurve.EnableWriteCmdItem = blnAllowed;
+                // When connected, the FDT lock, HART read-only mode and user level are checked.
+                ApplyUserAccess(this._objAlwaysView.GetHARTReadOnlyMode);
             }
         }
 
