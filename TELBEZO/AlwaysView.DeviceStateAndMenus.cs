@@ -94,11 +94,9 @@ namespace TELBEZO
                 sequenceDataCmdList.Add(("HART_CMD_157R_CMD_158W"));
                 sequenceDataCmdList.Add(("HART_CMD_159R_CMD_160W"));
             }
-            // When sensor polarity is off, this replaces the list built above, so only the 242/243
-            // recipe is removed and the two earlier recipes stay in the sequences.
+            // When sensor polarity is off, the 242/243 recipe is added to the list built above.
             if (!_blnSensorPolarity)
             {
-                sequenceDataCmdList = new List<string>();
                 sequenceDataCmdList.Add(("HART_CMD_242_R_243_W"));
             }
             // An empty list is passed when neither condition holds.

@@ -288,17 +288,15 @@ namespace TELBEZO
 				//fetch svd object data from fdatabase.
 				if (enmDataTypeId == DataTypeId.DataString)
 				{
-					strData = System.Convert.ToString(_objDtgItems.GetItemCurrentValue(svdObject),_objCurrentFrameCulture.NumberFormat);
+					strData = System.Convert.ToString(_objDtgItems.GetItemCurrentValue(svdObject, shadow),_objCurrentFrameCulture.NumberFormat);
 				}
 				else if (enmDataTypeId == DataTypeId.DataTypeArray)
 				{
-					int[] tempData = (int[])_objDtgItems.GetItemCurrentValue(svdObject,false);
+					int[] tempData = (int[])_objDtgItems.GetItemCurrentValue(svdObject,shadow);
 					strData = ConvertToString(tempData);
 				}
 				else
 				{
-					// Only this branch honours the shadow flag; string and array objects are
-					// always read from the non-shadow copy.
 					strData = System.Convert.ToString(_objDtgItems.GetItemCurrentValue(svdObject, shadow), _objCurrentFrameCulture);
 				}
 
@@ -371,8 +369,8 @@ namespace TELBEZO
 				case DataTypeId.DataString:
 					sData = string.Empty;
 					sShadowData = string.Empty;
-					sData = System.Convert.ToString(_objDtgItems.GetItemCurrentValue(svdObject,false), _objCurrentFrameCulture.NumberFormat);
-					sShadowData = System.Convert.ToString(_objDtgItems.GetItemCurrentValue(svdObject,true), _objCurrentFrameCulture.NumberFormat);
+					sData = enmDataTypeId == DataTypeId.DataTypeArray ? ConvertToString((int[])_objDtgItems.GetItemCurrentValue(svdObject,false)) : System.Convert.ToString(_objDtgItems.GetItemCurrentValue(svdObject,false), _objCurrentFrameCulture.NumberFormat);
+					sShadowData = enmDataTypeId == DataTypeId.DataTypeArray ? ConvertToString((int[])_objDtgItems.GetItemCurrentValue(svdObject,true)) : System.Convert.ToString(_objDtgItems.GetItemCurrentValue(svdObject,true), _objCurrentFrameCulture.NumberFormat);
 
 					if(!sData.Trim().Equals(sShadowData.Trim(),StringComparison.InvariantCultureIgnoreCase))
 					{
@@ -430,11 +428,11 @@ namespace TELBEZO
 						dblShadowValue = Math.Round(dblShadowValue);
 					}
 					// Two NaN values are treated as equal here, since NaN != NaN would otherwise
-					// flag every unset pair. This branch sets bStatus to true, which can overwrite
-					// a false left by an earlier call that shares the same flag.
+					// flag every unset pair.
 					if(double.IsNaN(dblShadowValue) && double.IsNaN(dblCurrentValue))
 					{
-						bStatus=true;
+						// bStatus is left as it is, so a false left by an earlier call that
+						// shares the same flag stays.
 					}
 					else if(dblShadowValue != dblCurrentValue)
 					{

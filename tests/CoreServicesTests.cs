@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using System.Linq;
 using DRAVEVIO.DTM500.Library;
 using Frame;
@@ -41,6 +42,22 @@ namespace Tests
             Assert.Equal("503912000256", host.Store.Get("sensorSerialNumber", false));
             Assert.Equal("PT-303", host.Store.Get("&&private_PM&&TagName", false));
             Assert.False(string.IsNullOrEmpty((string)host.Store.Get("&&private&&PRINT_FILE", false)));
+        }
+
+        [Fact]
+        public void AGaugeModuleUploadsWithoutTheDifferentialAndPolarityRecords()
+        {
+            var host = Online();
+            host.Device["sensorType"] = 163;
+
+            host.Upload();
+            Pump(host, () => Logged(host, "Upload completed: True"));
+
+            List<string> records;
+            host.Store.GetAllRecordsOfSequence("upload", out records);
+            Assert.DoesNotContain("HART_CMD_157R_CMD_158W", records);
+            Assert.DoesNotContain("HART_CMD_159R_CMD_160W", records);
+            Assert.DoesNotContain("HART_CMD_242_R_243_W", records);
         }
 
         [Fact]
@@ -138,12 +155,21 @@ namespace Tests
             // The parameters are now in the frame's item list: a change tells the frame.
             host.Store.Put("alarmLowValue", 3.6);
             Assert.Contains("Item list changed: NONWRITEONLYITEMTYPE", host.Messages);
+
+            // A write lists the stored copy of text parameters, as it does of numbers.
+            host.Store.Put("tag", "USER-1");
+            dataset = host.SingleDataAccess(SingleDataAccessType.Write);
+            Assert.Equal("PT-101", dataset.First(d => d.Parameter == "tag").Value);
         }
 
         [Fact]
         public void CompareFindsAChangedTagAndAChangedYearOfTheInstallDate()
         {
-            var host = Uploaded();
+            var host = Online();
+            // The device reports a float it has no value for as NaN, so both copies of the damping hold NaN.
+            host.Device["pdpDamping"] = double.NaN;
+            host.Upload();
+            Pump(host, () => Logged(host, "Upload completed: True"));
             Assert.Equal(DatasetComparisonStatusFlag.DatasetEquals, host.CompareDataset());
 
             host.Store.Put("tag", "OTHER");
