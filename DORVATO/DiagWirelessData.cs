@@ -545,8 +545,8 @@ namespace DORVATO
                 ObjAppManager.fncUnRegisterViewAtAppletItem(_viewHandle, _intJoinStatus, true);
 
 
-                ObjAppManager.GetItemHandle("NeighbourCount", out _intNeighborCount);
-                ObjAppManager.fncUnRegisterViewAtAppletItem(_viewHandle, _intNeighborCount, true);
+                ObjAppManager.GetItemHandle("Wireless_Mode", out _intWirelessMode);
+                ObjAppManager.fncUnRegisterViewAtAppletItem(_viewHandle, _intWirelessMode, true);
 
 
                 ObjAppManager.GetItemHandle("Dummy_Join_Status", out IntJoinStatusStringDummy);
